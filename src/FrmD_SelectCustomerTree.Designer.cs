@@ -1,0 +1,10 @@
+using System.ComponentModel;
+
+namespace Common
+{
+    partial class FrmD_SelectCustomerTree
+    {
+        private IContainer components;
+        private CustomerTree tree_Menu;
+    }
+}

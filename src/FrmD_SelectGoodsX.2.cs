@@ -1,0 +1,231 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Parameters;
+using Frame;
+
+namespace Common
+{
+    public partial class FrmD_SelectGoodsX : Frame.FrmBaseDialog
+    {
+        public void _Do_恢复窗口参数初始值()
+        {
+            _IniCode = "";               _oGoods = null;
+            _oNowLib = null;             _sNowControl = "txt_编码";
+            _IsHave_低于进价销售权=false;_Dgv_当前选中 = null;
+            _IsHave_修改销售价权=false;  _dgv_Main = null;
+            _商品ID = 0;                 _rule = null;
+            _IsHave_进价利润查看权 = false; _oLib = null;
+            _strType = ""; 
+            chk_批量添加商品.Checked = XmlConfigFile.GetBoolBoolElementValue("批量添加商品", false);
+        }
+
+        private string get_商品属性条件()
+        {
+            string _sSql;
+            string _sText;             //编码中的单引号已转义
+
+            string[] shuzu;            //只放付录的条件部分
+
+            shuzu = new string[6];
+            shuzu[0] = "";             
+            shuzu[1] = " where 1=1";
+            _sText = txt_编码.Text.Replace("'", "''");
+
+            if (rb_按分类树.Checked)    //根据分类来查
+            {
+                _sSql = base.db_where_str_单表_公用(Tree_Goods.SelectedNode);
+                if (_sSql != null)
+                    _sSql = " and " + _sSql;
+                shuzu[2] = _sSql;
+            }
+
+            if (Frame.global_Set.is_启用条码包含功能)
+            {
+                shuzu[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%')";
+            }
+            else
+                shuzu[3] = " and y.goods_name like '%" + _sText + "%'";
+
+            if (Frame.global_Set.UseMultiCode == 1)
+            {
+                shuzu[4] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+            }
+            else
+                shuzu[4] = " and g.Goods_Code like '%" + _sText + "%'";
+
+            if (rb_按编码.Checked)
+            {
+                if (rb_按编码.Text == "库存码")
+                {
+                    shuzu[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                }
+                else if (rb_按编码.Text == "商品编码")
+                {
+                    shuzu[5] = " and Goods_Primary ='" + _sText + "'";
+                }
+                else
+                    shuzu[5] = " and g.Goods_MnemonicsCode ='" + _sText + "'";   
+            }
+
+            _sSql = null;
+            for (int i = 0; i < 6; i++)
+            {
+                _sSql += shuzu[i];
+            }
+            return _sSql;
+        }
+
+
+        /// <summary>
+        /// 刷新资料列表
+        /// </summary>
+        private void Refresh_商品资料列表()
+        {
+            if (_Is_允许刷新Dgv数据 == false) return;//防止赋值出发SelectionChanged方法
+
+            bool b_赋初始值;
+            string str_商品属性条件;   //条件.
+            string str_商品数量条件;   //条件.
+            string str_零库存控制 = Rule_公共付款.Get_零库存控制();
+            System.Data.DataSet dataSet;
+                   
+            b_赋初始值 = (panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine);
+
+            Parameters.db_NowLib _Db_Nowlib = new db_NowLib();
+
+            txt_编码.Text = txt_编码.Text.TrimStart().TrimEnd();
+            if (rb_按编码.Checked && txt_编码.Text == "")
+            {
+                dgv_Goods.DataSource = null;
+                return;
+            }
+            if (rb_按分类树.Checked)
+                if (Tree_Goods.SelectedNode == null || Tree_Goods.SelectedNode.Level == 0) 
+                {
+                    dgv_Goods.DataSource = null;
+                    return; 
+                }
+        
+            str_商品属性条件 = get_商品属性条件();
+
+            str_商品数量条件 = "";
+            if (_oLib != null)
+                str_商品数量条件 = " and saveLib =" + _oLib.ToString();
+
+            //查询
+            dataSet = _Db_Nowlib.Set_dataSet(str_商品属性条件,
+                str_零库存控制,
+                str_商品数量条件,
+                _rule.Condition_商品数量,
+                Frame.global_Set.type_显示虚拟库存方式,
+                _rule.IsHaveAttrib进价利润权);
+
+            if (dataSet != null && dataSet.Tables[0] != null)
+                dgv_Goods.DataSource = dataSet.Tables[0];
+            else
+            {
+                dgv_Goods.DataSource = null;
+                setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+                return;
+            }
+
+            if (_商品ID > 0)
+            {
+                foreach (DataGridViewRow dgvr in dgv_Goods.Rows)
+                {
+                    if (Convert.ToString(dgvr.Cells["商品ID"].Value) == _商品ID.ToString())
+                    {
+                        dgv_Goods.CurrentCell = dgvr.Cells["商品ID"];
+                        break;
+                    }
+                }
+            }
+            _商品ID = 0;
+
+            setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+        }
+
+
+
+        private void refresh_当前库存列表及图片()
+        {
+            int i;
+            string _sNowLib;                //查询用库位条件.
+            string _Num;                    //原选中库位
+            System.Data.DataSet _dataSet;   //对象.
+            string _sSql_Condition;                   //条件
+
+            if (_FrmD_商品图片 != null && _FrmD_商品图片.Visible)
+                Show_商品图片();
+
+            _sSql_Condition = get_商品属性条件();
+            _sNowLib = "";
+
+            if (_rule == null) 
+            {
+                dgv_NowLib.DataSource = null;
+                return;
+            }
+            if (dgv_Goods.CurrentRow == null) 
+            {
+                dgv_NowLib.DataSource = null; 
+                return; 
+            }
+
+            _dataSet = new db_NowLib().Set_dataSet(_sNowLib, _sSql_Condition, _rule.Condition_商品数量, Frame.global_Set.type_显示虚拟库存方式);
+
+            if (_dataSet == null) 
+            {
+                dgv_NowLib.DataSource = null;
+                return;
+            }
+
+            _Num = "";
+            if (dgv_NowLib.CurrentRow != null)
+                _Num = dgv_NowLib.CurrentRow.Cells["Lib_ID"].Value.ToString();
+
+            dgv_NowLib.DataSource = _dataSet.Tables[0];
+
+            dgv_NowLib.MultiSelect = false;
+            set_设置选中行(dgv_NowLib);
+            dgv_NowLib.MultiSelect = true;
+
+            if (_Num != "")
+            {
+                for (i = 0; i < dgv_NowLib.Rows.Count; i++)
+                {
+                    if (dgv_NowLib.Rows[i].Cells["Lib_ID"].Value.ToString() == _Num)
+                        dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["NowlibNum"];
+                }
+            }
+         }
+
+        private void set_设置选中行(DataGridView dgv_NowLib)
+        {
+            bool bi_低_Enable=false;
+            int i, _num;
+            decimal ida_术次数;
+            //dgv_Nowlib有值时，选定第一个有库存的行，没有则选定第一行。
+            _num = 0;
+            if (dgv_NowLib.FirstDisplayedCell == null) return;
+            if (dgv_NowLib.Rows.Count <= 0) return;
+
+            for (i = 0; i < dgv_NowLib.Rows.Count; i++)
+            {
+                ida_术次数 = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["NowlibNum"].Value);
+                if (ida_术次数 == 0) continue;
+
+                dgv_NowLib.Rows[i].Selected = true;
+                bi_低_Enable = true;
+                _num = i;
+                break;
+            }
+
+            if (bi_低_Enable == false)
+                dgv_NowLib.Rows[0].Selected = true;
+
+            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[_num].Cells["NowlibNum"];
+        }
+    }
+}

@@ -1,0 +1,316 @@
+using System.Linq;
+using System.Runtime.CompilerServices;
+using AxgrproLib;
+using obj = System.Object;
+using str = System.String;
+using bol = System.Boolean;
+using RightManage;
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Parameters;
+namespace Common
+{
+	public partial class FrmD_拆分 : Frame.FrmBaseDialog
+	{
+	    public o_Goods _oGoods_当前商品;
+        public o_Lib _oLib;
+        private o_GoodsBili _oGoodsBili_下级;
+        private o_Goods _oGoods_下级商品;
+        private bool _IsHave_进价利润查看权;
+        public o_NowLib nowLib;
+        private System.ComponentModel.IContainer components;
+        private MyComboBox cb_选择下级商品;
+        private MyComboBox cb_单位_下级商品;
+        private Frame.TextNumBox txt_售价_下级商品;
+        private Frame.TextNumBox txt_规格_下级商品;
+        private Frame.MyControls.LableLine lb_售价_下级商品;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
+        private Frame.MyControls.LableLine lb_售价_当前商品;
+        private Frame.MyControls.LableLine lb_单位_当前商品;
+        private Frame.MyControls.LableLine lb_规格_当前商品;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.Label lb_品名_当前商品;
+        private Frame.MyControls.LableLine lb_单位_下级商品;
+        private Frame.MyControls.LableLine lb_规格_下级商品;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.Label lb_换算说明_下级商品;
+        private System.Windows.Forms.Label label22;
+        private btn_SmallDoc btn_编辑单位_下级商品;
+        private System.Windows.Forms.Label lb_拆分数量;
+        private Frame.TextNumBox txt_拆分数量;
+        private DevComponents.DotNetBar.LabelX lb_箭头标志;
+        private Frame.MyControls.LableLine txt_拆后数量;
+        private System.Windows.Forms.Label lb_拆后数量说明;
+        private DevComponents.DotNetBar.PanelEx panel_商品转换;
+        private Frame.MyControls.LableLine txt_仓库_当前商品;
+        private System.Windows.Forms.Label label1;
+        private Frame.MyControls.LableLine txt_数量_当前商品;
+        private System.Windows.Forms.Label label2;
+        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
+        private MyComboBox cb_仓库_当前商品;
+        private System.Windows.Forms.Label lb_说明_选择下级商品;
+        private System.Windows.Forms.Label lb_换算说明_下级单位;
+        private Frame.MyControls.LableLine lb_换算比例;
+        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
+        private System.Windows.Forms.CheckBox chk_指定批次;
+        private Frame.TextNumBox txt_拆分比例;
+        /// <summary>
+        /// 拆分商品
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public FrmD_拆分()
+		{
+			InitializeComponent();
+			return;
+		}
+        
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmD_拆分数量_Load(obj sender, System.EventArgs e)
+		{
+			// Without a current product nothing can be shown or saved, so loading stops after the
+			// message.
+			if(_oGoods_当前商品==null)
+			{
+				MessageBox.Show("当前商品 为NULL");
+				return;
+			}
+			if(nowLib!=null)
+			{
+				chk_指定批次.Checked=true;
+			}
+		    _IsHave_进价利润查看权 =
+				biz_Right.os_NowOperatorRights.isHaveRight("进销存.商品档案", "查看进价利润");
+			lb_品名_当前商品.Text = _oGoods_当前商品.rItemName;
+			lb_规格_当前商品.Text = _oGoods_当前商品.rItemNumber;
+			lb_单位_当前商品.Text = _oGoods_当前商品.rUnit;
+			lb_售价_当前商品.Text = _oGoods_当前商品.DefaultPrice.ToString("#0.##");
+			lb_换算说明_下级商品.Text = "下级商品 为【"+_oGoods_当前商品.rUnit+"】明细";
+			// In chain mode a fixed store overrides any warehouse the caller passed in. In both
+			// branches the warehouse is locked.
+			if(Frame.global_Set.LimitLibID!=0 && Frame.global_Set.is_连锁模式)
+			{
+				cb_仓库_当前商品.SelectedValue = Frame.global_Set.LimitLibID;
+				txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+				cb_仓库_当前商品.Enabled = false;
+			} else {
+				if(_oLib!=null)
+				{
+					cb_仓库_当前商品.SelectedValue = _oLib.ItemDefID;
+					txt_仓库_当前商品.Text = cb_仓库_当前商品.Text;
+					cb_仓库_当前商品.Enabled = false;
+				}
+			}
+			// If no warehouse is selected, SelectedValue is null and Convert.ToInt32 yields 0, so
+			// stock is looked up for ID 0.
+			int _LibItemDefID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue); //在库数量
+			var _Count = new db_NowLib().get_在库数量(_oGoods_当前商品.ItemDefID, _LibItemDefID);
+			txt_数量_当前商品.Text = _Count.ToString("#0.##");
+
+			// Candidate children are products with the same name. The last item is preselected,
+			// and that also fires refresh_下级商品信息 through SelectedIndexChanged.
+			o_Goods[] _oGoods_多 = (o_Goods[])biz_Goods.get_ArrByItemName(_oGoods_当前商品.rItemName, _oGoods_当前商品.ItemDefID);
+			cb_选择下级商品.DataSource = _oGoods_多;
+			cb_选择下级商品.DisplayMember = "示例名称";
+			cb_选择下级商品.ValueMember = "示例明细";
+			cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count-1;
+			if(cb_单位_下级商品.Items.Count>0)
+			{
+				cb_单位_下级商品.SelectedIndex = cb_单位_下级商品.Items.Count-1;
+			}
+            // If a link to a child already exists, its ratio and child are shown read-only. They
+            // can be unlocked only through btn_编辑下级商品.
+            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.get_Obj("Select bi.*," +
+				"good.DefaultPrice,good.rUnit,LibItemDefID from GoodsAssembleBOM bi" +
+				" left join good_Goods good on good.ItemDefID=bi.SmallItemDefID" + 
+                " where bi.IsDelete=0 and bi.View_BigItemDefID="+_oGoods_当前商品.ItemDefID.ToString());
+			if(_oGoodsBili_下级!=null)
+			{
+				txt_拆分比例.Text = _oGoodsBili_下级.SpecificationRatio.ToString("#0.##");
+				cb_选择下级商品.SelectedValue = _oGoodsBili_下级.SmallItemDefID;
+				txt_拆分比例.Enabled = false;
+				cb_选择下级商品.Enabled = false;
+				lb_说明_选择下级商品.Enabled = false;
+				btn_编辑下级商品.Enabled = true;
+			}
+			// Called explicitly so the child fields are refreshed even when setting SelectedValue
+			// above did not change the index.
+			refresh_下级商品信息();
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void btn_编辑下级商品_Click(obj sender, System.EventArgs e)
+		{
+			var _sender9=lb_说明_选择下级商品;
+			var _sender10=cb_选择下级商品;
+			{
+				txt_拆分比例.Enabled = true;
+				var _true8=true;
+				_sender10.Enabled = _true8;
+				_sender9.Enabled = _true8;
+			}
+			btn_编辑下级商品.Enabled = false;
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FrmD_拆分_Shown(obj sender, System.EventArgs e)
+		{
+			txt_拆分数量.Focus();
+			return;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void refresh_下级商品信息()
+		{
+			int _SmallItemDefID;
+			// A selected value of 0 (or null) means "new product". Only then can unit, spec and
+			// price be edited, because they will be used to create it.
+			bol _Is新商品 = Convert.ToInt32(cb_选择下级商品.SelectedValue)==0;
+			if(!_Is新商品)
+			{
+				_SmallItemDefID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+				_oGoods_下级商品 = (o_Goods)biz_Goods.get_ObjByID(_SmallItemDefID.ToString());
+				if(_oGoods_下级商品!=null)
+				{
+					lb_规格_下级商品.Text = _oGoods_下级商品.rItemNumber;
+					lb_单位_下级商品.Text = _oGoods_下级商品.rUnit;
+					lb_换算说明_下级单位.Text = _oGoods_下级商品.rUnit;
+					lb_售价_下级商品.Text = _oGoods_下级商品.DefaultPrice.ToString("#0.##");
+					// Setting SelectedValue here can raise SelectedIndexChanged again. That
+					// re-entry reloads the same product, so it settles.
+					cb_选择下级商品.SelectedValue = _oGoods_下级商品.ItemDefID;
+					cb_单位_下级商品.Text = _oGoods_下级商品.rUnit;
+				} //若有查询到值
+			}
+			var _sender4=cb_单位_下级商品;
+			var _sender5=txt_规格_下级商品;
+			var _sender6=txt_售价_下级商品;
+			btn_编辑单位_下级商品.Enabled = _Is新商品;
+			_sender6.Enabled = _Is新商品;
+			_sender5.Enabled = _Is新商品;
+			_sender4.Enabled = _Is新商品;
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void cb_选择下级商品_SelectedIndexChanged(obj sender, System.EventArgs e)
+		{
+			refresh_下级商品信息();
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void txt_拆分数量_TextChanged(obj sender, System.EventArgs e)
+		{
+			Do_计算拆后数量();
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void txt_拆分比例_TextChanged(obj sender, System.EventArgs e)
+		{
+			lb_换算比例.Text = txt_拆分比例.Text;
+			Do_计算拆后数量();
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void Do_计算拆后数量()
+		{
+			decimal _Val_拆分比例, _Val_拆分数量, _Val_拆后数量;
+			txt_拆后数量.Text = "";
+			// A blank or zero ratio leaves the result empty. For example, quantity 3 with ratio 12
+			// gives 36.
+			if(txt_拆分比例.Text.Trim() != "")
+			{
+				_Val_拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
+				if(_Val_拆分比例 > new decimal(0))
+				{
+					// The quantity is not checked. A blank or non-numeric quantity makes
+					// decimal.Parse throw a FormatException.
+					_Val_拆分数量 = decimal.Parse(txt_拆分数量.Text.Trim());
+					_Val_拆后数量 = decimal.Multiply(_Val_拆分数量, _Val_拆分比例);
+					txt_拆后数量.Text = _Val_拆后数量.ToString("#0.##");
+				}
+			}
+			return;
+		}
+		
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private str save_拆分比例()
+		{
+			int _Int32_1;
+			o_Goods _obj_Goods_下级;
+			str _str_CodingCode;
+			int _ErrorCode;
+			os_GoodsBili _os_GoodsBili;
+			o_GoodsBili _oGoodsBili, _oGoodsBili_新;
+			str _str_说明112;
+			o_GoodsBili[] _oGoodsBilis_;
+			int _BigDefID, j;
+			_Int32_1 = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+			_obj_Goods_下级 = (o_Goods)biz_Goods.get_ObjByID(_Int32_1.ToString());
+			// A missing product means "new". It inherits the parent's name, category and rExInt32,
+			// and gets a new code built from the name's pinyin initials.
+			if(_obj_Goods_下级 == null)
+			{
+				_obj_Goods_下级 = new o_Goods();
+				_obj_Goods_下级.rItemName = _oGoods_当前商品.rItemName;
+				_obj_Goods_下级.rUnit = cb_单位_下级商品.Text; //新的单位
+				_obj_Goods_下级.rItemNumber = txt_规格_下级商品.Text; //新的规格
+				_obj_Goods_下级.DefaultPrice = decimal.Parse(txt_售价_下级商品.Text);
+				_obj_Goods_下级.rCategoryID = _oGoods_当前商品.rCategoryID;
+				_obj_Goods_下级.rExInt32 = _oGoods_当前商品.rExInt32;
+				_str_CodingCode = (str)CPublic.Var.get_拼音码(_oGoods_当前商品.rItemName);
+				_obj_Goods_下级.rCodingCode = biz_Goods.get_新编码(_str_CodingCode);
+				_ErrorCode = 0;
+				// On success, Add puts the new ItemDefID into the ref argument, and that ID is
+				// copied onto the object.
+				if(biz_Goods.Add(_obj_Goods_下级, ref _ErrorCode)==false)
+				{
+					return "保存失败!";
+				}
+				_obj_Goods_下级.ItemDefID = _ErrorCode;
+			}
+			_str_说明112 = ("Select bi.*," +
+				"good.DefaultPrice,good.rUnit,LibItemDefID from GoodsAssembleBOM bi" +
+				" left join good_Goods good on good.ItemDefID=bi.SmallItemDefID" + 
+                " where bi.IsDelete=0 and bi.View_BigItemDefID="+_oGoods_当前商品.ItemDefID.ToString());
+			_os_GoodsBili =(os_GoodsBili)biz_GoodsBili.get_Objs(_str_说明112);
+			if(_os_GoodsBili != null)
+			{
+				_oGoodsBilis_ = _os_GoodsBili.objs;
+				// Every existing link must have Show_BigDefID equal to its SmallItemDefID. Any
+				// mismatch aborts before a new link is added.
+				for(j=0; j<_oGoodsBilis_.Length; j++)
+				{
+					_oGoodsBili = _oGoodsBilis_[j];
+					_BigDefID = _oGoodsBili.Show_BigDefID;
+					if(_BigDefID.ToString() != _oGoodsBili.SmallItemDefID.ToString())
+					{
+						return "下级商品关联有误,保存失败";
+					}
+				}
+			}
+			_oGoodsBili_新 = new o_GoodsBili();
+			_oGoodsBili_新.View_BigItemDefID = _oGoods_当前商品.ItemDefID;
+			_oGoodsBili_新.SmallItemDefID = _obj_Goods_下级.ItemDefID;
+			// A blank or non-numeric ratio makes decimal.Parse throw a FormatException instead of
+			// returning a message.
+			_oGoodsBili_新.SpecificationRatio = decimal.Parse(txt_拆分比例.Text);
+			if(biz_GoodsBili.Add(_oGoodsBili_新) == false)
+			{
+				return "拆分比例保存失败!";
+			}
+			
+			return "";
+		}
+	}
+}
