@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds the Common assembly, the stand-ins, the example and the tests, starts MariaDB with the schema,
+# and runs the xunit tests under Mono and Xvfb.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+if [ -f db/setup.sh ]; then bash db/setup.sh; fi
+dotnet build tests/Common.Tests/Common.Tests.csproj -c Release -nologo -v q
+dotnet build examples/Example/Example.csproj -c Release -nologo -v q
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+xvfb-run -a mono "$runner" tests/Common.Tests/bin/Release/net48/Common.Tests.dll -parallel none

@@ -1,0 +1,61 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Example
+{
+    /// <summary>
+    /// The library's caller: opens the Common dialog named on the command line, sets the simple public
+    /// fields given as name=value, shows it and prints the DialogResult.
+    /// Usage: Example.exe FrmD_EditTiaoMa [field=value ...]
+    /// </summary>
+    public class Program : Frame.IInteraction
+    {
+        [STAThread]
+        public static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Frame.global_Set.IInteraction = new Program();
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("usage: Example.exe <dialog class> [field=value ...]");
+                return 2;
+            }
+            Form form = Open(args[0]);
+            for (int i = 1; i < args.Length; i++)
+                SetField(form, args[i]);
+            DialogResult result = form.ShowDialog();
+            Console.WriteLine("DialogResult=" + result);
+            return 0;
+        }
+
+        /// <summary>Creates the Common form of that class name.</summary>
+        public static Form Open(string name)
+        {
+            Assembly common = typeof(Frame.global_Set).Assembly;
+            Type type = common.GetType(name.Contains(".") ? name : "Common." + name, true);
+            return (Form)Activator.CreateInstance(type);
+        }
+
+        /// <summary>Sets one public field or property of the form from "name=value".</summary>
+        public static void SetField(object target, string assignment)
+        {
+            int eq = assignment.IndexOf('=');
+            string name = assignment.Substring(0, eq), value = assignment.Substring(eq + 1);
+            Type type = target.GetType();
+            FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null)
+            {
+                field.SetValue(target, Convert.ChangeType(value, field.FieldType));
+                return;
+            }
+            PropertyInfo property = type.GetProperty(name) ?? throw new ArgumentException("no field " + name + " on " + type.Name);
+            property.SetValue(target, Convert.ChangeType(value, property.PropertyType));
+        }
+
+        public void ShowAction(string actionKind)
+        {
+            Console.WriteLine("ShowAction " + actionKind);
+        }
+    }
+}
