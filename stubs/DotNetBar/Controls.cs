@@ -1,0 +1,97 @@
+// Stands in for DevComponents DotNetBar (its panels, buttons, labels and message box), which no registry serves.
+// Each control is the WinForms control that does the same work; the style members are plain properties.
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevComponents.DotNetBar
+{
+    public class PanelEx : Panel
+    {
+        public ItemStyle Style { get; } = new ItemStyle();
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public Color CanvasColor { get; set; }
+    }
+
+    /// <summary>The drop-down items of a ButtonX.</summary>
+    public class SubItemsCollection : List<object> { }
+
+    public class ButtonX : Button
+    {
+        public eButtonColor ColorTable { get; set; }
+        public eDotNetBarStyle Style { get; set; }
+        public string Tooltip { get; set; } = "";
+        public SubItemsCollection SubItems { get; } = new SubItemsCollection();
+    }
+
+    public class LabelX : Label
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+        public bool WordWrap { get; set; }
+        StringAlignment _h, _v = StringAlignment.Center;
+        public StringAlignment TextAlignment { get => _h; set { _h = value; Align(); } }
+        public StringAlignment TextLineAlignment { get => _v; set { _v = value; Align(); } }
+
+        public LabelX() { Align(); }
+
+        void Align()
+        {
+            var a = new[,] {
+                { ContentAlignment.TopLeft, ContentAlignment.TopCenter, ContentAlignment.TopRight },
+                { ContentAlignment.MiddleLeft, ContentAlignment.MiddleCenter, ContentAlignment.MiddleRight },
+                { ContentAlignment.BottomLeft, ContentAlignment.BottomCenter, ContentAlignment.BottomRight } };
+            TextAlign = a[(int)_v, (int)_h];
+        }
+    }
+
+    /// <summary>Hands on to System.Windows.Forms.MessageBox.</summary>
+    public static class MessageBoxEx
+    {
+        public static DialogResult Show(string text) => MessageBox.Show(text);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
+            MessageBox.Show(text, caption, buttons, icon);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon,
+            MessageBoxDefaultButton def) => MessageBox.Show(text, caption, buttons, icon, def);
+    }
+}
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class TextBoxX : TextBox
+    {
+        public bool FocusHighlightEnabled { get; set; }
+        public ElementStyle Border { get; } = new ElementStyle();
+    }
+
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+        public bool FocusHighlightEnabled { get; set; }
+    }
+
+    public class DataGridViewX : DataGridView
+    {
+        public bool HighlightSelectedColumnHeaders { get; set; }
+    }
+
+    public class GroupPanel : Panel
+    {
+        public ElementStyle Style { get; } = new ElementStyle();
+        public ElementStyle StyleMouseDown { get; } = new ElementStyle();
+        public ElementStyle StyleMouseOver { get; } = new ElementStyle();
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public Color CanvasColor { get; set; }
+    }
+}
+
+namespace DevComponents.Editors
+{
+    /// <summary>An item of a ComboBoxEx; the combo shows its Text.</summary>
+    public class ComboItem
+    {
+        public string Text { get; set; } = "";
+        public StringAlignment TextLineAlignment { get; set; }
+        public Image Image { get; set; }
+        public override string ToString() => Text;
+    }
+}
