@@ -111,7 +111,7 @@ namespace Common
 
             str_商品数量条件 = "";
             if (_oLib != null)
-                str_商品数量条件 = " and saveLib =" + _oLib.ToString();
+                str_商品数量条件 = " and saveLib =" + _oLib.仓库ID.ToString();
 
             //查询
             dataSet = _Db_Nowlib.Set_dataSet(str_商品属性条件,
@@ -183,7 +183,7 @@ namespace Common
 
             _Num = "";
             if (dgv_NowLib.CurrentRow != null)
-                _Num = dgv_NowLib.CurrentRow.Cells["Lib_ID"].Value.ToString();
+                _Num = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
 
             dgv_NowLib.DataSource = _dataSet.Tables[0];
 
@@ -195,8 +195,8 @@ namespace Common
             {
                 for (i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    if (dgv_NowLib.Rows[i].Cells["Lib_ID"].Value.ToString() == _Num)
-                        dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["NowlibNum"];
+                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == _Num)
+                        dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["数量"];
                 }
             }
          }
@@ -213,7 +213,7 @@ namespace Common
 
             for (i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                ida_术次数 = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["NowlibNum"].Value);
+                ida_术次数 = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["数量"].Value);
                 if (ida_术次数 == 0) continue;
 
                 dgv_NowLib.Rows[i].Selected = true;
@@ -225,7 +225,7 @@ namespace Common
             if (bi_低_Enable == false)
                 dgv_NowLib.Rows[0].Selected = true;
 
-            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[_num].Cells["NowlibNum"];
+            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[_num].Cells["数量"];
         }
     }
 }

@@ -127,7 +127,7 @@ namespace Common
                 {
                     // The current cell is set on a fixed column so the row moves while the column
                     // stays the same.
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["l_g_Lib_Name"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["品名"];
 
                     return true;
                 }
@@ -138,7 +138,7 @@ namespace Common
 
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index > 0)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["l_g_Lib_Qty"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index - 1].Cells["数量"];
 
                     return true;
                 }
@@ -166,7 +166,7 @@ namespace Common
                 // For 5 rows, Down moves only from index 0 to 3; on index 4 nothing moves.
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < _Dgv_当前选中.Rows.Count - 1)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["l_g_Lib_Name"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["品名"];
 
                     return true;
                 }
@@ -177,7 +177,7 @@ namespace Common
 
                 if (_Dgv_当前选中.Rows.Count > 0 && _Dgv_当前选中.SelectedRows[0].Index < _Dgv_当前选中.Rows.Count - 1)
                 {
-                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["l_g_Lib_Qty"];
+                    _Dgv_当前选中.CurrentCell = _Dgv_当前选中.Rows[_Dgv_当前选中.CurrentRow.Index + 1].Cells["数量"];
 
                     return true;
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
+using Parameters;
 
 
 namespace Common
@@ -65,7 +66,7 @@ namespace Common
             if (dgv_Goods.RowCount >= 1 && dgv_Goods.SelectedRows.Count >= 1 && _rule.is_会员模式 >= 1)
             {
                 this.panel_History.Visible = true;
-                string sGoodsID = dgv_Goods.SelectedRows[0].Cells["cst_GoodsID"].Value.ToString();
+                string sGoodsID = dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
                 // The request is a JSON string with both values as strings, e.g. goods 1024 in
                 // mode 2 gives {"GoodsID":"1024","MemberMode":"2"}.
                 string sJson = "{\"GoodsID\":\"" + sGoodsID + "\",\"MemberMode\":\"" + _rule.is_会员模式.ToString() + "\"}";
@@ -167,7 +168,7 @@ namespace Common
             }
             // The ID cell is parsed with Convert.ToInt32, so a value that is not a number throws
             // here.
-            GoodsID = this.dgv_Goods.SelectedRows[0].Cells["cst_GoodsID"].Value.ToString();
+            GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
             o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
@@ -220,7 +221,7 @@ namespace Common
             {
                 return;
             }
-            GoodsID = this.dgv_Goods.SelectedRows[0].Cells["cst_GoodsID"].Value.ToString();
+            GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
             o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
@@ -282,7 +283,7 @@ namespace Common
             this.SingleWinShow(_FrmD_商品图片);
 
             // With no current row an empty ID is passed to the picture window.
-            _FrmD_商品图片.Refresh_goods(dgv_Goods.CurrentRow == null ? "" : dgv_Goods.CurrentRow.Cells["cst_GoodsID"].Value.ToString());
+            _FrmD_商品图片.Show_图片(dgv_Goods.CurrentRow == null ? "" : dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString());
             _FrmD_商品图片.Visible = true;
             _FrmD_商品图片.BringToFront();
 

@@ -14,15 +14,14 @@ namespace Common
         {
             FrmD_拆分 frm = new FrmD_拆分();
             int i商品ID = 0;
-            // Both the split and the merge menu act on the first row of the goods grid, not on the
-            // selected row.
+            // Both the split and the merge menu act on the selected row of the goods grid.
             if (dgv_Goods.RowCount < 1)
             {
                 return;
             }
             if (dgv_Goods.Rows.Count >= 1)
             {
-                i商品ID = Convert.ToInt32(dgv_Goods.Rows[0].Cells["colGoodsId"].Value);
+                i商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             }
             else
             {
@@ -34,7 +33,7 @@ namespace Common
             }
             _商品ID = i商品ID;
             decimal d数量 = 1;
-            d数量 = Convert.ToDecimal(dgv_Goods.Rows[0].Cells["colNum"].Value);
+            d数量 = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
             // When negative stock is not allowed, a product with no stock on hand cannot be split.
             if (!Frame.global_Set.Allow产生负库存 && d数量 <= 0)
             {
@@ -80,7 +79,7 @@ namespace Common
             }
             if (dgv_Goods.Rows.Count >= 1)
             {
-                i商品ID = Convert.ToInt32(dgv_Goods.Rows[0].Cells["colGoodsId"].Value);
+                i商品ID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells["商品ID"].Value);
             }
             else
             {
@@ -92,7 +91,7 @@ namespace Common
             }
             _商品ID = i商品ID;
             decimal d数量 = 1;
-            d数量 = Convert.ToDecimal(dgv_Goods.Rows[0].Cells["colNum"].Value);
+            d数量 = Convert.ToDecimal(dgv_Goods.CurrentRow.Cells["总数量"].Value);
             // This uses the same stock rule as the split menu: without negative stock, zero or
             // less on hand blocks the merge.
             if (!Frame.global_Set.Allow产生负库存 && d数量 <= 0)
@@ -142,7 +141,7 @@ namespace Common
                 return;
             }
             db_Piao_In d新入数量 = new db_Piao_In();
-            d = d新入数量.获得_规定时限内进货量(dgv_Goods.Rows[0].Cells["colGoodsId"].Value.ToString(), s门店库, s商品库);
+            d = d新入数量.获得_规定时限内进货量(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString(), s门店库, s商品库);
             // The quantity is shown with two decimals, for example 12.5 is shown as 12.50.
             DFrame.ShowMessage( d.ToString("#0.00"));
         }
@@ -197,9 +196,9 @@ namespace Common
             {
                 // The row must exist and its deadline cell must hold a value before it is
                 // converted, because painting runs for every visible row.
-                if (e.RowIndex >= 0 && dgv_NowLib.Rows[e.RowIndex] != null && dgv_NowLib.Rows[e.RowIndex].Cells["colDeadline"].Value != null)
+                if (e.RowIndex >= 0 && dgv_NowLib.Rows[e.RowIndex] != null && dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value != null)
                 {
-                    DateTime d有效期限 = Convert.ToDateTime(dgv_NowLib.Rows[e.RowIndex].Cells["colDeadline"].Value.ToString());
+                    DateTime d有效期限 = Convert.ToDateTime(dgv_NowLib.Rows[e.RowIndex].Cells["有效期"].Value.ToString());
                     // MinValue means no expiry date was recorded, so such rows keep their default
                     // colour.
                     if (d有效期限 != DateTime.MinValue)

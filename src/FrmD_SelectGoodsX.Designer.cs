@@ -23,10 +23,10 @@ namespace Common
 
             if (dgv_Goods.CurrentRow == null)
                 return false;
-            if (dgv_Goods.CurrentRow.Cells[DecryptString(6076)] == null)
+            if (dgv_Goods.CurrentRow.Cells[商品ID.Name] == null)
                 return false;
 
-            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[DecryptString(6076)].Value.ToString());
+            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show(DecryptString(42508), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -39,7 +39,7 @@ namespace Common
             else
                 _price_销售价 = _oGoods.f_进价2;
                 
-            decimal _price_进价 = Convert.ToDecimal(setCurrentValue_Lib(DecryptString(6088)));
+            decimal _price_进价 = Convert.ToDecimal(setCurrentValue_Lib(进价.Name));
 
             if (check_修改销售价权(_price_进价, _price_销售价))
                 return true;
@@ -84,7 +84,7 @@ namespace Common
                 MessageBox.Show(DecryptString(42508), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells[DecryptString(6076)] == null)
+            if (dgv_Goods.CurrentRow.Cells[商品ID.Name] == null)
             {
                 MessageBox.Show(DecryptString(42566), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
@@ -94,10 +94,10 @@ namespace Common
             if (check_检查价格() == false)
                 return;
 
-            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[DecryptString(6076)].Value.ToString());
+            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
 
             if (dgv_NowLib.CurrentRow != null)
-                _oNowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[DecryptString(42476)].Value.ToString());
+                _oNowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             else if (_rule.Is无需库位 || _oGoods.f_商品类型 != 0)
                 _oNowLib = null;
             else
@@ -150,10 +150,10 @@ namespace Common
         { 
             if (dgv_Goods.CurrentRow == null)
                 return;
-            if (dgv_Goods.CurrentRow.Cells[DecryptString(6076)].Value == null)
+            if (dgv_Goods.CurrentRow.Cells[商品ID.Name].Value == null)
                 return;
 
-            int _goodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[DecryptString(6076)].Value);
+            int _goodsID = Convert.ToInt32(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value);
             if (_goodsID < 1)
                 return;
 
@@ -162,9 +162,9 @@ namespace Common
                 return;
 
             o_NowLib _nowLib = null;
-            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[DecryptString(42476)].Value != null)
+            if (dgv_NowLib.CurrentRow != null && dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value != null)
             {
-                int _libID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[DecryptString(42476)].Value);
+                int _libID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value);
                 if (_libID > 0)
                     _nowLib = (o_NowLib)Get_库位(_libID.ToString());
             }
@@ -215,8 +215,8 @@ namespace Common
                 frm._strType = FrmD_批量添加商品.en_操作类型.加工模板;
             #endregion
 
-            if ((_strType == DecryptString(42496) || _strType == DecryptString(23280)) && v != null)
-                frm.Boiled += new FrmD_批量添加商品.BoiledEventHandler(v.Invoke);
+            if ((_strType == DecryptString(42496) || _strType == DecryptString(23280)) && do_销售出库_对赠品标记为红色字体 != null)
+                frm.do_销售出库_对赠品标记为红色字体 += new FrmD_批量添加商品.BoiledEventHandler(do_销售出库_对赠品标记为红色字体.Invoke);
 
             if (frm.ShowDialog() == DialogResult.OK)//添加成功
             {
@@ -316,7 +316,7 @@ namespace Common
         /// <summary>根据选中仓库刷新进价</summary>
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
-            decimal _price_进价 = Convert.ToDecimal(setCurrentValue_Lib(DecryptString(6088)));
+            decimal _price_进价 = Convert.ToDecimal(setCurrentValue_Lib(进价.Name));
             if (_price_进价 <= 0)
                 lb_进价.Text = "";
             else

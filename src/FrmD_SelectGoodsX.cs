@@ -183,12 +183,12 @@ namespace Common
             }
 
             rb_按编码.Text = "按编码";
-            // A configured query name replaces the default radio text, giving for example "名称查询".
+            // The query kind saved by FrmD_设置查询方式 replaces the default radio text, e.g. "文物查询".
             string str_查询方式 = (string)CommonFunction.GetSetValue(Frame.CommonString.CommonDbSet.ds_Goods,
-                        Frame.CommonString.CommonDbSet.tbl_Goods, "查询方式名称", "");
+                        Frame.CommonString.CommonDbSet.tbl_Goods, "查询种类", "");
             if (str_查询方式 != "")
             {
-                rb_按编码.Text = str_查询方式 + "查询";
+                rb_按编码.Text = str_查询方式;
             }
 
             // Grid refreshes stay blocked while the search mode and controls are being switched

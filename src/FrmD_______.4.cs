@@ -5,16 +5,12 @@ using System.Windows.Forms;
 using Parameters;
 using System.Data;
 using RightManage;
+using THOK.Authority.DbHelper;
 
 namespace Common
 {
     public partial class FrmD_批量添加商品 : FrmBaseDialog
     {
-        /// <summary>
-        /// 委托，用于实现点击添加按钮后是否返回添加界面还是直接关闭
-        /// </summary>
-        private delegate void BoiledEventHandler();
-
         /// <summary>
         /// 增加新行，根据类型来分
         /// </summary>
@@ -63,9 +59,9 @@ namespace Common
             Clear_空行(ref this._dgv_Main);
             // The callback is optional and runs only when it is set, after the grid has been
             // updated.
-            if (y != null)
+            if (do_销售出库_对赠品标记为红色字体 != null)
             {
-                y();
+                do_销售出库_对赠品标记为红色字体();
             }
         }
 

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
+using Parameters;
 
 namespace Common
 {
@@ -50,7 +51,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号" + oGoods.i所属商品类型);
+                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {
@@ -110,7 +111,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号" + oGoods.i所属商品类型);
+                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {
@@ -165,7 +166,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号" + oGoods.i所属商品类型);
+                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {

@@ -15,7 +15,7 @@ namespace Common
         /// </summary>
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量)
         {
-            int int_库存;
+            decimal int_库存;
             string str_批号 = "";
             o_Lib o_批号 = null;
             if (oNowLib != null)
@@ -56,8 +56,8 @@ namespace Common
             }
 
             // For every prefix except 剩余数量, this block runs after the general fill. Cells written
-            // above are written again here: the quantity ends as 0 instead of deci_原料数量, and the
-            // stock count ends as the batch value or 0, replacing the value from oNowLib.
+            // above are written again here: the stock count ends as the batch value or 0, replacing
+            // the value from oNowLib.
             if (str_原料或产品 != "剩余数量")
             {
                     if (o_批号 != null)
@@ -65,7 +65,6 @@ namespace Common
                         str_批号 = (string)o_批号.str_LibCode;
                     }
                     row.Cells["dgvtx_" + str_原料或产品 + "批号"].Value = str_批号;
-                    row.Cells["dgvtx_" + str_原料或产品 + "数量"].Value = 0;
                     if (o_批号 != null)
                     {
                         row.Cells["dgvtx_" + str_原料或产品 + "库存数量"].Value = o_批号.deci_SmallCount;
@@ -147,9 +146,9 @@ namespace Common
             {
                 return true;
             }
-            // Together with the branch below, any non-zero sale price returns false. Only a price
-            // of 0 passes, whichever permission the user holds.
-            if (Price_销售价 != 0 && !_IsHave_修改销售价权)
+            // A sale price of 0 needs checking: without the right it is refused, with the right
+            // the operator is asked to check it. Any non-zero price passes.
+            if (Price_销售价 == 0 && !_IsHave_修改销售价权)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show(
                     "当前系统有批发卖价和店面卖价权限两种，" +
@@ -158,7 +157,7 @@ namespace Common
                     "您无此默认卖价修改权限。");
                 return false;
             }
-            if (Price_销售价 != 0 && _IsHave_修改销售价权)
+            if (Price_销售价 == 0 && _IsHave_修改销售价权)
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("请检查销售价！");
                 // The price text is selected and focused so the user can type over it right away.
@@ -484,18 +483,17 @@ namespace Common
                 // The uncommitted new row cannot be removed, so it is skipped.
                 if (dgv_Main.Rows[int_该行批量值].IsNewRow == false)
                 {
-                    // Both branches choose the same column, so the operation type does not change
-                    // which cell is tested.
+                    // The goods ID column of the grid in use: 加工模板 rows, 序号 rows or fld_ rows.
                     if (_strType == en_操作类型.加工模板)
                     {
-                        str_批号列名 = "dgvtx_加工产品批号";
+                        str_批号列名 = "dgvtx_原料ID";
                     }
                     else
                     {
-                        str_批号列名 = "dgvtx_加工产品批号";
+                        str_批号列名 = dgv_Main.Columns.Contains("序号") ? "序号" : "fld_i商品编号";
                     }
 
-                    // Convert.ToInt32 turns a null cell into 0, so rows with an empty batch cell
+                    // Convert.ToInt32 turns a null cell into 0, so rows with an empty goods ID cell
                     // are removed. Values below 1 are removed too, and text that is not a number
                     // throws.
                     if (Convert.ToInt32(dgv_Main.Rows[int_该行批量值].Cells[str_批号列名].Value) < 1)
