@@ -16,10 +16,15 @@ namespace DevComponents.DotNetBar
     /// <summary>The drop-down items of a ButtonX.</summary>
     public class SubItemsCollection : List<object> { }
 
-    public class ButtonX : Button
+    /// <summary>Base of the buttons (a WinForms Button).</summary>
+    public class PopupItemControl : Button
+    {
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    public class ButtonX : PopupItemControl
     {
         public eButtonColor ColorTable { get; set; }
-        public eDotNetBarStyle Style { get; set; }
         public string Tooltip { get; set; } = "";
         public SubItemsCollection SubItems { get; } = new SubItemsCollection();
     }
@@ -42,6 +47,20 @@ namespace DevComponents.DotNetBar
                 { ContentAlignment.BottomLeft, ContentAlignment.BottomCenter, ContentAlignment.BottomRight } };
             TextAlign = a[(int)_v, (int)_h];
         }
+    }
+
+    public class BaseItemControl : Control
+    {
+        public ElementStyle BackgroundStyle { get; } = new ElementStyle();
+    }
+
+    /// <summary>Help balloons for controls (a WinForms ToolTip drawn as a balloon).</summary>
+    public class BalloonTip : ToolTip
+    {
+        public BalloonTip() { IsBalloon = true; }
+        public bool ShowBalloonOnFocus { get; set; }
+        public void SetBalloonText(Control control, string text) => SetToolTip(control, text);
+        public void SetBalloonCaption(Control control, string caption) => ToolTipTitle = caption;
     }
 
     /// <summary>Hands on to System.Windows.Forms.MessageBox.</summary>
@@ -95,3 +114,7 @@ namespace DevComponents.Editors
         public override string ToString() => Text;
     }
 }
+
+// Namespaces that src/ names in using directives only; no type of theirs is used.
+namespace DevComponents.DotNetBar.SuperGrid { internal class Placeholder { } }
+namespace DevComponents.AdvTree { internal class Placeholder { } }
