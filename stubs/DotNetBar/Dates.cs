@@ -55,7 +55,7 @@ namespace DevComponents.Editors.DateTimeAdv
     /// <summary>A date/time editor with a drop-down calendar (a hosted DateTimePicker).</summary>
     public class DateTimeInput : VisualControlBase, ISupportInitialize
     {
-        readonly DateTimePicker _picker = new DateTimePicker { Dock = DockStyle.Fill };
+        readonly DateTimePicker _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true };
 
         public DateTimeInput()
         {
@@ -68,7 +68,20 @@ namespace DevComponents.Editors.DateTimeAdv
         public eDateTimePickerFormat Format { get => (eDateTimePickerFormat)_picker.Format; set => _picker.Format = (DateTimePickerFormat)value; }
         public string CustomFormat { get => _picker.CustomFormat; set => _picker.CustomFormat = value; }
         public eDotNetBarStyle Style { get; set; }
-        public bool AllowEmptyState { get; set; }
+        /// <summary>The date may be left empty (the picker's check box clears it).</summary>
+        public bool AllowEmptyState { get => _picker.ShowCheckBox; set => _picker.ShowCheckBox = value; }
+
+        /// <summary>The date as shown, "" when empty; text that is no date in the picker's range empties it.</summary>
+        public override string Text
+        {
+            get => _picker.ShowCheckBox && !_picker.Checked ? "" : _picker.Text;
+            set
+            {
+                bool ok = DateTime.TryParse(value, out DateTime d) && d >= _picker.MinDate && d <= _picker.MaxDate;
+                if (ok) _picker.Value = d;
+                _picker.Checked = ok;
+            }
+        }
         public InputButtonSettings ButtonDropDown { get; } = new InputButtonSettings();
         public MonthCalendarItem MonthCalendar { get; } = new MonthCalendarItem();
 
