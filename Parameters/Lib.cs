@@ -1,0 +1,31 @@
+namespace Parameters
+{
+    /// <summary>A warehouse.</summary>
+    [Table("t_Lib", "仓库ID")]
+    public class o_Lib
+    {
+        public int 仓库ID, 已停用;
+        public string 仓库名称, 图片编号, 备注;
+
+        public int LibId => 仓库ID;
+        public int ItemDefID => 仓库ID;
+        public string 库房名称 => 仓库名称;
+        public string str库名 => 仓库名称;
+    }
+
+    public class os_Lib : os<o_Lib> { }
+
+    public class biz_Lib : biz<o_Lib, os_Lib> { }
+
+    /// <summary>A stock row: the quantity of one goods in one warehouse.</summary>
+    [Table("t_NowLib", "库存ID")]
+    public class o_NowLib
+    {
+        public int 库存ID, 仓库ID, 商品ID;
+        public decimal 数量;
+    }
+
+    public class os_NowLib : os<o_NowLib> { }
+
+    public class biz_NowLib : biz<o_NowLib, os_NowLib> { }
+}
