@@ -1,0 +1,107 @@
+-- Suppliers and their extra "name: information" lines.
+CREATE TABLE t_Supplier (
+  供应商ID INT AUTO_INCREMENT PRIMARY KEY,
+  名称 VARCHAR(100) NOT NULL,
+  PY VARCHAR(100),
+  地址 VARCHAR(255),
+  联系人 VARCHAR(50),
+  联系电话 VARCHAR(50),
+  联系电话2 VARCHAR(50),
+  供应商分类 VARCHAR(100),
+  供应商备注 VARCHAR(255),
+  税号 VARCHAR(50),
+  帐号 VARCHAR(50),
+  默认付款方式 VARCHAR(100),
+  期初应付额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  期初预付额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  应付额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  预付额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  折扣CV DECIMAL(9,2) NOT NULL DEFAULT 0,
+  停用 INT NOT NULL DEFAULT 0,
+  默认供应商 INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE t_SupplierAppend (
+  信息ID INT AUTO_INCREMENT PRIMARY KEY,
+  供应商ID INT NOT NULL,
+  名称 VARCHAR(100) NOT NULL,
+  信息 VARCHAR(255)
+);
+
+-- Employees.
+CREATE TABLE t_Employee (
+  员工ID INT AUTO_INCREMENT PRIMARY KEY,
+  姓名 VARCHAR(50) NOT NULL,
+  性别 VARCHAR(10),
+  职务 VARCHAR(50),
+  身份证号 VARCHAR(30),
+  联系电话 VARCHAR(50),
+  住址 VARCHAR(255),
+  出生日期 DATETIME,
+  备注 VARCHAR(255),
+  采购管理权 INT NOT NULL DEFAULT 0,
+  销售管理权 INT NOT NULL DEFAULT 0,
+  库存管理权 INT NOT NULL DEFAULT 0,
+  提成比例 DECIMAL(9,4) NOT NULL DEFAULT 0
+);
+
+-- Customers (顾客类型ID: t_CustomerType; 分类编号: t_CustomerTree; 默认资产分类ID: t_Finance_ZiChan),
+-- their extra lines, their category tree (上级ID 0 = top level) and their types (折扣 in percent).
+CREATE TABLE t_Customer (
+  顾客ID INT AUTO_INCREMENT PRIMARY KEY,
+  顾客名称 VARCHAR(100) NOT NULL,
+  拼音码 VARCHAR(100),
+  条码 VARCHAR(50),
+  证件号码 VARCHAR(30),
+  顾客类型ID INT NOT NULL DEFAULT 0,
+  分类编号 VARCHAR(50),
+  所属区域 VARCHAR(100),
+  联系人 VARCHAR(50),
+  联系电话 VARCHAR(50),
+  联系方式2 VARCHAR(50),
+  传真号 VARCHAR(50),
+  Email VARCHAR(100),
+  QQ VARCHAR(30),
+  顾客地址 VARCHAR(255),
+  顾客备注 VARCHAR(255),
+  生日 DATETIME,
+  开户日期 DATETIME,
+  期初应收额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  期初预收额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  应收额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  预收款 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  欠款限额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  积分 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  累计积分 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  累计消费金额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  是否允许欠款 INT NOT NULL DEFAULT 0,
+  已停用 INT NOT NULL DEFAULT 0,
+  是否正式会员 INT NOT NULL DEFAULT 0,
+  是否默认顾客 INT NOT NULL DEFAULT 0,
+  选定价格 VARCHAR(50),
+  默认业务员ID INT NOT NULL DEFAULT 0,
+  默认资产分类ID INT NOT NULL DEFAULT 0,
+  制单人 VARCHAR(50),
+  修改人 VARCHAR(50)
+);
+
+CREATE TABLE t_CustomerAppend (
+  信息ID INT AUTO_INCREMENT PRIMARY KEY,
+  顾客ID INT NOT NULL,
+  名称 VARCHAR(100) NOT NULL,
+  信息 VARCHAR(255)
+);
+
+CREATE TABLE t_CustomerTree (
+  分类ID INT AUTO_INCREMENT PRIMARY KEY,
+  上级ID INT NOT NULL DEFAULT 0,
+  名称 VARCHAR(100) NOT NULL,
+  分类编号 VARCHAR(50) NOT NULL UNIQUE,
+  序号 INT NOT NULL DEFAULT 0
+);
+
+CREATE TABLE t_CustomerType (
+  顾客类型ID INT AUTO_INCREMENT PRIMARY KEY,
+  类型名称 VARCHAR(100) NOT NULL,
+  折扣 DECIMAL(9,2) NOT NULL DEFAULT 100
+);
