@@ -87,7 +87,7 @@ namespace Common
 					string str = obj.GetType().ToString();
 					// The full type name must match exactly, so a derived control type is not
 					// locked by these checks.
-					if (str == "Frame.MyComboBox")
+					if (str == "Common.MyComboBox")
 					{
 						((MyComboBox)obj).Enabled = false;
 						AdminRight.SetControlState((MyComboBox)obj, false);

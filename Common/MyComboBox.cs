@@ -1,0 +1,109 @@
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+
+namespace Common
+{
+    /// <summary>Where a MyComboBox takes its list from.</summary>
+    public enum EnumContentType
+    {
+        /// <summary>The host fills the list.</summary>
+        none,
+        /// <summary>The warehouses.</summary>
+        Libs,
+        /// <summary>The small data (小资料) of the category named by option.</summary>
+        SmallDoc
+    }
+
+    /// <summary>
+    /// The program's combo box: filled from a DataTable (SetDataSet) or by the host, with an empty first item
+    /// where Add_Space is set; the chosen value is its Text. Enter, Up and Down move to the next or previous
+    /// control where allowed, while the list is closed. DataSourceLibs is the older designers'
+    /// name of ContentType.
+    /// </summary>
+    public class MyComboBox : ComboBoxEx
+    {
+        private string _option = "";
+
+        public bool Add_Space { get; set; }
+        public bool allowEnter { get; set; } = true;
+        public bool allowUp { get; set; } = true;
+        public bool allowDown { get; set; } = true;
+        public EnumContentType ContentType { get; set; } = EnumContentType.none;
+
+        [Browsable(false)]
+        public EnumContentType DataSourceLibs
+        {
+            get => ContentType;
+            set => ContentType = value;
+        }
+
+        /// <summary>The small-data category of a SmallDoc list.</summary>
+        public string option
+        {
+            get => _option;
+            set => _option = value ?? "";
+        }
+
+        /// <summary>
+        /// Lists the rows of the table: the DisplayMember column where the table has one, else the first
+        /// column; an empty item first where Add_Space is set.
+        /// </summary>
+        public void SetDataSet(DataTable dt)
+        {
+            BeginUpdate();
+            Items.Clear();
+            if (Add_Space)
+            {
+                Items.Add("");
+            }
+            if (dt != null && dt.Columns.Count > 0)
+            {
+                int col = dt.Columns.Contains(DisplayMember) ? dt.Columns.IndexOf(DisplayMember) : 0;
+                foreach (DataRow row in dt.Rows)
+                {
+                    Items.Add(row[col] == null ? "" : row[col].ToString());
+                }
+            }
+            EndUpdate();
+        }
+
+        /// <summary>Adds the text to the list unless an item of that text is already there.</summary>
+        public void AddItemIfNotExist(string text)
+        {
+            if (FindStringExact(text) < 0)
+            {
+                Items.Add(text);
+            }
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            }
+            e.DrawFocusRectangle();
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || FindForm() == null)
+            {
+                return;
+            }
+            bool forward = (e.KeyCode == Keys.Enter && allowEnter && !DroppedDown) || (e.KeyCode == Keys.Down && allowDown && !DroppedDown);
+            bool backward = e.KeyCode == Keys.Up && allowUp && !DroppedDown;
+            if (forward || backward)
+            {
+                e.Handled = true;
+                Parent?.SelectNextControl(this, forward, true, true, true);
+            }
+        }
+    }
+}
