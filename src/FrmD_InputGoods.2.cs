@@ -182,18 +182,18 @@ namespace Common
                 }
             }
             string message2 = "";
-            // Either checkbox runs both the upper and lower name updates, in that order, and the
-            // first failure stops the dialog from closing.
+            // Either checkbox runs both the upper and lower name updates, in that order. A walk that
+            // ends at a linked goods returns "上级商品ID=n" / "下级商品ID=n", which is no failure.
             if (chk_设置上级商品.Checked == true || chk_设置下级商品.Checked == true)
             {
                 message2 = Update_上级商品品名(_oGoods._Number, _oGoods._sName);
-                if (message2 != "")
+                if (message2 != "" && !message2.StartsWith("上级商品ID="))
                 {
                     MessageForm.Show(message2);
                     return;
                 }
                 message2 = Update_下级商品品名(_oGoods._Number, _oGoods._sName);
-                if (message2 != "")
+                if (message2 != "" && !message2.StartsWith("下级商品ID="))
                 {
                     MessageForm.Show(message2);
                     return;
@@ -204,9 +204,9 @@ namespace Common
         private void ShowPicture()
         {
             os_Picture _h = null;
-            if (_strOperatorType != "新增")
+            if (_strOperatorType != "增加")
             {
-                _h = (os_Picture)db_Picture.get_图片_ByGoodsNumber("Goods", _oGoods._Number.ToString());
+                _h = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
                 if (_h != null)
                 {
                     // Only the first picture found for this product is shown.
@@ -218,7 +218,7 @@ namespace Common
                     pic_商品.Image = null;
                 }
             }
-            if (_strOperatorType == "增加")
+            if (_strOperatorType == "增加" || _strOperatorType == "复制")
             {
                 _Is_新增or修改图片 = "新增";
             }
@@ -236,7 +236,7 @@ namespace Common
             // goods number.
             if (_Is_新增or修改图片 == "修改")
             {
-                oPictures = (os_Picture)db_Picture.get_图片_ByGoodsNumber("Goods", _oGoods._Number.ToString());
+                oPictures = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
                 if (oPictures == null)
                 {
                     MessageForm.Show("提取错误！");
@@ -257,7 +257,7 @@ namespace Common
             }else if (_Is_新增or修改图片 == "新增")
             {
                 oPicture = new o_Picture();
-                oPicture._sType = "Goods";
+                oPicture._sType = "料品";
                 oPicture._sGoodsNumber = _oGoods._Number.ToString();
                 oPicture._sFilePath = "";
                 oPicture._sFileName = "";

@@ -97,12 +97,9 @@ namespace Common
                return;
            }
 
-           // Only the first entry of objs is read; it is compared as text against
-           // OrgInfo.PicOwinID, and a match is treated as a successful delete that resets the
-           // picture box to the "新增" state.
-           int key = Convert.ToInt32(os_pic.objs[0]);
-
-           if (Convert.ToString(key) == OrgInfo.PicOwinID)
+           // The first stored picture of the goods is deleted; on success the picture box goes
+           // back to the "新增" state.
+           if (db_Picture.Delete(os_pic.objs[0]))
            {
                pic_商品.Image = null;
                _Is_新增or修改图片 ="新增";

@@ -97,9 +97,9 @@ namespace Common
                 return "";//	死循环保护
             int_递归循环次数++;
 
-            // The row is selected by 子类ID equal to the given id, and the next item comes from that
-            // row's 商品ID column, not 主类ID.
-            strCommnad = "select * from o_GoodsBili where 子类ID=" + int_下级商品ID.ToString();
+            // The row is selected by 主类ID equal to the given id (the item is the upper unit), and
+            // the next item comes from that row's 商品ID column, the lower unit.
+            strCommnad = "select * from o_GoodsBili where 主类ID=" + int_下级商品ID.ToString();
             Set = new o_GoodsBili().ZhipDBHelper.Get_Select_FMX_GoodsBili(strCommnad);
 
             // With no link row the walk stops here and returns "".

@@ -273,7 +273,7 @@ namespace Common
                     return false;
                 }
             }
-            else if (_strOperatorType == "增加")
+            else if (_strOperatorType == "增加" || _strOperatorType == "复制")
             {
                 if (txt_商家编码.Text.Trim() != "")
                 {
