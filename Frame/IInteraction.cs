@@ -8,5 +8,11 @@ namespace Frame
     {
         /// <summary>Tells the host that an action animation of this kind has played.</summary>
         void ShowAction(string actionKind);
+
+        /// <summary>The host's goods selection window (one kept and reused for the bills).</summary>
+        Common.FrmD_SelectGoodsX GetWindows_SelectGoods();
+
+        /// <summary>Tells the host that the goods categories changed, so its goods selection window reloads its tree.</summary>
+        void RefreshTree_SelectGoods();
     }
 }

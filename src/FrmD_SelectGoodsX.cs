@@ -161,9 +161,9 @@ namespace Common
                 return;
             }
 
-            // A non-empty message means the business limit check failed; setup stops here, leaving
-            // columns, menus and the warehouse label untouched.
-            string str_限制提示 = _rule.Check_业务限制(_rule.str_业务限制, _rule.biz_限制);
+            // The rule is set up from the window type, customer and warehouse; a non-empty message means
+            // they do not fit, and setup stops here, leaving columns, menus and the warehouse label untouched.
+            string str_限制提示 = _rule.InitRule(_rule.int_顾客ID, _rule.int_仓库ID);
             if (str_限制提示 != "")
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("提示：" + str_限制提示);
@@ -228,7 +228,7 @@ namespace Common
 
             // With virtual stock shown, viewing quantities from the menu is disabled, so the two
             // displays are never both active.
-            CommonFunction.ReSetdgvSet(dgv_Goods.Columns[tableFormName.虚拟库存数量.ToString()], Frame.global_Set.is_显示虚拟库存);
+            CommonFunction.ReSetdgvSet(dgv_Goods.Columns[tableFormName.虚拟库存数量.ToString()], _rule.isShow_虚拟库存);
             MenuItem_查看数量.Enabled = !Frame.global_Set.is_显示虚拟库存;
 
             // The per-warehouse virtual stock column needs virtual stock turned on and the "计划订货法"

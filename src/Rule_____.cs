@@ -2,7 +2,7 @@ using System;
 
 namespace Common
 {
-	public class Rule_公共付款
+	public partial class Rule_公共付款
 	{
 		private enum_选择商品类型 _thisType;
 

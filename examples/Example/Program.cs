@@ -57,5 +57,29 @@ namespace Example
         {
             Console.WriteLine("ShowAction " + actionKind);
         }
+
+        private Common.FrmD_SelectGoodsX _selectGoods;
+
+        /// <summary>One goods selection window, set back to its first state each time it is handed out.</summary>
+        public Common.FrmD_SelectGoodsX GetWindows_SelectGoods()
+        {
+            if (_selectGoods == null || _selectGoods.IsDisposed)
+            {
+                _selectGoods = new Common.FrmD_SelectGoodsX();
+            }
+            else
+            {
+                _selectGoods._Do_恢复窗口参数初始值();
+            }
+            return _selectGoods;
+        }
+
+        public void RefreshTree_SelectGoods()
+        {
+            if (_selectGoods != null && !_selectGoods.IsDisposed)
+            {
+                _selectGoods._Refresh_商品树();
+            }
+        }
     }
 }
