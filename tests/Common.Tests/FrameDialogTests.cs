@@ -1,0 +1,75 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class FrameDialogTests
+    {
+        [Fact]
+        public void EditTiaoMa_adds_refuses_duplicate_and_comma_deletes_chosen()
+        {
+            var form = new FrmD_EditTiaoMa();
+            form.txt_Hide.Text = "a";
+            var messages = new List<string>();
+            DialogResult result = DialogDriver.Run(form, delegate
+            {
+                var code = DialogDriver.Find<TextBox>(form, "txt_条码");
+                var add = DialogDriver.Find<ButtonX>(form, "btn_新增");
+                var list = DialogDriver.Find<ListBox>(form, "lst_Main");
+                foreach (string typed in new[] { "b", "a", "c,d", "x" })
+                {
+                    code.Text = typed;
+                    add.PerformClick();
+                }
+                list.SelectedItem = "x";
+                DialogDriver.Find<ButtonX>(form, "btn_删除").PerformClick();
+                form.btn_Ok.PerformClick();
+            }, messages);
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(",a,b,", form.txt_Hide.Text);
+            Assert.Contains(messages, m => m.Contains("该条码已存在！"));
+            Assert.Contains(messages, m => m.Contains("条码中不能包含逗号！"));
+        }
+
+        [Fact]
+        public void 提示选择_shows_the_prompt_and_confirms()
+        {
+            var form = new FrmD_提示选择 { _strInfo = "是否继续？", _btnOk_text = "继续" };
+            string shown = null, button = null;
+            DialogResult result = DialogDriver.Run(form, delegate
+            {
+                shown = DialogDriver.Find<LabelX>(form, "lb_Msg").Text;
+                button = form.btn_Ok.Text;
+                form.btn_Ok.PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("是否继续？", shown);
+            Assert.Equal("继续", button);
+        }
+
+        [Fact]
+        public void ChooseMyCombox_hands_back_the_chosen_item()
+        {
+            var form = new FrmD_ChooseMyCombox { myTitle = "设置售价类型" };
+            var types = new DataTable();
+            types.Columns.Add("销售类型");
+            types.Rows.Add("零售价");
+            types.Rows.Add("批发价");
+            form.mycombox.SetDataSet(types);
+            DialogResult result = DialogDriver.Run(form, delegate
+            {
+                form.mycombox.SelectedIndex = form.mycombox.FindStringExact("批发价");
+                form.btn_Ok.PerformClick();
+            });
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal("批发价", form.mycombox.Text);
+            Assert.Equal("设置售价类型", form.lb_Caption.Text);
+        }
+    }
+}
