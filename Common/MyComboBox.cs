@@ -30,7 +30,23 @@ namespace Common
         public bool allowEnter { get; set; } = true;
         public bool allowUp { get; set; } = true;
         public bool allowDown { get; set; } = true;
-        public EnumContentType ContentType { get; set; } = EnumContentType.none;
+        private EnumContentType _contentType = EnumContentType.none;
+
+        /// <summary>Set to Libs, the list becomes the warehouses in use (value 仓库ID, text 仓库名称).</summary>
+        public EnumContentType ContentType
+        {
+            get => _contentType;
+            set
+            {
+                _contentType = value;
+                if (value == EnumContentType.Libs)
+                {
+                    ValueMember = "Value";
+                    DisplayMember = "Text";
+                    DataSource = Frame.Database.base_db.dbFunction.GetDataSet("select 仓库ID as Value, 仓库名称 as Text from t_Lib where 已停用=0 order by 仓库ID").Tables[0];
+                }
+            }
+        }
 
         [Browsable(false)]
         public EnumContentType DataSourceLibs
@@ -39,11 +55,19 @@ namespace Common
             set => ContentType = value;
         }
 
-        /// <summary>The small-data category of a SmallDoc list.</summary>
+        /// <summary>The small-data category (小资料.资料分类) of a SmallDoc list: setting it (re)loads the list.</summary>
         public string option
         {
             get => _option;
-            set => _option = value ?? "";
+            set
+            {
+                _option = value ?? "";
+                if (_contentType == EnumContentType.SmallDoc && _option != "")
+                {
+                    SetDataSet(Frame.Database.base_db.dbFunction.GetDataSet(
+                        "select 名称 from 小资料 where 资料分类=@p0 order by 序号, 资料ID", _option).Tables[0]);
+                }
+            }
         }
 
         /// <summary>

@@ -65,12 +65,7 @@ namespace Frame
         public static bool is_启用顾客积分自定义;
         public static string str_本机业务员ID = "";
 
-        // Look and printing.
+        // Look (the printing settings are in global_Set.Print.cs).
         public static bool is启用动画线;
-        public static string ReportPath = "";
-        public static string SellReportFormat = "";
-        public static string sReportStyle = "";
-        public static string printCompanyName = "";
-        public static bool IsHave_表格工具使用权;
     }
 }
