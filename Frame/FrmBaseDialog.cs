@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Parameters;
 
 namespace Frame
 {
@@ -65,6 +66,21 @@ namespace Frame
             panel_Bottom.ResumeLayout(false);
             panel_Main.ResumeLayout(false);
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// The condition (without "where") on one table's 分类编号 that keeps the goods of the node's category
+        /// and of its subcategories, whose numbers begin with the category's; null for no node or the tree's
+        /// root (all categories).
+        /// </summary>
+        protected string db_where_str_单表_公用(TreeNode node)
+        {
+            o_GoodsType type = node == null ? null : node.Tag as o_GoodsType;
+            if (type == null)
+            {
+                return null;
+            }
+            return "分类编号 like '" + type.分类编号.Replace("'", "''") + "%'";
         }
     }
 }

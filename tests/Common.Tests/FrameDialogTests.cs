@@ -71,5 +71,35 @@ namespace Common.Tests
             Assert.Equal("批发价", form.mycombox.Text);
             Assert.Equal("设置售价类型", form.lb_Caption.Text);
         }
+
+        private class TypedBox : Frame.TextNumBox
+        {
+            /// <summary>Types the characters at the end of the text as a user would; the text afterwards.</summary>
+            public string Type(string keys)
+            {
+                foreach (char c in keys)
+                {
+                    var e = new KeyPressEventArgs(c);
+                    SelectionStart = Text.Length;
+                    OnKeyPress(e);
+                    if (!e.Handled)
+                    {
+                        Text += e.KeyChar;
+                    }
+                }
+                return Text;
+            }
+        }
+
+        [Fact]
+        public void TextNumBox_number_types_take_only_a_number()
+        {
+            var price = new TypedBox { InputType = Frame.TextNumBox.enumInputType.正数, DecimalPlaces = 2 };
+            Assert.Equal("12.34", price.Type("-1a2.3.4５"));
+            var count = new TypedBox { InputType = Frame.TextNumBox.enumInputType.整数 };
+            Assert.Equal("-12", count.Type("-1.2"));
+            var name = new TypedBox { InputType = Frame.TextNumBox.enumInputType.String, Input_字符输入控制 = Frame.TextNumBox.enum_字符输入控制.半角 };
+            Assert.Equal("A1,张", name.Type("Ａ１，张"));
+        }
     }
 }
