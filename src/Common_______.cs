@@ -115,25 +115,25 @@ namespace Common
 
             // This text is the condition passed to QueryShuLiang_ByCond. Its parts follow the same
             // settings as the duplicate check, so the quantity lookup is keyed the same way.
-            _str_Msg = "\n\r规格货号ID:" + strGoodsID + "\n\r库存仓库ID:" + strLibID;  //规格及产品库存中显示的数量。
+            _str_Msg = "商品ID=" + strGoodsID + " AND 仓库ID=" + strLibID;  //规格及产品库存中显示的数量。
 
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.规格成本.ToString())    //规格的时候是精确到规格和价格,而商品则是到品名就可以。
             {
-                _str_Msg = _str_Msg + "\n\r价格:" + decPrice.ToString();
+                _str_Msg = _str_Msg + " AND 进价=" + decPrice.ToString();
             }
 
             if (Frame.global_Set.Is_启用库存区分供应商)
             {
-                _str_Msg = _str_Msg + "\n\r供应商ID:" + str_供应商ID;
+                _str_Msg = _str_Msg + " AND 供应商ID=" + str_供应商ID;
             }
 
             if (!string.IsNullOrEmpty(str批号))
             {
-                _str_Msg = _str_Msg + "\n\r批号:" + str批号 + ",";
+                _str_Msg = _str_Msg + " AND 批号='" + str批号.Replace("'", "''") + "'";
             }
             else
             {
-                _str_Msg = _str_Msg + "\n\r批号:无";
+                _str_Msg = _str_Msg + " AND 批号=''";
             }
 
             decimal decTemp = Parameters.biz_NowLib.QueryShuLiang_ByCond(_str_Msg);

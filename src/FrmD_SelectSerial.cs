@@ -302,11 +302,11 @@ namespace Common
             dgv_Main.DataSource = null;
 
             string[] str_Ary = new string[5];
-            str_Ary[0] = "箱编号";
+            str_Ary[0] = "商品ID=";
             str_Ary[1] = _int_商品ID.ToString();
-            str_Ary[2] = "出库日期";
+            str_Ary[2] = " AND 仓库ID=";
             str_Ary[3] = _int_仓库ID.ToString();
-            str_Ary[4] = "进价";
+            str_Ary[4] = " AND 出库日期 IS NULL";
             string str_searchstr = string.Concat(str_Ary);
 
             //如果为成本核算，装载的序列号，必须是同一进价

@@ -272,14 +272,5 @@ namespace Common
             }
             return "";
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

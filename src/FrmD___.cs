@@ -19,47 +19,6 @@ namespace Common
         private o_Goods _oGoods_下级商品;
         private bool _IsHave_进价利润查看权;
         public o_NowLib nowLib;
-        private System.ComponentModel.IContainer components;
-        private MyComboBox cb_选择下级商品;
-        private MyComboBox cb_单位_下级商品;
-        private Frame.TextNumBox txt_售价_下级商品;
-        private Frame.TextNumBox txt_规格_下级商品;
-        private Frame.MyControls.LableLine lb_售价_下级商品;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
-        private Frame.MyControls.LableLine lb_售价_当前商品;
-        private Frame.MyControls.LableLine lb_单位_当前商品;
-        private Frame.MyControls.LableLine lb_规格_当前商品;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label lb_品名_当前商品;
-        private Frame.MyControls.LableLine lb_单位_下级商品;
-        private Frame.MyControls.LableLine lb_规格_下级商品;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label lb_换算说明_下级商品;
-        private System.Windows.Forms.Label label22;
-        private btn_SmallDoc btn_编辑单位_下级商品;
-        private System.Windows.Forms.Label lb_拆分数量;
-        private Frame.TextNumBox txt_拆分数量;
-        private DevComponents.DotNetBar.LabelX lb_箭头标志;
-        private Frame.MyControls.LableLine txt_拆后数量;
-        private System.Windows.Forms.Label lb_拆后数量说明;
-        private DevComponents.DotNetBar.PanelEx panel_商品转换;
-        private Frame.MyControls.LableLine txt_仓库_当前商品;
-        private System.Windows.Forms.Label label1;
-        private Frame.MyControls.LableLine txt_数量_当前商品;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
-        private MyComboBox cb_仓库_当前商品;
-        private System.Windows.Forms.Label lb_说明_选择下级商品;
-        private System.Windows.Forms.Label lb_换算说明_下级单位;
-        private Frame.MyControls.LableLine lb_换算比例;
-        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
-        private System.Windows.Forms.CheckBox chk_指定批次;
-        private Frame.TextNumBox txt_拆分比例;
         /// <summary>
         /// 拆分商品
         /// </summary>

@@ -69,7 +69,7 @@ namespace Common
             {
                 if (deci <= 0)
                 {
-                    MessageBox.Show("");
+                    MessageBox.Show("该批次没有可用的库存！");
                     // Resetting to None keeps the dialog open, so the user can pick another batch.
                     DialogResult = DialogResult.None;
                     return;
