@@ -30,7 +30,23 @@ namespace Common
         public bool allowEnter { get; set; } = true;
         public bool allowUp { get; set; } = true;
         public bool allowDown { get; set; } = true;
-        public EnumContentType ContentType { get; set; } = EnumContentType.none;
+        private EnumContentType _contentType = EnumContentType.none;
+
+        /// <summary>Set to Libs, the list becomes the warehouses in use (value 仓库ID, text 仓库名称).</summary>
+        public EnumContentType ContentType
+        {
+            get => _contentType;
+            set
+            {
+                _contentType = value;
+                if (value == EnumContentType.Libs)
+                {
+                    ValueMember = "Value";
+                    DisplayMember = "Text";
+                    DataSource = Frame.Database.base_db.dbFunction.GetDataSet("select 仓库ID as Value, 仓库名称 as Text from t_Lib where 已停用=0 order by 仓库ID").Tables[0];
+                }
+            }
+        }
 
         [Browsable(false)]
         public EnumContentType DataSourceLibs

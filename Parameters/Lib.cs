@@ -16,16 +16,4 @@ namespace Parameters
     public class os_Lib : os<o_Lib> { }
 
     public class biz_Lib : biz<o_Lib, os_Lib> { }
-
-    /// <summary>A stock row: the quantity of one goods in one warehouse.</summary>
-    [Table("t_NowLib", "库存ID")]
-    public class o_NowLib
-    {
-        public int 库存ID, 仓库ID, 商品ID;
-        public decimal 数量;
-    }
-
-    public class os_NowLib : os<o_NowLib> { }
-
-    public class biz_NowLib : biz<o_NowLib, os_NowLib> { }
 }

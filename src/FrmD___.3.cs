@@ -238,6 +238,7 @@ namespace Common
             // 
             // cb_仓库_当前商品
             // 
+            this.cb_仓库_当前商品.DataSourceLibs = EnumContentType.Libs;
             this.cb_仓库_当前商品.DrawMode = System.Windows.Forms.DrawMode.OwnerDrawFixed;
             this.cb_仓库_当前商品.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_仓库_当前商品.FormattingEnabled = true;

@@ -7,10 +7,52 @@ CREATE TABLE t_Lib (
   已停用 INT NOT NULL DEFAULT 0
 );
 
--- Current stock: one row per goods and warehouse.
+-- Current stock: one line per goods, warehouse and batch (批号, supplier, purchase price 进价).
+-- 虚拟数量 is the part of 数量 promised to bills not yet carried out. ID_商品 is the other name
+-- given conditions use for 商品ID.
 CREATE TABLE t_NowLib (
   库存ID INT AUTO_INCREMENT PRIMARY KEY,
   仓库ID INT NOT NULL,
   商品ID INT NOT NULL,
-  数量 DECIMAL(18,4) NOT NULL DEFAULT 0
+  供应商ID INT NOT NULL DEFAULT 0,
+  批号 VARCHAR(50) NOT NULL DEFAULT '',
+  数量 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  虚拟数量 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  进价 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  有效期 DATETIME,
+  入库日期 DATETIME,
+  ID_商品 INT AS (商品ID) VIRTUAL
 );
+
+-- Serial numbers of goods under serial-number management: in stock while 出库日期 is NULL.
+CREATE TABLE t_NowLib_serial (
+  序列号ID INT AUTO_INCREMENT PRIMARY KEY,
+  序列号 VARCHAR(100) NOT NULL UNIQUE,
+  商品ID INT NOT NULL,
+  仓库ID INT NOT NULL,
+  进价 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  箱编号 VARCHAR(50),
+  入库日期 DATETIME,
+  出库日期 DATETIME,
+  备注 VARCHAR(255)
+);
+
+-- Splits and merges carried out: 源数量 of the source goods became 目标数量 of the target goods.
+CREATE TABLE t_拆分合并记录 (
+  记录ID INT AUTO_INCREMENT PRIMARY KEY,
+  日期 DATETIME NOT NULL,
+  经手人ID INT NOT NULL DEFAULT 0,
+  仓库ID INT NOT NULL,
+  源商品ID INT NOT NULL,
+  源数量 DECIMAL(18,4) NOT NULL,
+  目标商品ID INT NOT NULL,
+  目标数量 DECIMAL(18,4) NOT NULL
+);
+
+-- The stock lines as the batch lists show them: with the warehouse's and the supplier's names.
+CREATE VIEW t_NowLib_View AS
+  SELECT t.库存ID, t.仓库ID, t.商品ID, t.供应商ID, t.批号, t.数量, t.虚拟数量, t.进价, t.有效期, t.入库日期,
+         l.仓库名称 AS 仓库, s.名称 AS 供应商
+  FROM t_NowLib t
+  LEFT JOIN t_Lib l ON l.仓库ID = t.仓库ID
+  LEFT JOIN t_Supplier s ON s.供应商ID = t.供应商ID;
