@@ -75,7 +75,7 @@ namespace Common
 			// and that also fires refresh_下级商品信息 through SelectedIndexChanged.
 			o_Goods[] _oGoods_多 = (o_Goods[])biz_Goods.get_ArrByItemName(_oGoods_当前商品.rItemName, _oGoods_当前商品.ItemDefID);
 			cb_选择下级商品.DataSource = _oGoods_多;
-			cb_选择下级商品.DisplayMember = "rUnit";
+			cb_选择下级商品.DisplayMember = "rItemName";
 			cb_选择下级商品.ValueMember = "ItemDefID";
 			cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count-1;
 			if(cb_单位_下级商品.Items.Count>0)

@@ -49,10 +49,21 @@ CREATE TABLE t_拆分合并记录 (
   目标数量 DECIMAL(18,4) NOT NULL
 );
 
--- The stock lines as the batch lists show them: with the warehouse's and the supplier's names.
+-- The stock lines as the batch lists show them: with the goods' unit and the warehouse's and supplier's names.
 CREATE VIEW t_NowLib_View AS
   SELECT t.库存ID, t.仓库ID, t.商品ID, t.供应商ID, t.批号, t.数量, t.虚拟数量, t.进价, t.有效期, t.入库日期,
-         l.仓库名称 AS 仓库, s.名称 AS 供应商
+         g.单位, l.仓库名称 AS 仓库, s.名称 AS 供应商
   FROM t_NowLib t
+  LEFT JOIN t_Goods g ON g.商品ID = t.商品ID
   LEFT JOIN t_Lib l ON l.仓库ID = t.仓库ID
   LEFT JOIN t_Supplier s ON s.供应商ID = t.供应商ID;
+
+-- The names the split dialog's given SQL uses for the unit links (t_Goods_Bili) and the goods (t_Goods).
+-- Links are deleted outright, so none is marked deleted; no warehouse is kept per link.
+CREATE VIEW GoodsAssembleBOM AS
+  SELECT b.*, b.上级ID AS View_BigItemDefID, b.下级ID AS SmallItemDefID, b.下级ID AS Show_BigDefID,
+         b.拆分比例 AS SpecificationRatio, 0 AS IsDelete, NULL AS LibItemDefID
+  FROM t_Goods_Bili b;
+CREATE VIEW good_Goods AS
+  SELECT g.*, g.商品ID AS ItemDefID, g.品名 AS rItemName, g.规格 AS rItemNumber, g.单位 AS rUnit, g.零售价 AS DefaultPrice
+  FROM t_Goods g;

@@ -1,0 +1,87 @@
+using System.Data;
+using System.Linq;
+using Frame.Database;
+
+namespace Parameters
+{
+    /// <summary>The names the split and merge dialogs (FrmD_拆分, FrmD_合并) use for goods columns.</summary>
+    public partial class o_Goods
+    {
+        public int ItemDefID { get => 商品ID; set => 商品ID = value; }
+        public int int_商品ID { get => 商品ID; set => 商品ID = value; }
+        public string rItemName { get => 品名; set => 品名 = value; }
+        public string rItemNumber { get => 规格; set => 规格 = value; }
+        public string str_规格 { get => 规格; set => 规格 = value; }
+        public string rUnit { get => 单位; set => 单位 = value; }
+        public string str_单位名称 { get => 单位; set => 单位 = value; }
+        public decimal DefaultPrice { get => 零售价; set => 零售价 = value; }
+        public string rCodingCode { get => 编码; set => 编码 = value; }
+        public int int_是否启用序列号 { get => 启用序列号; set => 启用序列号 = value; }
+        /// <summary>Whether the goods has a larger or smaller unit (是否大小货).</summary>
+        public int rExInt32 { get => 是否大小货; set => 是否大小货 = value; }
+
+        /// <summary>The 分类ID of the goods' category (分类编号).</summary>
+        public int rCategoryID
+        {
+            get => biz_GoodsType.Query_oByCond("分类编号='" + (分类编号 ?? "").Replace("'", "''") + "'")?.分类ID ?? 0;
+            set => 分类编号 = biz_GoodsType.Query_oByID(value.ToString())?.分类编号;
+        }
+    }
+
+    public partial class biz_Goods
+    {
+        /// <summary>The goods that can be another unit of the goods 商品ID named 品名, then the entry ID 0 for a new goods.</summary>
+        public static o_Goods[] get_ArrByItemName(string 品名, int 商品ID)
+        {
+            return Get多单位商品(品名, 商品ID);
+        }
+
+        /// <summary>The goods of this ID, or null.</summary>
+        public static o_Goods get_ObjByID(string 商品ID)
+        {
+            return Query_oByID(商品ID);
+        }
+
+        /// <summary>A code (编码) not yet used: the prefix followed by the next three-digit number, e.g. KL001.</summary>
+        public static string get_新编码(string 前缀)
+        {
+            int n = 0;
+            foreach (DataRow r in base_db.dbFunction.GetDataSet("select 编码 from t_Goods where 编码 like @p0", 前缀 + "%").Tables[0].Rows)
+            {
+                if (int.TryParse(r[0].ToString().Substring(前缀.Length), out int k) && k > n)
+                {
+                    n = k;
+                }
+            }
+            return 前缀 + (n + 1).ToString("000");
+        }
+    }
+
+    /// <summary>The names the split dialog (FrmD_拆分) uses for unit-link columns (view GoodsAssembleBOM).</summary>
+    public partial class o_GoodsBili
+    {
+        public int View_BigItemDefID { get => 上级ID; set => 上级ID = value; }
+        public int SmallItemDefID { get => 下级ID; set => 下级ID = value; }
+        /// <summary>The goods a link shows as the larger unit's other unit: its smaller unit.</summary>
+        public int Show_BigDefID => 下级ID;
+        public decimal SpecificationRatio { get => 拆分比例; set => 拆分比例 = value; }
+        /// <summary>The goods at the other end of a link to a larger unit: that larger unit.</summary>
+        public int int_商品ID => 上级ID;
+    }
+
+    public partial class biz_GoodsBili
+    {
+        /// <summary>The first link a query on view GoodsAssembleBOM returns (by its ID), or null.</summary>
+        public static o_GoodsBili get_Obj(string sql)
+        {
+            return get_Objs(sql)?.objs[0];
+        }
+
+        /// <summary>The links a query on view GoodsAssembleBOM returns (by their ID), or null when none.</summary>
+        public static os_GoodsBili get_Objs(string sql)
+        {
+            DataTable t = base_db.dbFunction.GetDataSet(sql).Tables[0];
+            return t.Rows.Count == 0 ? null : new os_GoodsBili { objs = t.Rows.Cast<DataRow>().Select(r => Query_oByID(r["ID"].ToString())).ToArray() };
+        }
+    }
+}
