@@ -120,7 +120,7 @@ namespace Parameters
             return code;
         }
 
-        static OS Select(string cond, params object[] values)
+        protected static OS Select(string cond, params object[] values)
         {
             DataTable t = base_db.dbFunction.GetDataSet("select * from " + T.Name + " where " + cond, values).Tables[0];
             return new OS { objs = t.Rows.Cast<DataRow>().Select(r => Row(r)).ToArray() };
