@@ -20,6 +20,12 @@ namespace DevComponents.DotNetBar
     public class PopupItemControl : Button
     {
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Clicks the item even while it is hidden (FrmD_ChooseDays confirms through its hidden OK button).</summary>
+        public new void PerformClick()
+        {
+            OnClick(System.EventArgs.Empty);
+        }
     }
 
     public class ButtonX : PopupItemControl
