@@ -192,9 +192,7 @@ namespace Common
 				_Val_拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 				if(_Val_拆分比例 > new decimal(0))
 				{
-					// The quantity is not checked. A blank or non-numeric quantity makes
-					// decimal.Parse throw a FormatException.
-					_Val_拆分数量 = decimal.Parse(txt_拆分数量.Text.Trim());
+					_Val_拆分数量 = Frame.DataType.strToDecimal(txt_拆分数量.Text);
 					_Val_拆后数量 = decimal.Multiply(_Val_拆分数量, _Val_拆分比例);
 					txt_拆后数量.Text = _Val_拆后数量.ToString("#0.##");
 				}

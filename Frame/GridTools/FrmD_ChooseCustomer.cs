@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using Parameters;
 
-namespace Common
+namespace Frame.GridTools
 {
     /// <summary>
     /// Picks a customer: the customers not stopped whose name, pinyin code, phone or barcode contain the text
@@ -75,7 +75,7 @@ namespace Common
                 {
                     return;
                 }
-                o_Customer o = new o_Customer { 顾客名称 = name, 拼音码 = CPublic.Var.get_拼音码(name), 开户日期 = DateTime.Now, 制单人 = Frame.global_Set.sNowOperatorName };
+                o_Customer o = new o_Customer { 顾客名称 = name, 拼音码 = Common.CPublic.Var.get_拼音码(name), 开户日期 = DateTime.Now, 制单人 = Frame.global_Set.sNowOperatorName };
                 if (!biz_Customer.Add(o))
                 {
                     MessageBox.Show("添加顾客失败！" + Frame.Database.base_db.dbFunction.sErrMsg);

@@ -1,0 +1,70 @@
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Xunit;
+using static Common.Tests.StockTestData;
+
+namespace Common.Tests
+{
+    public class SerialTests
+    {
+        private static void 序列号(string 序列号, o_Goods g, o_Lib lib, bool 已出库 = false)
+        {
+            Sql("insert into t_NowLib_serial (序列号, 商品ID, 仓库ID, 入库日期, 出库日期) values (@p0, @p1, @p2, now(), @p3)",
+                序列号, g.商品ID, lib.仓库ID, 已出库 ? (object)System.DateTime.Now : null);
+        }
+
+        [Fact]
+        public void Pick_two_serials_and_refuse_one_not_in_stock()
+        {
+            global_Set.str_成本核算 = "";
+            o_Lib lib = 仓库();
+            o_Goods phone = 商品("手机", "台");
+            序列号("SN-1", phone, lib);
+            序列号("SN-2", phone, lib);
+            序列号("SN-3", phone, lib);
+            序列号("SN-9", phone, lib, 已出库: true);
+            using (FrmD_SelectSerial frm = new FrmD_SelectSerial { _int_商品ID = phone.商品ID, _int_仓库ID = lib.仓库ID })
+            {
+                frm.Show();
+                DataGridView dgv = ModalAnswers.Get<DataGridView>(frm, "dgv_Main");
+                Assert.Equal(3, dgv.Rows.Count);
+                dgv.Rows[0].Cells["选中"].Value = 1;
+                dgv.Rows[2].Cells["选中"].Value = 1;
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(",SN-1,SN-3,", frm._str_序列号s);
+
+                DevComponents.DotNetBar.TabControl tabs = ModalAnswers.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1");
+                tabs.SelectedTab = ModalAnswers.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_批量选择序列号");
+                ModalAnswers.Get<RichTextBox>(frm, "txt_批量选择序列号").Text = "SN-2\nSN-9";
+                var msgs = ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK);
+                Assert.Equal("以下序列号不存在库存：SN-9,", Assert.Single(msgs));
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void Edit_the_remark_of_a_serial_and_refuse_an_empty_serial()
+        {
+            o_Lib lib = 仓库();
+            o_Goods phone = 商品("平板", "台");
+            序列号("SN-R1", phone, lib);
+            using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "SN-R1", str_备注 = "" })
+            {
+                frm.Show();
+                ModalAnswers.Get<TextBox>(frm, "txt_备注").Text = "屏幕有划痕";
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal("屏幕有划痕", biz_NowLib_serial.Query_osByCond("序列号='SN-R1'").objs[0].备注);
+
+            using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "", str_备注 = "" })
+            {
+                frm.Show();
+                Assert.Single(ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK));
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+        }
+    }
+}

@@ -1,0 +1,86 @@
+using System.Data;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Xunit;
+using static Common.Tests.StockTestData;
+
+namespace Common.Tests
+{
+    public class SplitMergeTests
+    {
+        [Fact]
+        public void Split_one_box_of_the_chosen_batch_into_ten_bottles()
+        {
+            global_Set.Allow产生负库存 = false;
+            o_Lib lib = 仓库();
+            o_Goods box = 商品("拆分可乐", "箱"), bottle = 商品("拆分可乐", "瓶");
+            库存(box, lib, "A", 2);
+            int b = 库存(box, lib, "B", 3);
+            using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
+            {
+                frm.Show();
+                ModalAnswers.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
+                ModalAnswers.Get<TextBox>(frm, "txt_拆分数量").Text = "1";
+                ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                ModalAnswers.Get<CheckBox>(frm, "chk_指定批次").Checked = true;
+                ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK, batches =>
+                {
+                    DataGridView dgv = ModalAnswers.Get<DataGridView>(batches, "dgv_NowLib");
+                    foreach (DataGridViewRow r in dgv.Rows)
+                        if ((int)r.Cells["库存ID"].Value == b) dgv.CurrentCell = r.Cells["可用数量"];
+                    ((FrmBaseDialog)batches).btn_Ok.PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(2, 数量(box, lib, "A"));
+            Assert.Equal(2, 数量(box, lib, "B"));
+            Assert.Equal(10, 数量(bottle, lib, "B"));
+            Assert.Equal(10, biz_GoodsBili.Query_oByCond("上级ID=" + box.商品ID + " and 下级ID=" + bottle.商品ID).拆分比例);
+        }
+
+        [Fact]
+        public void Merge_ten_bottles_back_into_one_box()
+        {
+            o_Lib lib = 仓库();
+            o_Goods box = 商品("合并可乐", "箱"), bottle = 商品("合并可乐", "瓶");
+            biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box.商品ID, 下级ID = bottle.商品ID, 拆分比例 = 10 });
+            库存(box, lib, "B", 2);
+            库存(bottle, lib, "B", 10, 1.2m);
+            global_Set.sNowOperatorName = "张三";
+            using (FrmD_合并 frm = new FrmD_合并 { _oGoods_当前商品 = bottle, _oLib = lib })
+            {
+                frm.Show();
+                Assert.Equal(box.商品ID, ModalAnswers.Get<ComboBox>(frm, "cb_选择上级商品").SelectedValue);
+                Assert.Equal("10", ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text);
+                ModalAnswers.Get<TextBox>(frm, "txt_合并数量").Text = "10";
+                Assert.Equal("1", ModalAnswers.Get<Control>(frm, "txt_合并后数量").Text);
+                ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.Yes);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(0, 数量(bottle, lib, "B"));
+            Assert.Equal(3, 数量(box, lib, "B"));
+        }
+
+        [Fact]
+        public void A_split_of_more_than_is_in_stock_is_refused()
+        {
+            global_Set.Allow产生负库存 = false;
+            o_Lib lib = 仓库();
+            o_Goods box = 商品("拆分雪碧", "箱"), bottle = 商品("拆分雪碧", "瓶");
+            库存(box, lib, "", 2);
+            using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
+            {
+                frm.Show();
+                ModalAnswers.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
+                ModalAnswers.Get<TextBox>(frm, "txt_拆分数量").Text = "5";
+                ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                var msgs = ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK);
+                Assert.StartsWith("要分割的数量没有哪么多！", Assert.Single(msgs));
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(2, 数量(box, lib, ""));
+            Assert.Equal(0, 数量(bottle, lib, ""));
+        }
+    }
+}
