@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Frame.Database;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class GoodsTests
+    {
+        /// <summary>Answers every message box shown meanwhile with OK and keeps its text.</summary>
+        private sealed class Boxes : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+            private readonly HashSet<Form> seen = new HashSet<Form>();
+            private readonly Timer timer = new Timer { Interval = 50 };
+
+            public Boxes()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (text != null && seen.Add(f))
+                        {
+                            Texts.Add((string)text.GetValue(f));
+                            f.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() => timer.Dispose();
+        }
+
+        private static T C<T>(Form f, string name) =>
+            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
+
+        private static void Text(Form f, string name, string text) => C<Control>(f, name).Text = text;
+
+        private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
+
+        private static o_GoodsType Category()
+        {
+            o_GoodsType t = new o_GoodsType { 名称 = "饮品", 分类编号 = new db_GoodsType().Get新编号(null) };
+            Assert.True(biz_GoodsType.Add(t));
+            return t;
+        }
+
+        private static o_Goods Goods(string 品名, decimal 零售价 = 0)
+        {
+            o_Goods g = new o_Goods { 品名 = 品名, 规格 = "", 单位 = "瓶", 条码 = "", 零售价 = 零售价, 默认进货价 = 5 };
+            Assert.True(biz_Goods.Add(g));
+            return biz_Goods.Query_oByID(g.商品ID.ToString());
+        }
+
+        [Fact]
+        public void InputGoods_adds_a_goods_and_refuses_an_empty_name_and_a_bad_number()
+        {
+            o_GoodsType t = Category();
+            string name = Unique("可乐");
+            using (Boxes boxes = new Boxes())
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = t.分类编号, _GoodsTypeName = t.名称 })
+            {
+                frm.Show();
+                frm.btn_Ok.PerformClick();
+                Text(frm, "txt_品名", name);
+                Text(frm, "txt_零售价", "三元");
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(new[] { "请填写商品名称", "零售价格式不正确" }, boxes.Texts);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+
+                Text(frm, "txt_条码", ",69010001,69010002,");   // two barcodes as FrmD_EditTiaoMa hands them back
+                Text(frm, "txt_零售价", "3.5");
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+                o_Goods read = biz_Goods.Query_oByID(frm._oGoods.ID_商品.ToString());
+                Assert.Equal(name, read.品名);
+                Assert.Equal(t.分类编号, read.分类编号);
+                Assert.Equal(",69010001,69010002,", read.条码);
+                Assert.Equal(3.5m, read.零售价);
+            }
+        }
+
+        [Fact]
+        public void InputGoods_edits_a_goods_opened_for_Update()
+        {
+            o_Goods g = Goods(Unique("雪碧"), 3);
+            using (new Boxes())
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = g, _strOperatorType = InputStyle.Update.ToString(), _GoodsTypeNumber = "01" })
+            {
+                frm.Show();
+                Text(frm, "txt_零售价", "4");
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(4m, biz_Goods.Query_oByID(g.商品ID.ToString()).零售价);
+            Assert.Single(biz_Goods.GetList("品名='" + g.品名 + "'").objs);
+        }
+
+        [Fact]
+        public void InputGoods_copies_a_goods_opened_for_CopyAdd_into_a_new_one()
+        {
+            o_Goods g = Goods(Unique("芬达"), 3);
+            using (Boxes boxes = new Boxes())
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = g, _strOperatorType = InputStyle.CopyAdd.ToString(), _GoodsTypeNumber = "01" })
+            {
+                frm.Show();
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(new[] { "已存在品名、规格、单位相同的商品，是否继续保存？" }, boxes.Texts);   // answered OK
+            }
+            o_Goods[] both = biz_Goods.GetList("品名='" + g.品名 + "'").objs;
+            Assert.Equal(2, both.Length);
+            Assert.All(both, o => Assert.Equal(3m, o.零售价));
+        }
+
+        [Fact]
+        public void InputGoods_links_a_new_lower_unit_at_ratio_10()
+        {
+            string name = Unique("啤酒");
+            using (new Boxes())
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = "01", _GoodsTypeName = "饮品" })
+            {
+                frm.Show();
+                Text(frm, "txt_品名", name);
+                Text(frm, "cb_单位", "箱");
+                C<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTab = C<DevComponents.DotNetBar.TabItem>(frm, "tabItem_设置多单位");
+                C<CheckBox>(frm, "chk_设置下级商品").Checked = true;
+                Text(frm, "cb_单位_下级商品", "瓶");
+                Text(frm, "txt_售价_下级商品", "3");
+                Text(frm, "txt_换算比例_下级商品", "10");
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+                o_GoodsBili link = biz_GoodsBili.Query_oByCond("上级ID=" + frm._oGoods.ID_商品);
+                Assert.Equal(10m, link.拆分比例);
+                o_Goods lower = biz_Goods.Query_oByID(link.下级ID.ToString());
+                Assert.Equal(name, lower.品名);
+                Assert.Equal("瓶", lower.单位);
+                Assert.Equal(3m, lower.零售价);
+            }
+        }
+
+        [Fact]
+        public void Goods条码批量生成_numbers_the_barcodes_of_the_shown_goods()
+        {
+            List<o_Goods> goods = new List<o_Goods> { Goods(Unique("矿泉水")), Goods(Unique("苏打水")) };
+            using (Boxes boxes = new Boxes())
+            using (FrmD_Goods条码批量生成 frm = new FrmD_Goods条码批量生成 { list_goods = goods })
+            {
+                frm.Show();
+                C<ComboBox>(frm, "cb_商品范围").SelectedIndex = 1;   // 当前显示
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(new[] { "2个商品条码生成成功" }, boxes.Texts);
+            }
+            object rule = Biz_Goods条码规则.get_商品规则();
+            int[] numbers = goods.Select(g => int.Parse(Biz_Goods条码规则.get_数字(biz_Goods.Query_oByID(g.商品ID.ToString()).条码, rule))).ToArray();
+            Assert.True(numbers[0] > 0);
+            Assert.Equal(numbers[0] + 1, numbers[1]);
+        }
+
+        [Fact]
+        public void 成本调价_refuses_the_same_price_and_adjusts_to_a_new_one()
+        {
+            o_Goods g = Goods(Unique("果汁"));
+            using (Boxes boxes = new Boxes())
+            using (FrmD_成本调价 frm = new FrmD_成本调价 { _oGoods = g, _进价 = "5" })
+            {
+                frm.Show();
+                Text(frm, "txt_调后价格", "5");
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(new[] { "调后进价与调前进价相同!" }, boxes.Texts);
+                Text(frm, "txt_调后价格", "6");
+                frm.btn_Ok.PerformClick();   // the confirmation is answered OK
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(6m, biz_Goods.Query_oByID(g.商品ID.ToString()).默认进货价);
+            Assert.Equal("6.0000", base_db.dbFunction.GetStringValue("select 调后进价 from t_PriceChange where 商品ID=@p0", g.商品ID));
+        }
+    }
+}
