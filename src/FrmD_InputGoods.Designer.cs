@@ -593,7 +593,7 @@ namespace Common
             this.lb_主单位.BackColor = System.Drawing.Color.Transparent;
             this.lb_主单位.Location = new System.Drawing.Point(430, 104);
             this.lb_主单位.Name = "lb_主单位";
-            this.lb_主单位.Size = new System.Drawing.Size(55, 18);
+            this.lb_主单位.Size = new System.Drawing.Size(55, 22);
             // 
             // label8
             // 
@@ -952,7 +952,7 @@ namespace Common
             this.lb_品名_当前商品.BackColor = System.Drawing.Color.Transparent;
             this.lb_品名_当前商品.Location = new System.Drawing.Point(80, 14);
             this.lb_品名_当前商品.Name = "lb_品名_当前商品";
-            this.lb_品名_当前商品.Size = new System.Drawing.Size(150, 18);
+            this.lb_品名_当前商品.Size = new System.Drawing.Size(150, 22);
             // 
             // label24
             // 
@@ -1094,7 +1094,7 @@ namespace Common
             this.lb_换算说明_上级商品.BackColor = System.Drawing.Color.Transparent;
             this.lb_换算说明_上级商品.Location = new System.Drawing.Point(10, 70);
             this.lb_换算说明_上级商品.Name = "lb_换算说明_上级商品";
-            this.lb_换算说明_上级商品.Size = new System.Drawing.Size(245, 18);
+            this.lb_换算说明_上级商品.Size = new System.Drawing.Size(245, 22);
             // 
             // txt_换算比例_上级商品
             // 
@@ -1244,7 +1244,7 @@ namespace Common
             this.lb_换算说明_下级商品.BackColor = System.Drawing.Color.Transparent;
             this.lb_换算说明_下级商品.Location = new System.Drawing.Point(10, 70);
             this.lb_换算说明_下级商品.Name = "lb_换算说明_下级商品";
-            this.lb_换算说明_下级商品.Size = new System.Drawing.Size(245, 18);
+            this.lb_换算说明_下级商品.Size = new System.Drawing.Size(245, 22);
             // 
             // lb_单位2_下级商品
             // 
@@ -1332,6 +1332,7 @@ namespace Common
             this.panel_Main.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
             this.tabControl1.ResumeLayout(false);
+            this.tabControl1.PerformLayout();
             this.tabControlPanel_商品资料.ResumeLayout(false);
             this.tabControlPanel_商品资料.PerformLayout();
             this.tabControlPanel_设置多单位.ResumeLayout(false);
