@@ -55,11 +55,19 @@ namespace Common
             set => ContentType = value;
         }
 
-        /// <summary>The small-data category of a SmallDoc list.</summary>
+        /// <summary>The small-data category (小资料.资料分类) of a SmallDoc list: setting it (re)loads the list.</summary>
         public string option
         {
             get => _option;
-            set => _option = value ?? "";
+            set
+            {
+                _option = value ?? "";
+                if (_contentType == EnumContentType.SmallDoc && _option != "")
+                {
+                    SetDataSet(Frame.Database.base_db.dbFunction.GetDataSet(
+                        "select 名称 from 小资料 where 资料分类=@p0 order by 序号, 资料ID", _option).Tables[0]);
+                }
+            }
         }
 
         /// <summary>
