@@ -35,9 +35,9 @@ namespace Common
             }
             cb_仓库_当前商品_SelectedIndexChanged(null, null);
 
-            cb_选择上级商品.DataSource = biz_Goods.get_ArrByItemName(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.DisplayMember = "rItemName";
             cb_选择上级商品.ValueMember = "ItemDefID";
+            cb_选择上级商品.DataSource = biz_Goods.get_ArrByItemName(_oGoods_当前商品.品名, _oGoods_当前商品.商品ID);
             cb_选择上级商品.SelectedIndex = cb_选择上级商品.Items.Count - 1;
             _oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + _oGoods_当前商品.商品ID + " order by ID desc");
             if (_oGoodsBili != null)
