@@ -9,7 +9,7 @@ namespace Common
     /// The goods category tree: a root node (no Tag) with the categories under it by 上级ID, each node's Tag
     /// its o_GoodsType. With CheckBoxes the ticked categories are read back by GetSelectSQL.
     /// </summary>
-    public class GoodsTree : TreeView
+    public partial class GoodsTree : TreeView
     {
         /// <summary>Ticking a category ticks or clears its subcategories with it.</summary>
         public bool AutoChangeState = true;

@@ -27,13 +27,6 @@ namespace Common
         _商品编号
     }
 
-    /// <summary>The mode FrmD_InputGoods is opened in from the goods selection window.</summary>
-    public enum InputStyle
-    {
-        CopyAdd,
-        Update
-    }
-
     /// <summary>The goods selection window's list-saving kinds.</summary>
     public enum enum_添加商品类型
     {

@@ -1,16 +1,17 @@
+using System;
 using System.Data;
 using System.Text.RegularExpressions;
 using Frame.Database;
 
 namespace Parameters
 {
-    /// <summary>A deal price: the unit price and discount a goods was last sold at.</summary>
+    /// <summary>A deal: the unit price a goods was sold at and its discount (the price over the retail price).</summary>
     public partial class o_HistoryPrice
     {
         public decimal Order_Price, Order_Percent;
     }
 
-    /// <summary>The sales deals (table t_LanShouSales: one row per goods sold to a customer, with its date).</summary>
+    /// <summary>The sales deals, read from the sales slips (piao_out and its lines).</summary>
     public static partial class biz_LanShouSales
     {
         /// <summary>
@@ -19,15 +20,17 @@ namespace Parameters
         /// </summary>
         public static o_HistoryPrice GetLastOrderPriceHistoryByGoods(string sJson)
         {
-            string goodsId = JsonText(sJson, "GoodsID"), customerId = JsonText(sJson, "MemberMode");
             DataTable t = base_db.dbFunction.GetDataSet(
-                "select 成交价, 成交折扣 from t_LanShouSales where 商品ID=@p0 and 顾客ID=@p1 order by 成交日期 desc, 明细ID desc limit 1",
-                goodsId, customerId).Tables[0];
+                "select d.单价, g.零售价 from piao_out_detail d join piao_out p on p.销售票ID=d.销售票ID"
+                + " left join t_Goods g on g.商品ID=d.商品ID where d.商品ID=@p0 and p.客户ID=@p1"
+                + " order by p.piao_date desc, d.明细ID desc limit 1",
+                Frame.DataType.strToInt(JsonText(sJson, "GoodsID")), Frame.DataType.strToInt(JsonText(sJson, "MemberMode"))).Tables[0];
             if (t.Rows.Count == 0)
             {
                 return null;
             }
-            return new o_HistoryPrice { Order_Price = (decimal)t.Rows[0]["成交价"], Order_Percent = (decimal)t.Rows[0]["成交折扣"] };
+            decimal price = Convert.ToDecimal(t.Rows[0]["单价"]), retail = Frame.DataType.decimal_from_obj(t.Rows[0]["零售价"]);
+            return new o_HistoryPrice { Order_Price = price, Order_Percent = retail == 0 ? 1 : price / retail };
         }
 
         private static string JsonText(string json, string name)

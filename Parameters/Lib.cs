@@ -2,7 +2,7 @@ namespace Parameters
 {
     /// <summary>A warehouse.</summary>
     [Table("t_Lib", "仓库ID")]
-    public class o_Lib
+    public partial class o_Lib
     {
         public int 仓库ID, 已停用;
         public string 仓库名称, 图片编号, 备注;

@@ -96,7 +96,7 @@ namespace Parameters
     }
 
     /// <summary>Goods-in bills (piao_in).</summary>
-    public class db_Piao_In : db_Piao
+    public partial class db_Piao_In : db_Piao
     {
         public db_Piao_In() : base("piao_in", "入库票ID", "金额") { }
 

@@ -16,7 +16,7 @@ namespace Common
     /// 可以在整个软件内部调用的公共函数
     /// 抽象程度最高
     /// </summary>
-    public static class CommonFunction
+    public static partial class CommonFunction
     {
         /// <summary>
         /// One shared dialog instance serves every MessageBox call in the program.

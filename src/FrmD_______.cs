@@ -216,7 +216,7 @@ namespace Common
 
             // Registry value "查询方式" is read with default 0, so a missing entry means
             // search-while-typing; any value other than 0 selects search-on-Enter below.
-            a_queryStyle = CommonX.LoadReg(@"Software\CALSADEX\文物\密码", @"查询设置", "查询方式", 0);     //最外面参数为查询设置中的查询方式    0 立即查询  1 回车查询
+            a_queryStyle = CommonX.LoadReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询方式", 0);     //最外面参数为查询设置中的查询方式    0 立即查询  1 回车查询
 
             this._queryStyle = a_queryStyle;
 
@@ -233,7 +233,7 @@ namespace Common
 
             // Assigning Text to a DropDownList combo only selects a matching item; a stored string
             // not in the list leaves Text empty, which the next check falls back to index 0.
-            string s1 = (string)CommonX.LoadReg(@"Software\CALSADEX\文物\密码", @"查询设置", "查询种类", "文物查询");
+            string s1 = (string)CommonX.LoadReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询种类", "文物查询");
 
             cb_查询方式.Text = s1;
 
@@ -260,7 +260,7 @@ namespace Common
 
                 // _queryStyle changes only when the registry write succeeds, so callers see the
                 // saved value rather than the radio selection.
-                if (CommonX.SaveReg(@"Software\CALSADEX\文物\密码", @"查询设置", "查询方式", queryStyle))
+                if (CommonX.SaveReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询方式", queryStyle))
                 {
                     this._queryStyle = queryStyle;
 
@@ -270,7 +270,7 @@ namespace Common
                 // here, so it is set even if the other saves fail.
                 global_Set.is_启用条码包含功能 = chk_启用条码包含功能.Checked ;
 
-                if (CommonX.SaveReg(@"Software\CALSADEX\文物\密码", @"查询设置", "查询种类", cb_查询方式.Text))
+                if (CommonX.SaveReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询种类", cb_查询方式.Text))
                 {
                     this._str_查询模式 = this.cb_查询方式.Text;
                 }
