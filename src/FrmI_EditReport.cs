@@ -1349,14 +1349,14 @@ namespace Common
             if (dialog.ShowDialog() != DialogResult.Cancel)
             {
                // The chosen printer name is written as the text of the static box named
-               // "_wz_dayin", so the printer choice lives inside the template and reaches disk
-               // only on the next save.
+               // "打印机名称" (which Frm_PrintBase reads when printing), so the printer choice lives
+               // inside the template and reaches disk only on the next save.
                var printer=dialog.PrinterSettings.PrinterName.ToString(); 
                // If the template has no control with that name, or it is not a static box, the
                // exception is swallowed and the template is left unchanged, with no message to the
                // user.
                try {
-                   ((grproLib.IGRStaticBox)((grproLib.IGRControl)_currentReport.ControlByName("_wz_dayin")).AsStaticBox).Text = printer;
+                   ((grproLib.IGRStaticBox)((grproLib.IGRControl)_currentReport.ControlByName("打印机名称")).AsStaticBox).Text = printer;
                }catch{
                    
                }

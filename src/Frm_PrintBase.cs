@@ -15,7 +15,7 @@ namespace Common
     /// Print dialog base that loads a Grid++Report template, fills it from a table and parameter
     /// table, and then previews it or prints it.
     /// </summary>
-    public class Frm_PrintBase : Frame.FrmBaseDialog
+    public partial class Frm_PrintBase : Frame.FrmBaseDialog
     {
         #region 全局变量
         public bool Is_显示工具条 = false;                  //是否显示工具栏
@@ -140,6 +140,8 @@ namespace Common
         public Frm_PrintBase()
         {
             InitializeComponent();
+            _GridppReport.Initialize += gReport_Initialize;
+            _GridppReport.FetchRecord += ReportFetchRecord;
         }
         #endregion
 
@@ -219,7 +221,7 @@ namespace Common
                 {
                     try
                     {
-                        ((_GridppReport.ControlByName(item.Key)).AsStaticBox).Text = item.Value;
+                        _GridppReport.ColumnByName(item.Key).TitleCell.Text = item.Value;
                     }
                     catch { }
                 }
@@ -653,6 +655,13 @@ namespace Common
             grid_view.ShowToolbar = this.Is_显示工具条;
 
             grid_view.Refresh();
+
+            // Outside Tag_默认 the template is the one named at construction; the format picker loads its own below.
+            if (_TagName != "Tag_默认")
+            {
+                _GridppReport.LoadFromFile(_ReportFilePath + _ReportName);
+                grid_view.Start();
+            }
 
             this.Text = _TagName;
             this.Width = 900;

@@ -110,13 +110,13 @@ namespace Common
             {
                 // These three format values switch on a different regex, separator rule and error
                 // message.
-                bool 特定格式 = format == "<日期格式1>" || format == "<日期格式2>" || format == "<日期格式3>";
+                bool 特定格式 = format == "yyyy-MM-dd" || format == "yyyy-MM-dd HH:mm:ss" || format == "yyyy年M月d日";
                 try
                 {
                     string pattern = "^([1-2][0-9][0-9][0-9]-(0?[1-9]|(1[0-2])))|(([1-2][0-9][0-9][0-9]-(0?[1-9]|(1[0-2]))-([0-2]?[1-9]|10|20|30|31))|((([2468][048]00)|([3579][26]00)|([1][^0]00)|([1-9][0-9](([13579][26])|([2468][048])|0?0))-0?2-29))$";
                     if (特定格式)
                     {
-                        pattern = "<日期格式正则>";
+                        pattern = @"^\d{4}-\d{1,2}-\d{1,2}( \d{1,2}(:\d{1,2}(:\d{1,2})?)?)?$";
                     }
                     // Every failed check throws, so a single catch handles the message and the
                     // early return.
@@ -126,21 +126,21 @@ namespace Common
                     DateTime.Parse(txt_条件值.Text);
                     if (特定格式)
                     {
-                        if (!txt_条件值.Text.Contains("<分隔符1>"))
+                        if (!txt_条件值.Text.Contains("-"))
                             throw new Exception("时间格式必须符合 yyyy-MM-dd 或 除数 的模式");
                     }
                     else
                     {
-                        if (!txt_条件值.Text.Contains("<分隔符2>"))
+                        if (!txt_条件值.Text.Contains("-"))
                             throw new Exception("时间格式必须符合 yyyy-MM-dd 或 除数 的模式");
-                        if (txt_条件值.Text.Contains("<分隔符3>"))
+                        if (txt_条件值.Text.Contains(" "))
                             throw new Exception("时间格式必须符合 yyyy-MM-dd 或 除数 的模式");
                     }
                 }
                 catch
                 {
                     if (特定格式)
-                        MessageBox.Show("<日期格式提示>");
+                        MessageBox.Show("时间格式必须符合 yyyy-MM-dd 或 yyyy-MM-dd HH:mm:ss 的模式");
                     else
                         MessageBox.Show("非法的时间字符串！");
                     return;
@@ -337,7 +337,7 @@ namespace Common
             // 
             // Like
             // 
-            this.Like.Text = "Like";
+            this.Like.Text = "类似";
             // 
             // 开头
             // 

@@ -179,7 +179,7 @@ namespace Common
 				//分隔条(或)：用 or 连接前后的条件
 				if (temp_cond.is_OR)
 				{
-					if (!whereSql.EndsWith(" or "))
+					if (whereSql != "" && !whereSql.EndsWith(" or "))
 						whereSql += " or ";
 					continue;
 				}
@@ -220,7 +220,7 @@ namespace Common
 				SqlColumn_name = (column_name == "") ? cond.db_name : column_name;
 
 				//与前面的条件之间用 and 连接
-				if (!whereSql.EndsWith(" or "))
+				if (whereSql != "" && !whereSql.EndsWith(" or "))
 					whereSql += " and ";
 
 				//对值转换表进行匹配
@@ -232,7 +232,7 @@ namespace Common
 				else if (temp_cond.cb_符号.Text == "开头")
 					whereSql = whereSql + SqlColumn_name + " like '" + tempSql_CondVal + "%'";
 				else
-					whereSql = whereSql + SqlColumn_name + " " + temp_cond.cb_符号.Text + " " + valMark + tempSql_CondVal + valMark;
+					whereSql = whereSql + SqlColumn_name + " " + (temp_cond.cb_符号.Text switch { "等于" => "=", "大于" => ">", "大于等于" => ">=", "小于" => "<", "小于等于" => "<=", "不等于" => "<>", "类似" => "like", var s => s }) + " " + valMark + tempSql_CondVal + valMark;
 			}
 
 			//最后把末尾多余的 or 去掉
@@ -298,8 +298,8 @@ namespace Common
 			if (this._dgv_Using == null)
 				return;
 			System.Windows.Forms.DataGridViewCellStyle temp_dgvCellStyle = null;
-			//清除查询按钮的下拉项
-			btn_查询.SubItems.Clear();
+			//清除添加条件菜单的各项
+			menu_增加条件.Items.Clear();
 			for (int i = 0; i < dgv_Using.ColumnCount; i++)
 			{
 				//指定不显示的列
@@ -720,7 +720,7 @@ namespace Common
 			// 
 			this.本列查询Like.Name = "本列查询Like";
 			this.本列查询Like.Size = new System.Drawing.Size(162, 22);
-			this.本列查询Like.Text = "查询本列 开头是……";
+			this.本列查询Like.Text = "查询本列 类似……";
 			this.本列查询Like.Click += new System.EventHandler(this.本列查询等于_Click);
 			// 
 			// 本列查询包含

@@ -52,8 +52,8 @@ namespace Common
                 return;
             if (dgv_Using.CurrentCell == null)
                 return;
-            // The operator is the menu text after the first space. For example, "查询本列 大于……" gives
-            // "大于……".
+            // The operator is the menu text after the first space, without the trailing "……". For
+            // example, "查询本列 大于……" gives "大于" and "查询本列 开头是……" gives "开头".
             string str_name = (string)((ToolStripMenuItem)sender).Text;
             int i = _Frm_新条件._iDgv当前行;
             int j = _Frm_新条件._iDgv当前列;
@@ -70,7 +70,7 @@ namespace Common
 
             _Frm_新条件.DataType = dgv_Using.Columns[j].ValueType;
             //菜单文字空格之后的部分就是查询符号
-            _Frm_新条件.cb_符号.Text = str_name.Substring(str_name.IndexOf(" ") + 1);
+            _Frm_新条件.cb_符号.Text = str_name.Substring(str_name.IndexOf(" ") + 1).TrimEnd('…').Replace("开头是", "开头");
             _Frm_新条件.lb_列名.Text = dgv_Using.Columns[j].HeaderText;
 
             _Frm_新条件.txt_dgv列名.Text = dgv_Using.Columns[j].Name;//新建一个控件存储表列，方便查询所有条件
