@@ -5,9 +5,10 @@ using System.Windows.Forms;
 namespace Example
 {
     /// <summary>
-    /// The library's caller: opens the Common dialog named on the command line, sets the simple public
-    /// fields given as name=value, shows it and prints the DialogResult.
-    /// Usage: Example.exe FrmD_EditTiaoMa [field=value ...]
+    /// The library's caller: loads the local settings (Common.settings beside the program), connects to the
+    /// account set, opens the Common dialog named on the command line (Frm_帐套 when none is named), sets the
+    /// simple public fields given as name=value, shows it and prints the DialogResult.
+    /// Usage: Example.exe [FrmD_EditTiaoMa [field=value ...]]
     /// </summary>
     public class Program : Frame.IInteraction
     {
@@ -16,12 +17,12 @@ namespace Example
         {
             Application.EnableVisualStyles();
             Frame.global_Set.IInteraction = new Program();
-            if (args.Length == 0)
-            {
-                Console.Error.WriteLine("usage: Example.exe <dialog class> [field=value ...]");
-                return 2;
-            }
-            Form form = Open(args[0]);
+            Frame.global_Set.LoadAll_LocalSetting();
+            var conMsg = new Frame.Database.ConnectMsg { server = Frame.global_Set.sServer, user = Frame.global_Set.sUser,
+                password = Frame.global_Set.sPassword, sIniDataBase = Frame.global_Set.sIniDataBase };
+            if (!Frame.Database.base_db.dbFunction.IniConnect(conMsg))
+                Console.Error.WriteLine("数据库连接错误：" + Frame.Database.base_db.dbFunction.sErrMsg);
+            Form form = args.Length == 0 ? new Common.Frm_帐套 { _conMsg = conMsg } : Open(args[0]);
             for (int i = 1; i < args.Length; i++)
                 SetField(form, args[i]);
             DialogResult result = form.ShowDialog();

@@ -1,4 +1,8 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Frame;
 using Frame.Database;
 using Xunit;
 
@@ -21,6 +25,83 @@ namespace Common.Tests
             base_db.dbFunction.ExecuteSQL("update SysSetting set 设置值 = @p0 where 设置名 = @p1", "新", "测试");
             base_db.dbFunction.Commit();
             Assert.Equal("新", base_db.dbFunction.GetStringValue(read, "测试"));
+        }
+
+        [Fact]
+        public void 帐套_lists_the_account_sets_and_switches_to_the_chosen_one()
+        {
+            global_Set.LoadAll_LocalSetting();
+            string first = global_Set.sIniDataBase, second = first + "2";
+            base_db.dbFunction.ExecuteSQL("replace into `" + second + "`.SysSetting values ('sDBToolPwd', @p0)", "口令");
+            var form = new Frm_帐套 { _conMsg = new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
+                password = global_Set.sPassword, sIniDataBase = first } };
+            try
+            {
+                string[] listed = null;
+                DialogResult result = DialogDriver.Run(form, delegate
+                {
+                    var grid = DialogDriver.Find<DataGridView>(form, "dgv_账套");
+                    listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["帐套名称"].Value.ToString()).ToArray();
+                    grid.CurrentCell = grid.Rows[Array.IndexOf(listed, second)].Cells[0];
+                    form.btn_Ok.PerformClick();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Contains(first, listed);
+                Assert.DoesNotContain("master", listed);
+                Assert.Equal(second, global_Set.sIniDataBase);
+                Assert.Contains("sIniDataBase=" + second, File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Common.settings")));
+                Assert.Equal(second, base_db.dbFunction.GetStringValue("select database()"));
+                Assert.Equal("口令", global_Set.sDBToolPwd);
+            }
+            finally
+            {
+                global_Set.sIniDataBase = first;
+                global_Set.sDBToolPwd = "";
+                global_Set.SaveAll_LocalSetting();
+                base_db.dbFunction.IniConnect(new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
+                    password = global_Set.sPassword, sIniDataBase = first });
+            }
+        }
+        [Fact]
+        public void 帐套_that_cannot_connect_asks_for_the_password_and_refuses_a_wrong_one()
+        {
+            global_Set.LoadAll_LocalSetting();
+            global_Set.sDBToolPwd = "口令";
+            var form = new Frm_帐套 { _conMsg = new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
+                password = "错", sIniDataBase = global_Set.sIniDataBase } };
+            var messages = new System.Collections.Generic.List<string>();
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += delegate
+            {   // the load's failed connection opens message boxes and the password prompt before the form shows
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
+                    if (open is FrmD_InputPath)
+                    {
+                        open.Controls.OfType<TextBox>().Single().Text = " 错 ";
+                        open.AcceptButton.PerformClick();
+                    }
+                    else
+                    {
+                        messages.Add((string)open.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance
+                            | System.Reflection.BindingFlags.NonPublic).GetValue(open));
+                        open.Close();
+                    }
+            };
+            answer.Start();
+            try
+            {
+                form.Shown += delegate { form.Close(); };
+                form.ShowDialog();
+                Assert.StartsWith("数据库连接错误：", messages[0]);
+                Assert.Equal("密码错误！", messages[1]);
+            }
+            finally
+            {
+                answer.Dispose();
+                global_Set.sDBToolPwd = "";
+                base_db.dbFunction.IniConnect(new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
+                    password = global_Set.sPassword, sIniDataBase = global_Set.sIniDataBase });
+            }
         }
     }
 }
