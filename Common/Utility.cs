@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Data;
 
 namespace Common
@@ -9,30 +8,22 @@ namespace Common
     public static partial class Utility
     {
         /// <summary>
-        /// Fills the report's detail recordset from a table: one record per row, each report field
-        /// taking the value of the table column of the same name (case ignored); fields with no such
-        /// column, and DBNull cells, are left empty. Called from the report's FetchRecord event.
+        /// Fills the report's detail records from a table: one record per row, each report field
+        /// taking the value of the table column of the same name; columns the report has no field
+        /// for, and DBNull cells, are skipped. Called from the report's FetchRecord event.
         /// </summary>
         public static void FillRecordToReport(grproLib.GridppReport Report, DataTable dt)
         {
-            grproLib.IGRRecordset recordset = Report.DetailGrid.Recordset;
-            List<KeyValuePair<grproLib.IGRField, int>> matches = new List<KeyValuePair<grproLib.IGRField, int>>();
-            foreach (grproLib.IGRField field in recordset.Fields)
-            {
-                int index = dt.Columns.IndexOf(field.Name);
-                if (index >= 0)
-                    matches.Add(new KeyValuePair<grproLib.IGRField, int>(field, index));
-            }
-
             foreach (DataRow row in dt.Rows)
             {
-                recordset.Append();
-                foreach (KeyValuePair<grproLib.IGRField, int> match in matches)
+                Report.DetailGrid.Recordset.Append();
+                foreach (DataColumn column in dt.Columns)
                 {
-                    if (!row.IsNull(match.Value))
-                        match.Key.Value = row[match.Value];
+                    grproLib.IGRField field = Report.FieldByName(column.ColumnName);
+                    if (field != null && !row.IsNull(column))
+                        field.Value = row[column];
                 }
-                recordset.Post();
+                Report.DetailGrid.Recordset.Post();
             }
         }
     }

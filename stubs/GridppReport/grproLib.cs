@@ -28,7 +28,7 @@ namespace grproLib
         public IGRSubReport AsSubReport { get; internal set; }
     }
 
-    public class IGRColumn
+    public partial class IGRColumn
     {
         public string Name { get; internal set; }
         public bool Visible { get; set; } = true;
@@ -50,9 +50,9 @@ namespace grproLib
     public class IGRPrinter { public string PrinterName { get; set; } = ""; }
 
     /// <summary>A record field; the records hold field values by field name.</summary>
-    public class IGRField { }
+    public partial class IGRField { }
 
-    public class IGRRecordset
+    public partial class IGRRecordset
     {
         public string ConnectionString { get; set; } = "";
         public string QuerySQL { get; set; } = "";
@@ -62,7 +62,7 @@ namespace grproLib
 
     public class IGRDetailGrid { public IGRRecordset Recordset { get; } = new IGRRecordset(); }
 
-    public abstract class GridppReport : IGridppReport
+    public abstract partial class GridppReport : IGridppReport
     {
         readonly List<IGRControl> _controls = new List<IGRControl>();
         readonly List<IGRColumn> _columns = new List<IGRColumn>();
@@ -162,7 +162,7 @@ namespace grproLib
             var records = DetailGrid.Recordset.Records;
             var cols = _columns.Count > 0 ? _columns.Where(c => c.Visible).Select(c => c.Name).ToList()
                 : records.SelectMany(r => r.Keys).Distinct().ToList();
-            if (cols.Count > 0) sb.AppendLine(string.Join("\t", cols));
+            if (cols.Count > 0) sb.AppendLine(string.Join("\t", cols.Select(c => ColumnByName(c)?.TitleCell.Text ?? c)));
             foreach (var r in records)
                 sb.AppendLine(string.Join("\t", cols.Select(c => r.TryGetValue(c, out var v) ? Convert.ToString(v) : "")));
             return sb.ToString();
