@@ -4,6 +4,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+export FONTCONFIG_FILE="$PWD/fonts.conf"
 if [ -f db/setup.sh ]; then bash db/setup.sh; fi
 dotnet build tests/Common.Tests/Common.Tests.csproj -c Release -nologo -v q
 dotnet build examples/Example/Example.csproj -c Release -nologo -v q
