@@ -5,7 +5,7 @@ namespace Parameters
     public class o_Supplier
     {
         public int 供应商ID, 停用, 默认供应商;
-        public string 名称, PY, 地址, 联系人, 联系电话, 联系电话2, 供应商分类, 供应商备注, 税号, 帐号, 默认付款方式;
+        public string 名称 = "", PY = "", 地址 = "", 联系人 = "", 联系电话 = "", 联系电话2 = "", 供应商分类 = "", 供应商备注 = "", 税号 = "", 帐号 = "", 默认付款方式 = "";
         public decimal 期初应付额, 期初预付额, 应付额, 预付额, 折扣CV;
 
         public int ID { get => 供应商ID; set => 供应商ID = value; }

@@ -241,10 +241,6 @@ namespace Common
                 MessageBox.Show(str_字段 + "：请检查‘必填’项！");
                 return false;
             }
-            // This runs before Add or Modify, so the local list is already written even if the
-            // database step fails afterwards.
-            Save_本机使用的业务员();//是否是本机设置
-
             bool_Result = false;
             if (_strOperatorType == "录入")
             {//如果是增加
@@ -255,6 +251,8 @@ namespace Common
                     return false;
                 }
             }
+            // Runs after Add, so a new employee's list entry carries the ID the database gave it.
+            Save_本机使用的业务员();//是否是本机设置
 
             // The 录入 path ends here with the Add result. Only 修改 continues.
             if (_strOperatorType != "修改")

@@ -54,8 +54,8 @@ namespace Common
 			string _str付款方式状态 = "";
 			DataSet zhangHu = (DataSet)AdminRight.GetData(new db_Finance_ZiChan(), _str付款方式状态, true);
 			this.cb_默认付款方式.DataSource = zhangHu.Tables[0];
-			this.cb_默认付款方式.DisplayMember = "";
-			this.cb_默认付款方式.ValueMember = "";
+			this.cb_默认付款方式.DisplayMember = "名称";
+			this.cb_默认付款方式.ValueMember = "名称";
 		}
 
 		private void set_附加信息()
@@ -212,20 +212,20 @@ namespace Common
 			this.txt_供应商分类.Text = this._oSupplier.供应商分类.ToString();
 			this.txt_税号.Text = this._oSupplier.税号;
 			this.txt_帐号.Text = this._oSupplier.帐号;
-			this.cb_默认付款方式.SelectedItem = this._oSupplier.默认付款方式;
+			this.cb_默认付款方式.SelectedValue = this._oSupplier.默认付款方式;
 			decimal num = new decimal(0);
-			// A stored discount of zero is treated as 1 before scaling, so the box never shows a
-			// zero discount.
+			// A stored discount of zero (none set) is taken as 100, the full price, so the box never
+			// shows a zero discount.
 			if ((this._oSupplier.折扣CV != new decimal(0) ? false : true))
 			{
-				num = new decimal(1);
+				num = new decimal(100);
 			}
 			else
 			{
 				num = this._oSupplier.折扣CV;
 			}
 			// The stored value is divided by 100 for display, so 85 shows as "0.85折" and the zero
-			// case above shows as "0.01折".
+			// case above shows as "1.00折".
 			decimal num1 = decimal.Divide(num, new decimal(100));
 			this.txt_采购折扣.Text = num1.ToString("0.00折");
 		}

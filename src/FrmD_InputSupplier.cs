@@ -9,12 +9,6 @@ namespace Common
 {
    public partial class FrmD_InputSupplier : FrmBaseDialog
     {
-         public FrmD_InputSupplier()
-        {
-            // Creates every control declared below; none of those fields may be used before this
-            // call.
-            InitializeComponent();
-        }
        #region "变量定义"
        public string _strOperatorType;
        /// <summary>

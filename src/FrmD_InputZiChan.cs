@@ -436,7 +436,7 @@ namespace Common
 				// before matching the combo item texts.
 				if(str图片编号.StartsWith("光大"))
 				{
-					str图片编号 = str图片编号.Remove(0, 3);
+					str图片编号 = str图片编号.Remove(0, 2);
 				}
 				// If no item text matches, the first icon is selected.
 				int n选中 = 0;
@@ -506,9 +506,9 @@ namespace Common
 			if(_strOperatorType == "修改")
 			{
 				int n资产分类ID;
-				// When editing, the name filter is narrowed to this row's id. An unparsable id
-				// becomes int.MinValue, so the lookup is kept inside the integer range.
-				strCond = strCond + " and 资产分类ID=" + (int.TryParse(txt_资产分类ID.Text, out n资产分类ID) ? n资产分类ID.ToString() : int.MinValue.ToString());
+				// When editing, this row's own id is excluded, so keeping its name is no duplicate. An
+				// unparsable id becomes int.MinValue, so the lookup is kept inside the integer range.
+				strCond = strCond + " and 资产分类ID<>" + (int.TryParse(txt_资产分类ID.Text, out n资产分类ID) ? n资产分类ID.ToString() : int.MinValue.ToString());
 			}
 			Parameters.os_Finance_ZiChan os = (Parameters.os_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_osByCond(strCond);
 			if(os != null && os.objs != null && os.objs.Length > 0)

@@ -1,0 +1,71 @@
+using System;
+using System.Windows.Forms;
+using Frame;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class PartnersTests
+    {
+        private static string Unique(string name)
+        {
+            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        [Fact]
+        public void Supplier_is_added_with_an_info_line_edited_and_viewed_read_only()
+        {
+            string name = Unique("供应商");
+            using (FrmD_InputSupplier frm = new FrmD_InputSupplier { _strOperatorType = "新增" })
+            {
+                frm.Show();
+                Assert.Equal(new[] { "供应商名称不能为空！" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+
+                Ui.Get<TextNumBox>(frm, "txt_名称").Text = name;
+                Ui.Get<TextNumBox>(frm, "txt_期初应付额").Text = "50";
+                Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
+                Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
+                {
+                    Ui.Get<TextNumBox>(dlg, "txt_名称").Text = "面料";
+                    Ui.Get<TextNumBox>(dlg, "txt_信息").Text = "A01";
+                    ((FrmD_添加名称信息)dlg).btn_Ok.PerformClick();
+                });
+                Assert.Equal(1, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            o_Supplier saved = biz_Supplier.Query_oByCond("名称='" + name + "'");
+            Assert.Equal(50m, saved.期初应付额);
+            Assert.Equal(100m, saved.折扣CV);   // shown as "1.00折" when none is set
+            o_SupplierAppend line = biz_SupplierAppend.Query_oByCond("供应商ID=" + saved.ID);
+            Assert.Equal("A01", line.信息);
+
+            using (FrmD_InputSupplier frm = new FrmD_InputSupplier { _strOperatorType = "修改", _oSupplier = saved })
+            {
+                frm.Show();
+                Assert.Equal(1, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
+                Ui.Get<TextNumBox>(frm, "txt_地址").Text = "南京路1号";
+                Ui.Get<TextNumBox>(frm, "txt_采购折扣").Text = "0.85";
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            saved = biz_Supplier.Query_oByID(saved.ID.ToString());
+            Assert.Equal("南京路1号", saved.地址);
+            Assert.Equal(85m, saved.折扣CV);
+            Assert.Equal(50m, saved.期初应付额);
+
+            using (FrmD_InputSupplier frm = new FrmD_InputSupplier { _strOperatorType = "查看", _oSupplier = saved })
+            {
+                frm.Show();
+                Assert.Equal("0.85折", Ui.Get<TextNumBox>(frm, "txt_采购折扣").Text);
+                Assert.True(Ui.Get<TextNumBox>(frm, "txt_名称").ReadOnly);
+                Assert.False(Ui.Get<MyComboBox>(frm, "txt_供应商分类").Enabled);
+                Assert.False(Ui.Get<CheckBox>(frm, "chk_已停用").Enabled);
+                Assert.False(Ui.Get<Button>(frm, "btn_新增").Enabled);
+                Assert.False(frm.panel_Bottom.Visible);
+            }
+        }
+    }
+}
