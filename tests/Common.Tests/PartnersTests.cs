@@ -67,5 +67,66 @@ namespace Common.Tests
                 Assert.False(frm.panel_Bottom.Visible);
             }
         }
+
+        [Fact]
+        public void Employee_is_added_as_a_local_salesman_and_a_duplicate_name_refused()
+        {
+            string name = Unique("员工");
+            global_Set.is_连锁模式 = true;
+            global_Set.str_本机业务员ID = "";
+            try
+            {
+                using (FrmD_InputEmployee frm = new FrmD_InputEmployee { _strOperatorType = "录入", _str_员工类型 = "销售" })
+                {
+                    frm.Show();
+                    Ui.Get<TextNumBox>(frm, "txt_姓名").Text = name;
+                    Ui.Get<CheckBox>(frm, "chk_本地使用").Checked = true;
+                    frm.btn_Ok.PerformClick();
+                    Assert.Equal(DialogResult.OK, frm.DialogResult);
+                }
+                o_Employee saved = biz_Employee.Query_oByCond("姓名='" + name + "'");
+                Assert.Equal(1, saved.销售管理权);
+                Assert.Equal(saved.员工ID.ToString(), global_Set.str_本机业务员ID);
+
+                using (FrmD_InputEmployee frm = new FrmD_InputEmployee { _strOperatorType = "录入" })
+                {
+                    frm.Show();
+                    Ui.Get<TextNumBox>(frm, "txt_姓名").Text = name;
+                    Assert.Equal(new[] { "‘姓名’已经存在！不能重复！" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                    Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                global_Set.is_连锁模式 = false;
+                global_Set.str_本机业务员ID = "";
+                global_Set.SaveAll_LocalSetting();
+            }
+        }
+
+        [Fact]
+        public void Renaming_an_employee_rewrites_the_sales_slips_for_the_choice_taken()
+        {
+            string old = Unique("老王"), renamed = Unique("王");
+            int id = 0;
+            Assert.True(biz_Employee.Add(new o_Employee { 姓名 = old }, ref id));
+            o_Employee employee = biz_Employee.Query_oByID(id.ToString());
+            Frame.Database.base_db.dbFunction.ExecuteSQL("insert into piao_out (op_id, piao_date) values (@p0, @p1), (@p0, @p2)",
+                old, DateTime.Today.AddMonths(-2), DateTime.Today);
+
+            using (FrmD_InputEmployee frm = new FrmD_InputEmployee { _strOperatorType = "修改", _oEmployee = employee })
+            {
+                frm.Show();
+                Ui.Get<TextNumBox>(frm, "txt_姓名").Text = renamed;
+                Ui.Run(() => frm.btn_Ok.PerformClick(), dlg =>
+                {
+                    Ui.Get<RadioButton>(dlg, "rb_全部处理").Checked = true;
+                    ((FrmD_InputEmployee_名称重复)dlg).btn_Ok.PerformClick();
+                });
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(renamed, biz_Employee.Query_oByID(id.ToString()).姓名);
+            Assert.Equal("2", Frame.Database.base_db.dbFunction.GetStringValue("select count(*) from piao_out where op_id=@p0", renamed));
+        }
     }
 }
