@@ -17,6 +17,8 @@ namespace Common.Tests
         public void Supplier_is_added_with_an_info_line_edited_and_viewed_read_only()
         {
             string name = Unique("供应商");
+            string account = Unique("现金");
+            Assert.True(biz_Finance_ZiChan.Add(new o_Finance_ZiChan { 名称 = account }));
             using (FrmD_InputSupplier frm = new FrmD_InputSupplier { _strOperatorType = "新增" })
             {
                 frm.Show();
@@ -25,6 +27,7 @@ namespace Common.Tests
 
                 Ui.Get<TextNumBox>(frm, "txt_名称").Text = name;
                 Ui.Get<TextNumBox>(frm, "txt_期初应付额").Text = "50";
+                Ui.Get<MyComboBox>(frm, "cb_默认付款方式").SelectedValue = account;
                 Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
                 Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
                 {
@@ -39,6 +42,7 @@ namespace Common.Tests
             o_Supplier saved = biz_Supplier.Query_oByCond("名称='" + name + "'");
             Assert.Equal(50m, saved.期初应付额);
             Assert.Equal(100m, saved.折扣CV);   // shown as "1.00折" when none is set
+            Assert.Equal(account, saved.默认付款方式);
             o_SupplierAppend line = biz_SupplierAppend.Query_oByCond("供应商ID=" + saved.ID);
             Assert.Equal("A01", line.信息);
 
@@ -46,6 +50,7 @@ namespace Common.Tests
             {
                 frm.Show();
                 Assert.Equal(1, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
+                Assert.Equal(account, Ui.Get<MyComboBox>(frm, "cb_默认付款方式").Text);
                 Ui.Get<TextNumBox>(frm, "txt_地址").Text = "南京路1号";
                 Ui.Get<TextNumBox>(frm, "txt_采购折扣").Text = "0.85";
                 frm.btn_Ok.PerformClick();
