@@ -15,9 +15,10 @@ namespace Frame
     }
 
     /// <summary>
-    /// The program's text box. Its input type limits what can be typed: the number types (Num, num, number,
+    /// The program's text box. Its input type limits what can be typed: the number types (Num, num,
     /// Decimal) take digits, one decimal point with at most DecimalPlaces digits after it and, where
-    /// AllowNegative, a leading minus; 正数 takes no minus, 整数 no decimal point; the text types take anything.
+    /// AllowNegative, a leading minus; 正数 takes no minus, 整数 no decimal point; the text types take anything
+    /// (number among them: the designers set it on name and remark boxes).
     /// The character control 半角 turns full-width characters into half-width ones as they are typed, ENG
     /// switches the input method off. Enter, Up and Down move to the next or previous control where allowed.
     /// Two designer vocabularies name the same settings (Input_Type = InputType, MyCharInputControl =
@@ -170,7 +171,7 @@ namespace Frame
         }
 
         private bool IsNumber =>
-            _inputType == enumInputType.Num || _inputType == enumInputType.num || _inputType == enumInputType.number ||
+            _inputType == enumInputType.Num || _inputType == enumInputType.num ||
             _inputType == enumInputType.Decimal || _inputType == enumInputType.正数 || _inputType == enumInputType.整数;
 
         protected override void OnKeyPress(KeyPressEventArgs e)
