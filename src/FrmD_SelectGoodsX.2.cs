@@ -56,6 +56,7 @@ namespace Common
 
             if (rb_按编码.Checked)
             {
+                shuzu[3] = shuzu[4] = "";  //按编码只用编码条件，不再同时要求名称和编码都含有
                 if (rb_按编码.Text == "库存码")
                 {
                     shuzu[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
@@ -172,6 +173,7 @@ namespace Common
                 dgv_NowLib.DataSource = null; 
                 return; 
             }
+            _sNowLib = " and n.商品ID=" + dgv_Goods.CurrentRow.Cells["商品ID"].Value + (_oLib != null ? " and n.仓库ID=" + _oLib.仓库ID : "");
 
             _dataSet = new db_NowLib().Set_dataSet(_sNowLib, _sSql_Condition, _rule.Condition_商品数量, Frame.global_Set.type_显示虚拟库存方式);
 

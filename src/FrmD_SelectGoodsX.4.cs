@@ -108,7 +108,7 @@ namespace Common
             value = "";
             if (dgv_Goods.RowCount >= 1 && this.dgv_Goods.SelectedRows.Count >= 1)
             {
-                if (this.dgv_NowLib.RowCount >= 1 && this.dgv_NowLib.SelectedRows.Count >= 1)
+                if (this.dgv_NowLib.RowCount >= 1 && this.dgv_NowLib.SelectedRows.Count >= 1 && this.dgv_NowLib.Columns.Contains(CellName))
                 {
                     value = this.dgv_NowLib.SelectedRows[0].Cells[CellName].Value.ToString();
                 }

@@ -23,17 +23,14 @@ ALTER TABLE t_GoodsType ADD i商品类型编号 INT AS (分类ID) VIRTUAL;
 CREATE VIEW dt_GoodsType AS
   SELECT t.*, t.分类编号 AS str大类 FROM t_GoodsType t;
 
--- 商品库ID: the name the selection window's conditions use for a goods-in bill's warehouse.
-ALTER TABLE piao_in ADD 商品库ID INT AS (仓库ID) VIRTUAL;
-
 -- The goods in use as the selection window lists them (g): the grid's columns, with the names its search
 -- conditions use (Goods_Code 商家编码, Goods_BarCode/MultiCode 条码, Goods_MnemonicsCode 拼音码, Goods_Primary 编码).
 CREATE VIEW v_SelectGoods AS
   SELECT g.商品ID, CASE WHEN g.是否特价商品 = 1 THEN '特价' ELSE '' END AS 标识, g.商家编码, g.品名, g.规格, g.品牌,
          g.单位, g.零售价, g.参考售价, g.参考售价2 AS 参考价2, g.参考售价3 AS 参考价3, g.特价, g.普通限价, g.最低限价,
          g.拼音码, g.条码, t.名称 AS 分类, g.商品备注 AS 备注, g.分类编号, g.不计算库存, g.默认进货价,
-         g.商家编码 AS Goods_Code, g.条码 AS Goods_BarCode, g.条码 AS MultiCode, g.拼音码 AS Goods_MnemonicsCode,
-         g.编码 AS Goods_Primary
+         ifnull(g.商家编码,'') AS Goods_Code, ifnull(g.条码,'') AS Goods_BarCode, ifnull(g.条码,'') AS MultiCode,
+         ifnull(g.拼音码,'') AS Goods_MnemonicsCode, ifnull(g.编码,'') AS Goods_Primary
   FROM t_Goods g LEFT JOIN t_GoodsType t ON t.分类编号 = g.分类编号
   WHERE g.已停用 = 0;
 
