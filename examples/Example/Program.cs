@@ -38,7 +38,10 @@ namespace Example
             return (Form)Activator.CreateInstance(type);
         }
 
-        /// <summary>Sets one public field or property of the form from "name=value".</summary>
+        /// <summary>
+        /// Sets one public field or property of the form from "name=value", or calls its one-argument method of
+        /// that name (e.g. set_窗口功能类型=销售出库, set_仓库ID=1).
+        /// </summary>
         public static void SetField(object target, string assignment)
         {
             int eq = assignment.IndexOf('=');
@@ -48,6 +51,13 @@ namespace Example
             if (field != null)
             {
                 field.SetValue(target, Convert.ChangeType(value, field.FieldType));
+                return;
+            }
+            MethodInfo method = type.GetMethod(name, BindingFlags.Public | BindingFlags.Instance);
+            if (method != null && method.GetParameters().Length == 1)
+            {
+                Type p = method.GetParameters()[0].ParameterType;
+                method.Invoke(target, new[] { p.IsEnum ? Enum.Parse(p, value) : Convert.ChangeType(value, p) });
                 return;
             }
             PropertyInfo property = type.GetProperty(name) ?? throw new ArgumentException("no field " + name + " on " + type.Name);
