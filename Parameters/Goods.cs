@@ -186,7 +186,7 @@ namespace Parameters
         /// <summary>Every goods that counts stock, with its stock quantity and value (库存数量, 库存金额).</summary>
         public DataSet Select_带库存信息的单品明细()
         {
-            return base_db.dbFunction.GetDataSet("select g.商品ID, g.品名, g.规格, g.单位, ifnull(sum(n.数量),0) as 库存数量, ifnull(sum(n.数量 * g.默认进货价),0) as 库存金额"
+            return base_db.dbFunction.GetDataSet("select g.商品ID, g.品名, g.规格, g.单位, ifnull(sum(n.数量),0) as 库存数量, ifnull(sum(n.数量 * n.进价),0) as 库存金额"
                 + " from t_Goods g left join t_NowLib n on n.商品ID = g.商品ID where g.不计算库存=0 group by g.商品ID, g.品名, g.规格, g.单位");
         }
 

@@ -23,8 +23,8 @@ namespace Parameters
         public static class 成本核算
         {
             /// <summary>
-            /// Sets the goods' purchase price (默认进货价) to 调后进价 and records the adjustment, both or
-            /// neither; "" when done, otherwise the reason.
+            /// Sets the purchase price of the goods (默认进货价) and of its stock lines (进价) to 调后进价 and
+            /// records the adjustment, all or none; "" when done, otherwise the reason.
             /// </summary>
             public static object Adjust_CostPrice(o_PriceChange o)
             {
@@ -35,6 +35,7 @@ namespace Parameters
                     {
                         throw new Exception("没有商品ID为 " + o.商品ID + " 的商品");
                     }
+                    base_db.dbFunction.ExecuteSQL("update t_NowLib set 进价=@p0 where 商品ID=@p1", o.调后进价, o.商品ID);
                     if (!biz_PriceChange.Add(o))
                     {
                         throw new Exception(base_db.dbFunction.sErrMsg);

@@ -196,7 +196,7 @@ namespace Common
             this.cb_选择上级商品 = new Common.MyComboBox();
             this.label28 = new System.Windows.Forms.Label();
             this.cb_单位_上级商品 = new Common.MyComboBox();
-            this.btn_编辑单位_上级商品 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_编辑单位_上级商品 = new Common.btn_SmallDoc();
             this.label29 = new System.Windows.Forms.Label();
             this.txt_规格_上级商品 = new Frame.TextNumBox();
             this.label30 = new System.Windows.Forms.Label();
@@ -215,7 +215,7 @@ namespace Common
             this.cb_选择下级商品 = new Common.MyComboBox();
             this.label35 = new System.Windows.Forms.Label();
             this.cb_单位_下级商品 = new Common.MyComboBox();
-            this.btn_编辑单位_下级商品 = new DevComponents.DotNetBar.ButtonX();
+            this.btn_编辑单位_下级商品 = new Common.btn_SmallDoc();
             this.label36 = new System.Windows.Forms.Label();
             this.txt_规格_下级商品 = new Frame.TextNumBox();
             this.label37 = new System.Windows.Forms.Label();
@@ -548,9 +548,11 @@ namespace Common
             // 
             // cb_单位
             // 
+            this.cb_单位.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_单位.FormattingEnabled = true;
             this.cb_单位.Location = new System.Drawing.Point(335, 70);
             this.cb_单位.Name = "cb_单位";
+            this.cb_单位.option = "单位资料";
             this.cb_单位.Size = new System.Drawing.Size(150, 22);
             this.cb_单位.TabIndex = 7;
             this.cb_单位.TextChanged += new System.EventHandler(this.cb_单位_TextChanged);
@@ -565,9 +567,11 @@ namespace Common
             // 
             // cb_副单位
             // 
+            this.cb_副单位.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_副单位.FormattingEnabled = true;
             this.cb_副单位.Location = new System.Drawing.Point(80, 100);
             this.cb_副单位.Name = "cb_副单位";
+            this.cb_副单位.option = "单位资料";
             this.cb_副单位.Size = new System.Drawing.Size(150, 22);
             this.cb_副单位.TabIndex = 8;
             // 
@@ -632,9 +636,11 @@ namespace Common
             // 
             // cb_品牌
             // 
+            this.cb_品牌.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_品牌.FormattingEnabled = true;
             this.cb_品牌.Location = new System.Drawing.Point(335, 130);
             this.cb_品牌.Name = "cb_品牌";
+            this.cb_品牌.option = "商品品牌";
             this.cb_品牌.Size = new System.Drawing.Size(150, 22);
             this.cb_品牌.TabIndex = 12;
             // 
@@ -1038,9 +1044,11 @@ namespace Common
             // 
             // cb_单位_上级商品
             // 
+            this.cb_单位_上级商品.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_单位_上级商品.FormattingEnabled = true;
             this.cb_单位_上级商品.Location = new System.Drawing.Point(335, 6);
             this.cb_单位_上级商品.Name = "cb_单位_上级商品";
+            this.cb_单位_上级商品.option = "单位资料";
             this.cb_单位_上级商品.Size = new System.Drawing.Size(100, 22);
             this.cb_单位_上级商品.TabIndex = 35;
             this.cb_单位_上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_上级商品_SelectedIndexChanged);
@@ -1048,12 +1056,11 @@ namespace Common
             // 
             // btn_编辑单位_上级商品
             // 
-            this.btn_编辑单位_上级商品.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(440, 6);
             this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
-            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(30, 23);
+            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_上级商品.TabIndex = 36;
-            this.btn_编辑单位_上级商品.Text = "…";
+            this.btn_编辑单位_上级商品.Set_绑定MyComboBox = this.cb_单位_上级商品;
             // 
             // label29
             // 
@@ -1188,9 +1195,11 @@ namespace Common
             // 
             // cb_单位_下级商品
             // 
+            this.cb_单位_下级商品.ContentType = Common.EnumContentType.SmallDoc;
             this.cb_单位_下级商品.FormattingEnabled = true;
             this.cb_单位_下级商品.Location = new System.Drawing.Point(335, 6);
             this.cb_单位_下级商品.Name = "cb_单位_下级商品";
+            this.cb_单位_下级商品.option = "单位资料";
             this.cb_单位_下级商品.Size = new System.Drawing.Size(100, 22);
             this.cb_单位_下级商品.TabIndex = 43;
             this.cb_单位_下级商品.SelectedIndexChanged += new System.EventHandler(this.cb_单位_下级商品_SelectedIndexChanged);
@@ -1198,12 +1207,11 @@ namespace Common
             // 
             // btn_编辑单位_下级商品
             // 
-            this.btn_编辑单位_下级商品.AccessibleRole = System.Windows.Forms.AccessibleRole.PushButton;
             this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(440, 6);
             this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(30, 23);
+            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
             this.btn_编辑单位_下级商品.TabIndex = 44;
-            this.btn_编辑单位_下级商品.Text = "…";
+            this.btn_编辑单位_下级商品.Set_绑定MyComboBox = this.cb_单位_下级商品;
             // 
             // label36
             // 
@@ -1423,7 +1431,7 @@ namespace Common
         private Common.MyComboBox cb_选择上级商品;
         private System.Windows.Forms.Label label28;
         private Common.MyComboBox cb_单位_上级商品;
-        private DevComponents.DotNetBar.ButtonX btn_编辑单位_上级商品;
+        private Common.btn_SmallDoc btn_编辑单位_上级商品;
         private System.Windows.Forms.Label label29;
         private Frame.TextNumBox txt_规格_上级商品;
         private System.Windows.Forms.Label label30;
@@ -1442,7 +1450,7 @@ namespace Common
         private Common.MyComboBox cb_选择下级商品;
         private System.Windows.Forms.Label label35;
         private Common.MyComboBox cb_单位_下级商品;
-        private DevComponents.DotNetBar.ButtonX btn_编辑单位_下级商品;
+        private Common.btn_SmallDoc btn_编辑单位_下级商品;
         private System.Windows.Forms.Label label36;
         private Frame.TextNumBox txt_规格_下级商品;
         private System.Windows.Forms.Label label37;

@@ -171,6 +171,7 @@ namespace Common.Tests
         public void 成本调价_refuses_the_same_price_and_adjusts_to_a_new_one()
         {
             o_Goods g = Goods(Unique("果汁"));
+            base_db.dbFunction.ExecuteSQL("insert into t_NowLib (仓库ID, 商品ID, 数量, 进价) values (1, @p0, 2, 5)", g.商品ID);
             using (Boxes boxes = new Boxes())
             using (FrmD_成本调价 frm = new FrmD_成本调价 { _oGoods = g, _进价 = "5" })
             {
@@ -183,6 +184,7 @@ namespace Common.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(6m, biz_Goods.Query_oByID(g.商品ID.ToString()).默认进货价);
+            Assert.Equal(6m, new db_NowLib().获得每种商品的加权成本价(g.商品ID.ToString()));
             Assert.Equal("6.0000", base_db.dbFunction.GetStringValue("select 调后进价 from t_PriceChange where 商品ID=@p0", g.商品ID));
         }
     }
