@@ -52,8 +52,8 @@ namespace Parameters
 
         /// <summary>
         /// The stock lines the query returns, ordered by 排序 where given; with 只列有库存 only lines holding a quantity.
-        /// 虚拟库存方式 names the column (Frame.tableFormName) that shows the virtual stock: 虚拟库存数量 shows
-        /// 虚拟数量, 虚拟库存数量_库存 the quantity less 虚拟数量.
+        /// Their virtual stock is column 虚拟库存数量_库存, as in the selection window's stock list: under 虚拟库存方式
+        /// 计划订货法 the quantity left free of bills, else the quantity promised to them (虚拟数量).
         /// </summary>
         public DataSet Get_当前库存列表(string sql, string 排序, bool 只列有库存, string 虚拟库存方式)
         {
@@ -67,10 +67,9 @@ namespace Parameters
                 }
                 t.AcceptChanges();
             }
-            if (!string.IsNullOrEmpty(虚拟库存方式) && !t.Columns.Contains(虚拟库存方式) && t.Columns.Contains("虚拟数量"))
+            if (t.Columns.Contains("数量") && t.Columns.Contains("虚拟数量") && !t.Columns.Contains("虚拟库存数量_库存"))
             {
-                bool 扣除 = 虚拟库存方式 == Frame.tableFormName.虚拟库存数量_库存.ToString();
-                t.Columns.Add(虚拟库存方式, typeof(decimal), 扣除 ? "数量-虚拟数量" : "虚拟数量");
+                t.Columns.Add("虚拟库存数量_库存", typeof(decimal), 虚拟库存方式 == "计划订货法" ? "数量-虚拟数量" : "虚拟数量");
             }
             return ds;
         }

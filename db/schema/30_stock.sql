@@ -49,6 +49,27 @@ CREATE TABLE t_拆分合并记录 (
   目标数量 DECIMAL(18,4) NOT NULL
 );
 
+-- Goods-in bills (the other bills: 55_bills.sql): 采购票 (purchase), 新商品入库 (first stock of new goods), ...; 已付金额 the part paid.
+CREATE TABLE piao_in (
+  入库票ID INT AUTO_INCREMENT PRIMARY KEY,
+  票号 VARCHAR(50),
+  票类型 VARCHAR(20) NOT NULL,
+  票状态 VARCHAR(20) NOT NULL,
+  日期 DATETIME,
+  供应商ID INT NOT NULL DEFAULT 0,
+  仓库ID INT NOT NULL DEFAULT 0,
+  金额 DECIMAL(18,2) NOT NULL DEFAULT 0,
+  已付金额 DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+CREATE TABLE piao_in_detail (
+  明细ID INT AUTO_INCREMENT PRIMARY KEY,
+  入库票ID INT NOT NULL,
+  商品ID INT NOT NULL,
+  数量 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  单价 DECIMAL(18,4) NOT NULL DEFAULT 0,
+  金额 DECIMAL(18,2) NOT NULL DEFAULT 0
+);
+
 -- The stock lines as the batch lists show them: with the goods' unit and the warehouse's and supplier's names.
 CREATE VIEW t_NowLib_View AS
   SELECT t.库存ID, t.仓库ID, t.商品ID, t.供应商ID, t.批号, t.数量, t.虚拟数量, t.进价, t.有效期, t.入库日期,

@@ -1,5 +1,5 @@
--- Bills (票) and their lines. A bill's lines carry the goods, quantity and amount; a bill without lines
--- is an empty bill, one whose amount is not the sum of its lines' amounts has a wrong amount.
+-- Bills (票) and their lines (goods-in bills piao_in: 30_stock.sql). A bill's lines carry the goods, quantity and
+-- amount; a bill without lines is an empty bill, one whose amount is not the sum of its lines' amounts has a wrong amount.
 
 -- Sales slips (piao_out, 50_sales.sql): number, kind (零售票, 批发票, 单位开票), customer, store, salesman,
 -- cashier, payment, amount and the part of it received. 日期 is the other name given conditions use for piao_date.
@@ -18,27 +18,6 @@ ALTER TABLE piao_out
 CREATE TABLE piao_out_detail (
   明细ID INT AUTO_INCREMENT PRIMARY KEY,
   销售票ID INT NOT NULL,
-  商品ID INT NOT NULL,
-  数量 DECIMAL(18,4) NOT NULL DEFAULT 0,
-  单价 DECIMAL(18,4) NOT NULL DEFAULT 0,
-  金额 DECIMAL(18,2) NOT NULL DEFAULT 0
-);
-
--- Goods-in bills: 采购票 (purchase), 新商品入库 (first stock of new goods), ...; 已付金额 the part paid.
-CREATE TABLE piao_in (
-  入库票ID INT AUTO_INCREMENT PRIMARY KEY,
-  票号 VARCHAR(50),
-  票类型 VARCHAR(20) NOT NULL,
-  票状态 VARCHAR(20) NOT NULL,
-  日期 DATETIME,
-  供应商ID INT NOT NULL DEFAULT 0,
-  仓库ID INT NOT NULL DEFAULT 0,
-  金额 DECIMAL(18,2) NOT NULL DEFAULT 0,
-  已付金额 DECIMAL(18,2) NOT NULL DEFAULT 0
-);
-CREATE TABLE piao_in_detail (
-  明细ID INT AUTO_INCREMENT PRIMARY KEY,
-  入库票ID INT NOT NULL,
   商品ID INT NOT NULL,
   数量 DECIMAL(18,4) NOT NULL DEFAULT 0,
   单价 DECIMAL(18,4) NOT NULL DEFAULT 0,
