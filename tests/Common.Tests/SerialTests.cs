@@ -27,7 +27,7 @@ namespace Common.Tests
             using (FrmD_SelectSerial frm = new FrmD_SelectSerial { _int_商品ID = phone.商品ID, _int_仓库ID = lib.仓库ID })
             {
                 frm.Show();
-                DataGridView dgv = ModalAnswers.Get<DataGridView>(frm, "dgv_Main");
+                DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv_Main");
                 Assert.Equal(3, dgv.Rows.Count);
                 dgv.Rows[0].Cells["选中"].Value = 1;
                 dgv.Rows[2].Cells["选中"].Value = 1;
@@ -35,10 +35,10 @@ namespace Common.Tests
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(",SN-1,SN-3,", frm._str_序列号s);
 
-                DevComponents.DotNetBar.TabControl tabs = ModalAnswers.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1");
-                tabs.SelectedTab = ModalAnswers.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_批量选择序列号");
-                ModalAnswers.Get<RichTextBox>(frm, "txt_批量选择序列号").Text = "SN-2\nSN-9";
-                var msgs = ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK);
+                DevComponents.DotNetBar.TabControl tabs = Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1");
+                tabs.SelectedTab = Ui.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_批量选择序列号");
+                Ui.Get<RichTextBox>(frm, "txt_批量选择序列号").Text = "SN-2\nSN-9";
+                var msgs = Ui.Run(frm.btn_Ok.PerformClick);
                 Assert.Equal("以下序列号不存在库存：SN-9,", Assert.Single(msgs));
                 Assert.Equal(DialogResult.None, frm.DialogResult);
             }
@@ -53,7 +53,7 @@ namespace Common.Tests
             using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "SN-R1", str_备注 = "" })
             {
                 frm.Show();
-                ModalAnswers.Get<TextBox>(frm, "txt_备注").Text = "屏幕有划痕";
+                Ui.Get<TextBox>(frm, "txt_备注").Text = "屏幕有划痕";
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
@@ -62,7 +62,7 @@ namespace Common.Tests
             using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "", str_备注 = "" })
             {
                 frm.Show();
-                Assert.Single(ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK));
+                Assert.Single(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.None, frm.DialogResult);
             }
         }

@@ -20,13 +20,13 @@ namespace Common.Tests
             using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
             {
                 frm.Show();
-                ModalAnswers.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
-                ModalAnswers.Get<TextBox>(frm, "txt_拆分数量").Text = "1";
-                ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
-                ModalAnswers.Get<CheckBox>(frm, "chk_指定批次").Checked = true;
-                ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK, batches =>
+                Ui.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
+                Ui.Get<TextBox>(frm, "txt_拆分数量").Text = "1";
+                Ui.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                Ui.Get<CheckBox>(frm, "chk_指定批次").Checked = true;
+                Ui.Run(frm.btn_Ok.PerformClick, batches =>
                 {
-                    DataGridView dgv = ModalAnswers.Get<DataGridView>(batches, "dgv_NowLib");
+                    DataGridView dgv = Ui.Get<DataGridView>(batches, "dgv_NowLib");
                     foreach (DataGridViewRow r in dgv.Rows)
                         if ((int)r.Cells["库存ID"].Value == b) dgv.CurrentCell = r.Cells["可用数量"];
                     ((FrmBaseDialog)batches).btn_Ok.PerformClick();
@@ -51,11 +51,11 @@ namespace Common.Tests
             using (FrmD_合并 frm = new FrmD_合并 { _oGoods_当前商品 = bottle, _oLib = lib })
             {
                 frm.Show();
-                Assert.Equal(box.商品ID, ModalAnswers.Get<ComboBox>(frm, "cb_选择上级商品").SelectedValue);
-                Assert.Equal("10", ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text);
-                ModalAnswers.Get<TextBox>(frm, "txt_合并数量").Text = "10";
-                Assert.Equal("1", ModalAnswers.Get<Control>(frm, "txt_合并后数量").Text);
-                ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.Yes);
+                Assert.Equal(box.商品ID, Ui.Get<ComboBox>(frm, "cb_选择上级商品").SelectedValue);
+                Assert.Equal("10", Ui.Get<TextBox>(frm, "txt_拆分比例").Text);
+                Ui.Get<TextBox>(frm, "txt_合并数量").Text = "10";
+                Assert.Equal("1", Ui.Get<Control>(frm, "txt_合并后数量").Text);
+                Ui.Run(frm.btn_Ok.PerformClick, null, DialogResult.Yes);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(0, 数量(bottle, lib, "B"));
@@ -72,10 +72,10 @@ namespace Common.Tests
             using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
             {
                 frm.Show();
-                ModalAnswers.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
-                ModalAnswers.Get<TextBox>(frm, "txt_拆分数量").Text = "5";
-                ModalAnswers.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
-                var msgs = ModalAnswers.Run(frm.btn_Ok.PerformClick, m => DialogResult.OK);
+                Ui.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
+                Ui.Get<TextBox>(frm, "txt_拆分数量").Text = "5";
+                Ui.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                var msgs = Ui.Run(frm.btn_Ok.PerformClick);
                 Assert.StartsWith("要分割的数量没有哪么多！", Assert.Single(msgs));
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
