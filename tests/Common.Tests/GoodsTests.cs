@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Frame.Database;
 using Parameters;
@@ -11,37 +10,7 @@ namespace Common.Tests
 {
     public class GoodsTests
     {
-        /// <summary>Answers every message box shown meanwhile with OK and keeps its text.</summary>
-        private sealed class Boxes : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly HashSet<Form> seen = new HashSet<Form>();
-            private readonly Timer timer = new Timer { Interval = 50 };
-
-            public Boxes()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                    {
-                        FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null && seen.Add(f))
-                        {
-                            Texts.Add((string)text.GetValue(f));
-                            f.DialogResult = DialogResult.OK;
-                        }
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() => timer.Dispose();
-        }
-
-        private static T C<T>(Form f, string name) =>
-            (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(f);
-
-        private static void Text(Form f, string name, string text) => C<Control>(f, name).Text = text;
+        private static void Text(Form f, string name, string text) => Ui.Get<Control>(f, name).Text = text;
 
         private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
 
@@ -64,26 +33,25 @@ namespace Common.Tests
         {
             o_GoodsType t = Category();
             string name = Unique("可乐");
-            using (Boxes boxes = new Boxes())
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = t.分类编号, _GoodsTypeName = t.名称 })
             {
                 frm.Show();
-                frm.btn_Ok.PerformClick();
+                Assert.Equal(new[] { "请填写商品名称" }, Ui.Run(frm.btn_Ok.PerformClick));
                 Text(frm, "txt_品名", name);
                 Text(frm, "txt_零售价", "三元");
-                frm.btn_Ok.PerformClick();
-                Assert.Equal(new[] { "请填写商品名称", "零售价格式不正确" }, boxes.Texts);
+                Assert.Equal(new[] { "零售价格式不正确" }, Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
 
-                Text(frm, "txt_条码", ",69010001,69010002,");   // two barcodes as FrmD_EditTiaoMa hands them back
+                string codes = "," + Unique("69") + "," + Unique("69") + ",";   // two barcodes as FrmD_EditTiaoMa hands them back
+                Text(frm, "txt_条码", codes);
                 Text(frm, "txt_零售价", "3.5");
-                frm.btn_Ok.PerformClick();
+                Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
 
                 o_Goods read = biz_Goods.Query_oByID(frm._oGoods.ID_商品.ToString());
                 Assert.Equal(name, read.品名);
                 Assert.Equal(t.分类编号, read.分类编号);
-                Assert.Equal(",69010001,69010002,", read.条码);
+                Assert.Equal(codes, read.条码);
                 Assert.Equal(3.5m, read.零售价);
             }
         }
@@ -92,12 +60,11 @@ namespace Common.Tests
         public void InputGoods_edits_a_goods_opened_for_Update()
         {
             o_Goods g = Goods(Unique("雪碧"), 3);
-            using (new Boxes())
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = g, _strOperatorType = InputStyle.Update.ToString(), _GoodsTypeNumber = "01" })
             {
                 frm.Show();
                 Text(frm, "txt_零售价", "4");
-                frm.btn_Ok.PerformClick();
+                Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(4m, biz_Goods.Query_oByID(g.商品ID.ToString()).零售价);
@@ -108,13 +75,11 @@ namespace Common.Tests
         public void InputGoods_copies_a_goods_opened_for_CopyAdd_into_a_new_one()
         {
             o_Goods g = Goods(Unique("芬达"), 3);
-            using (Boxes boxes = new Boxes())
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = g, _strOperatorType = InputStyle.CopyAdd.ToString(), _GoodsTypeNumber = "01" })
             {
                 frm.Show();
-                frm.btn_Ok.PerformClick();
+                Assert.Equal(new[] { "已存在品名、规格、单位相同的商品，是否继续保存？" }, Ui.Run(frm.btn_Ok.PerformClick));   // answered OK
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(new[] { "已存在品名、规格、单位相同的商品，是否继续保存？" }, boxes.Texts);   // answered OK
             }
             o_Goods[] both = biz_Goods.GetList("品名='" + g.品名 + "'").objs;
             Assert.Equal(2, both.Length);
@@ -125,18 +90,17 @@ namespace Common.Tests
         public void InputGoods_links_a_new_lower_unit_at_ratio_10()
         {
             string name = Unique("啤酒");
-            using (new Boxes())
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = "01", _GoodsTypeName = "饮品" })
             {
                 frm.Show();
                 Text(frm, "txt_品名", name);
                 Text(frm, "cb_单位", "箱");
-                C<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTab = C<DevComponents.DotNetBar.TabItem>(frm, "tabItem_设置多单位");
-                C<CheckBox>(frm, "chk_设置下级商品").Checked = true;
+                Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTab = Ui.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_设置多单位");
+                Ui.Get<CheckBox>(frm, "chk_设置下级商品").Checked = true;
                 Text(frm, "cb_单位_下级商品", "瓶");
                 Text(frm, "txt_售价_下级商品", "3");
                 Text(frm, "txt_换算比例_下级商品", "10");
-                frm.btn_Ok.PerformClick();
+                Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
 
                 o_GoodsBili link = biz_GoodsBili.Query_oByCond("上级ID=" + frm._oGoods.ID_商品);
@@ -152,14 +116,12 @@ namespace Common.Tests
         public void Goods条码批量生成_numbers_the_barcodes_of_the_shown_goods()
         {
             List<o_Goods> goods = new List<o_Goods> { Goods(Unique("矿泉水")), Goods(Unique("苏打水")) };
-            using (Boxes boxes = new Boxes())
             using (FrmD_Goods条码批量生成 frm = new FrmD_Goods条码批量生成 { list_goods = goods })
             {
                 frm.Show();
-                C<ComboBox>(frm, "cb_商品范围").SelectedIndex = 1;   // 当前显示
-                frm.btn_Ok.PerformClick();
+                Ui.Get<ComboBox>(frm, "cb_商品范围").SelectedIndex = 1;   // 当前显示
+                Assert.Equal(new[] { "2个商品条码生成成功" }, Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(new[] { "2个商品条码生成成功" }, boxes.Texts);
             }
             object rule = Biz_Goods条码规则.get_商品规则();
             int[] numbers = goods.Select(g => int.Parse(Biz_Goods条码规则.get_数字(biz_Goods.Query_oByID(g.商品ID.ToString()).条码, rule))).ToArray();
@@ -172,15 +134,13 @@ namespace Common.Tests
         {
             o_Goods g = Goods(Unique("果汁"));
             base_db.dbFunction.ExecuteSQL("insert into t_NowLib (仓库ID, 商品ID, 数量, 进价) values (1, @p0, 2, 5)", g.商品ID);
-            using (Boxes boxes = new Boxes())
             using (FrmD_成本调价 frm = new FrmD_成本调价 { _oGoods = g, _进价 = "5" })
             {
                 frm.Show();
                 Text(frm, "txt_调后价格", "5");
-                frm.btn_Ok.PerformClick();
-                Assert.Equal(new[] { "调后进价与调前进价相同!" }, boxes.Texts);
+                Assert.Equal(new[] { "调后进价与调前进价相同!" }, Ui.Run(frm.btn_Ok.PerformClick));
                 Text(frm, "txt_调后价格", "6");
-                frm.btn_Ok.PerformClick();   // the confirmation is answered OK
+                Assert.Equal(new[] { "是否确认把进价调整为：6?" }, Ui.Run(frm.btn_Ok.PerformClick));   // answered OK
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(6m, biz_Goods.Query_oByID(g.商品ID.ToString()).默认进货价);
