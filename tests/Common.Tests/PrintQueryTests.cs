@@ -12,14 +12,20 @@ namespace Common.Tests
     /// <summary>Printing (Frm_PrintBase, FrmI_EditReport), the query builder (MagicQuery, Frm_添加条件) and btn_SmallDoc.</summary>
     public class PrintQueryTests
     {
-        /// <summary>While it runs, each dialog of type T that code opens gets the answer (which must close it).</summary>
-        private static Timer Answer<T>(Action<T> answer) where T : Form
+        /// <summary>While it runs, the dialogs of type T that code opens get the answer (which should close them),
+        /// the given number of times; any one still open after that is closed, so a refusal fails the test, not hangs it.</summary>
+        private static Timer Answer<T>(int times, Action<T> answer, Func<T, bool> which = null) where T : Form
         {
             var timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                foreach (T open in Application.OpenForms.OfType<T>().Where(f => f.Visible).ToList())
-                    answer(open);
+                foreach (T open in Application.OpenForms.OfType<T>().Where(f => f.Visible && (which == null || which(f))).ToList())
+                {
+                    if (times-- > 0)
+                        answer(open);
+                    else
+                        open.Close();
+                }
             };
             timer.Start();
             return timer;
@@ -70,7 +76,7 @@ namespace Common.Tests
             string path = Path.Combine(Path.GetTempPath(), "价签测试.grf");
             File.Copy(Path.Combine(Frame.global_Set.ReportPath, "商品价签.grf"), path, true);
             var form = new FrmI_EditReport { _reportPath = path };
-            Timer noSave = Answer<Form>(box => { if (box.GetType().Name.Contains("MessageBox")) box.DialogResult = DialogResult.No; });
+            Timer noSave = Answer<Form>(1, box => box.DialogResult = DialogResult.No, f => f.GetType().Name.Contains("MessageBox"));
             try
             {
                 form.Show();
@@ -107,7 +113,7 @@ namespace Common.Tests
                 wheres.Add(query.getWhere());
                 grid.DataSource = base_db.dbFunction.GetDataSet(select + " where " + query.getWhere() + " order by 序号").Tables[0];
             };
-            Timer ok = Answer<Frm_添加条件>(f => f.btn_Ok.PerformClick());
+            Timer ok = Answer<Frm_添加条件>(2, f => f.btn_Ok.PerformClick());
             try
             {
                 DialogDriver.Run(host, delegate
@@ -168,7 +174,7 @@ namespace Common.Tests
             host.Controls.Add(button);
             combo.option = "单位资料";
             string caption = null;
-            Timer add = Answer<Frm_小资料>(f =>
+            Timer add = Answer<Frm_小资料>(1, f =>
             {
                 caption = f.Text;
                 DialogDriver.Find<TextBox>(f, "txt_名称").Text = "袋";
