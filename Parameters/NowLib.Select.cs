@@ -63,7 +63,7 @@ namespace Parameters
                 + 商品属性条件 + 库位条件 + ") x where 1=1" + 规则条件 + " order by 入库日期, 库存ID");
         }
 
-        /// <summary>The goods list as Set_dataSet gives it; 显示虚拟库存 false lists no virtual stock mode.</summary>
+        /// <summary>The goods list as Set_dataSet gives it, in the program's virtual stock mode when 显示虚拟库存.</summary>
         public object Get_商品资料列表(string 商品属性条件, string 零库存控制, string 商品数量条件, bool 显示虚拟库存, string 规则条件, bool 进价利润权)
         {
             return Set_dataSet(商品属性条件, 零库存控制, 商品数量条件, 规则条件, 显示虚拟库存 ? Frame.global_Set.type_显示虚拟库存方式 : "", 进价利润权);
