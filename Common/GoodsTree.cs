@@ -1,93 +1,13 @@
 using System.ComponentModel;
-using System.Linq;
-using System.Windows.Forms;
 using Parameters;
 
 namespace Common
 {
-    /// <summary>
-    /// The goods category tree: a root node (no Tag) with the categories under it by 上级ID, each node's Tag
-    /// its o_GoodsType. With CheckBoxes the ticked categories are read back by GetSelectSQL.
-    /// </summary>
-    public class GoodsTree : TreeView
+    /// <summary>The goods category tree (see CategoryTree).</summary>
+    public class GoodsTree : CategoryTree<o_GoodsType>
     {
-        /// <summary>Ticking a category ticks or clears its subcategories with it.</summary>
-        public bool AutoChangeState = true;
-        /// <summary>Whether the user may add, rename and delete categories in the tree.</summary>
-        public bool canEditTree;
-
-        public GoodsTree(IContainer container)
+        public GoodsTree(IContainer container) : base(container, () => biz_GoodsType.GetList("1=1").objs)
         {
-            container.Add(this);
-        }
-
-        /// <summary>Rebuilds the nodes from the category table.</summary>
-        public void Refresh_Tree()
-        {
-            BeginUpdate();
-            Nodes.Clear();
-            TreeNode root = Nodes.Add("全部分类");
-            AddChildren(root, 0, biz_GoodsType.GetList("1=1").objs.OrderBy(t => t.序号).ThenBy(t => t.分类编号).ToArray());
-            root.Expand();
-            EndUpdate();
-        }
-
-        private static void AddChildren(TreeNode node, int id, o_GoodsType[] all)
-        {
-            foreach (o_GoodsType t in all.Where(t => t.上级ID == id))
-            {
-                TreeNode child = node.Nodes.Add(t.名称);
-                child.Tag = t;
-                AddChildren(child, t.分类ID, all);
-            }
-        }
-
-        /// <summary>
-        /// The values of field (e.g. 分类编号) of the ticked categories, comma-separated ("" when none is
-        /// ticked); with 优化 a category whose parent category is ticked is left out, the parent covering it.
-        /// </summary>
-        public string GetSelectSQL(string field, bool 优化)
-        {
-            return string.Join(",", Ticked(Nodes).Where(n => !(优化 && n.Parent != null && n.Parent.Tag != null && n.Parent.Checked))
-                .Select(n => typeof(o_GoodsType).GetField(field).GetValue(n.Tag)));
-        }
-
-        private static System.Collections.Generic.IEnumerable<TreeNode> Ticked(TreeNodeCollection nodes)
-        {
-            foreach (TreeNode n in nodes)
-            {
-                if (n.Checked && n.Tag != null) yield return n;
-                foreach (TreeNode c in Ticked(n.Nodes)) yield return c;
-            }
-        }
-
-        /// <summary>The category names from the top level down to node, joined by PathSeparator.</summary>
-        public string getFullPathName(TreeNode node)
-        {
-            string name = node.Text;
-            for (TreeNode n = node.Parent; n != null && n.Tag != null; n = n.Parent)
-            {
-                name = n.Text + PathSeparator + name;
-            }
-            return name;
-        }
-
-        protected override void OnAfterCheck(TreeViewEventArgs e)
-        {
-            base.OnAfterCheck(e);
-            if (AutoChangeState && e.Action != TreeViewAction.Unknown)
-            {
-                SetSubtree(e.Node);
-            }
-        }
-
-        private static void SetSubtree(TreeNode node)
-        {
-            foreach (TreeNode c in node.Nodes)
-            {
-                c.Checked = node.Checked;
-                SetSubtree(c);
-            }
         }
     }
 }

@@ -9,7 +9,7 @@ namespace Parameters
     /// (column顾客ID = 顾客ID ...); 是否正式会员 is the "earns points" flag (是否积分).
     /// </summary>
     [Table("t_Customer", "顾客ID")]
-    public class o_Customer
+    public partial class o_Customer
     {
         public int 顾客ID, 顾客类型ID, 默认业务员ID, 默认资产分类ID, 是否允许欠款, 已停用, 是否正式会员, 是否默认顾客;
         public string 顾客名称, 拼音码, 条码, 证件号码, 分类编号, 所属区域, 联系人, 联系电话, 联系方式2, 传真号, Email, QQ,
@@ -81,7 +81,7 @@ namespace Parameters
 
     /// <summary>An extra "name: information" line of a customer.</summary>
     [Table("t_CustomerAppend", "信息ID")]
-    public class o_CustomerAppend
+    public partial class o_CustomerAppend
     {
         public int 信息ID, 顾客ID;
         public string 名称, 信息;
@@ -95,7 +95,7 @@ namespace Parameters
 
     /// <summary>A customer category, a node of the category tree: 分类编号 begins with its parent's.</summary>
     [Table(_TableName, "分类ID")]
-    public class o_CustomerTree
+    public partial class o_CustomerTree
     {
         public const string _TableName = "t_CustomerTree";
         public int 分类ID, 上级ID, 序号;
@@ -115,7 +115,7 @@ namespace Parameters
 
     /// <summary>A customer type; 折扣 is its discount in percent (85 = 85%).</summary>
     [Table("t_CustomerType", "顾客类型ID")]
-    public class o_CustomerType
+    public partial class o_CustomerType
     {
         public int 顾客类型ID;
         public string 类型名称;

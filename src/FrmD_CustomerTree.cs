@@ -65,11 +65,11 @@ namespace Common
                     _上级编号 = this._ParentType.分类编号 + "%";
 
                 string[] sqlTable = new string[5];
-                sqlTable[0] = " Update " + o_CustomerTree._TableName + " Set ";
+                sqlTable[0] = "名称='";
                 sqlTable[1] = _名称;
-                sqlTable[2] = " ,序号= ";
+                sqlTable[2] = "' and 分类编号 like '";
                 sqlTable[3] = _上级编号;
-                sqlTable[4] = " where (上级ID=0 or 分类编号 <> '')  ";
+                sqlTable[4] = "'";
 
                 if (biz_CustomerTree.Query_oByCond(
                     String.Concat(sqlTable)) != null)
@@ -96,7 +96,7 @@ namespace Common
 
                     o_CustomerTree _oCust =
                         biz_CustomerTree.Query_oByCond(
-                        " where (上级ID=0 or 分类编号<>'')");
+                        "(上级ID=0 or 分类编号<>'') order by 序号 desc");
                     if (_oCust != null)
                     {
                         this._oCustomerTree.序号 =
@@ -107,7 +107,7 @@ namespace Common
             else
             {
                 if (biz_CustomerTree.Query_oByCond(
-                    String.Concat(" Update " + o_CustomerTree._TableName + " Set ",
+                    String.Concat("名称='",
                     _名称, "' and 分类ID<>", this._EditTypeID.ToString())) != null)
                 {
                     MessageBox.Show("编辑的分类名称已存在，请重新命名！", "友情提示",

@@ -156,9 +156,7 @@ namespace Common
                 strField = "树编号";
                 this._oCustomer.column树编号 = this._CustomerTreeNumber;
                 strField = "选定价格";
-                // The price choice is stored as the index of the selected item, so it depends on
-                // the order of the combo box items. With nothing selected it becomes "-1".
-                this._oCustomer.column选定价格 = this.cb_选定价格.SelectedIndex.ToString();
+                this._oCustomer.column选定价格 = this.cb_选定价格.Text;
                 strField = "传真";
                 this._oCustomer.column传真 = this.txt_传真.Text;
                 strField = "Email";
