@@ -241,6 +241,7 @@ namespace Common
             this.dtp_生日.Name = "dtp_生日";
             this.dtp_生日.Size = new System.Drawing.Size(190, 23);
             this.dtp_生日.AllowEmptyState = true;
+            this.dtp_生日.Text = "";
             this.tabControlPanel_顾客资料.Controls.Add(this.dtp_生日);
             // 
             // lb_开户日期
@@ -258,6 +259,7 @@ namespace Common
             this.dtp_开户日期.Name = "dtp_开户日期";
             this.dtp_开户日期.Size = new System.Drawing.Size(190, 23);
             this.dtp_开户日期.AllowEmptyState = true;
+            this.dtp_开户日期.Text = "";
             this.tabControlPanel_顾客资料.Controls.Add(this.dtp_开户日期);
             // 
             // lb_联系电话
@@ -583,7 +585,7 @@ namespace Common
             // 
             this.btn_生成拼音码.Location = new System.Drawing.Point(260, 38);
             this.btn_生成拼音码.Name = "btn_生成拼音码";
-            this.btn_生成拼音码.Size = new System.Drawing.Size(26, 23);
+            this.btn_生成拼音码.Size = new System.Drawing.Size(40, 23);
             this.btn_生成拼音码.Text = "生成";
             this.btn_生成拼音码.Click += new System.EventHandler(this.btn_生成拼音码_Click);
             this.tabControlPanel_顾客资料.Controls.Add(this.btn_生成拼音码);
@@ -754,7 +756,7 @@ namespace Common
             // 
             // FrmD_InputCustomer
             // 
-            this.ClientSize = new System.Drawing.Size(640, 560);
+            this.ClientSize = new System.Drawing.Size(640, 600);
             this.Name = "FrmD_InputCustomer";
             this.Text = "顾客资料";
             this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);

@@ -1,0 +1,170 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Frame;
+using Frame.Tools;
+using Parameters;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class CustomersTests
+    {
+        private static string Unique(string name)
+        {
+            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
+        private static void AddLine(FrmD_InputCustomer frm, string name, string info)
+        {
+            Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
+            {
+                Ui.Get<TextNumBox>(dlg, "txt_名称").Text = name;
+                Ui.Get<TextNumBox>(dlg, "txt_信息").Text = info;
+                ((FrmD_添加名称信息)dlg).btn_Ok.PerformClick();
+            });
+        }
+
+        [Fact]
+        public void Customer_is_added_with_two_info_lines_edited_copied_and_viewed_read_only()
+        {
+            string name = Unique("顾客");
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
+            {
+                frm.Show();
+                Assert.Equal(new[] { "顾客名称不能为空！" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+
+                Ui.Get<TextNumBox>(frm, "txt_顾客名称").Text = name;
+                Ui.Get<TextNumBox>(frm, "txt_期初应收额").Text = "30";
+                Ui.Get<MyComboBox>(frm, "cb_选定价格").SelectedIndex = 2;
+                Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
+                AddLine(frm, "报关名", "A01");
+                AddLine(frm, "英文名", "B02");
+                Assert.Equal(2, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            o_Customer saved = biz_Customer.Query_oByCond("顾客名称='" + name + "'");
+            Assert.Equal(30m, saved.期初应收额);
+            Assert.Equal("参考售价2", saved.选定价格);
+            Assert.Equal(new[] { "A01", "B02" }, biz_CustomerAppend.GetList("顾客ID=" + saved.顾客ID).objs.Select(o => o.信息).OrderBy(s => s));
+
+            string renamed = Unique("改名");
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Update, _oCustomer = saved })
+            {
+                frm.Show();
+                Assert.Equal("参考售价2", Ui.Get<MyComboBox>(frm, "cb_选定价格").Text);
+                Assert.Equal(2, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
+                Ui.Get<TextNumBox>(frm, "txt_顾客名称").Text = renamed;
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            saved = biz_Customer.Query_oByID(saved.顾客ID.ToString());
+            Assert.Equal(renamed, saved.顾客名称);
+            Assert.Equal(30m, saved.期初应收额);
+
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Copy, _oCustomer = saved })
+            {
+                frm.Show();
+                Assert.Equal(new[] { "已存在同名顾客，是否继续复制" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Equal(2, biz_Customer.GetList("顾客名称='" + renamed + "'").objs.Length);
+
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Search, _oCustomer = saved })
+            {
+                frm.Show();
+                Assert.Equal("顾客资料", frm.lb_Caption.Text);
+                Assert.Equal(renamed, Ui.Get<TextNumBox>(frm, "txt_顾客名称").Text);
+                Assert.True(Ui.Get<TextNumBox>(frm, "txt_顾客名称").ReadOnly);
+                Assert.False(Ui.Get<CheckBox>(frm, "chk_已停用").Enabled);
+                Assert.False(Ui.Get<Button>(frm, "btn_新增").Enabled);
+                Assert.False(frm.panel_Bottom.Visible);
+            }
+        }
+
+        [Fact]
+        public void CustomerTree_adds_and_renames_a_category_and_refuses_a_duplicate_name()
+        {
+            string name = Unique("华东");
+            o_CustomerTree top;
+            using (FrmD_CustomerTree frm = new FrmD_CustomerTree())
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txt_名称").Text = name;
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                top = frm._oCustomerTree;
+                Assert.True(biz_CustomerTree.Add(top));
+            }
+            using (FrmD_CustomerTree frm = new FrmD_CustomerTree { _ParentType = top })
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txt_名称").Text = name;
+                Assert.Equal(new[] { "编辑的分类名称已存在，请重新命名！" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                Ui.Get<TextBox>(frm, "txt_名称").Text = name + "上海";
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(top.分类编号 + "01", frm._oCustomerTree.分类编号);
+                Assert.True(biz_CustomerTree.Add(frm._oCustomerTree));
+            }
+            using (FrmD_CustomerTree frm = new FrmD_CustomerTree { _isNew = false, _EditTypeID = top.分类ID })
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txt_名称").Text = name + "上海";
+                Assert.Equal(new[] { "编辑的分类名称已存在，请重新命名！" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
+                Ui.Get<TextBox>(frm, "txt_名称").Text = name + "区";
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.True(biz_CustomerTree.Modify(frm._oCustomerTree));
+            }
+            Assert.Equal(name + "区", biz_CustomerTree.Query_oByID(top.分类ID.ToString()).名称);
+        }
+
+        [Fact]
+        public void SelectCustomerTree_returns_the_picked_category()
+        {
+            string name = Unique("华南");
+            o_CustomerTree top = new o_CustomerTree { 名称 = name, 分类编号 = new db_CustomerTree().Get新编号(null) };
+            Assert.True(biz_CustomerTree.Add(top));
+            o_CustomerTree child = new o_CustomerTree { 上级ID = top.分类ID, 名称 = "广州", 分类编号 = new db_CustomerTree().Get新编号(top) };
+            Assert.True(biz_CustomerTree.Add(child));
+
+            using (FrmD_SelectCustomerTree frm = new FrmD_SelectCustomerTree())
+            {
+                frm.Show();
+                CustomerTree tree = Ui.Get<CustomerTree>(frm, "tree_Menu");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == name).Nodes[0];
+                frm.btn_Ok.PerformClick();
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal(child.分类ID, frm._oCustomerTree.分类ID);
+                Assert.Equal(name + "\\广州", frm._CustomerTreeName);
+            }
+        }
+
+        [Fact]
+        public void CustomerType_list_adds_a_type_and_stops_at_its_hidden_column_name_on_edit()
+        {
+            using (Frm_CustomerType frm = new Frm_CustomerType())
+            {
+                frm.Show();
+                DataGridView grid = Ui.Get<DataGridView>(frm, "dgv_Main");
+                int rows = grid.Rows.Count;
+                string name = Unique("批发");
+                Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
+                {
+                    Ui.Get<TextNumBox>(dlg, "txt_类型名称").Text = name;
+                    Ui.Get<TextNumBox>(dlg, "txt_折扣").Text = "85";
+                    ((FrmD_InputCustomerType)dlg).btn_Ok.PerformClick();
+                });
+                Assert.Equal(85m, biz_CustomerType.Query_oByCond("类型名称='" + name + "'").折扣);
+                Assert.Equal(rows + 1, grid.Rows.Count);
+
+                // The row's key is read from a column named by hidden id text, which no column has.
+                grid.Rows[0].Selected = true;
+                Assert.Throws<ArgumentException>(() => Ui.Get<Button>(frm, "btn_修改").PerformClick());
+            }
+        }
+    }
+}
