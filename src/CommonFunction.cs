@@ -124,12 +124,12 @@ namespace Common
             // small frame. At step 80 the ratio is 80 / 85, about 0.94.
             double NewCount = (count / (AllCount + 5d));
             // Worked example: with height 600 at step 40, the ratio is 40 / 85 ≈ 0.4706. Then 600
-            // × 0.4706 ≈ 282.35, formatted as "282", so the new height is 318.
-            rect.Height = rect.Height - int.Parse((rect.Height * NewCount).ToString("###"));
-            rect.Width = rect.Width - int.Parse((rect.Width * NewCount).ToString("###"));
+            // × 0.4706 ≈ 282.35, rounded to 282, so the new height is 318.
+            rect.Height = rect.Height - (int)Math.Round(rect.Height * NewCount);
+            rect.Width = rect.Width - (int)Math.Round(rect.Width * NewCount);
             // Y and X move the same fraction of the way toward ClosePoint as the size shrinks.
-            rect.Y = rect.Y - int.Parse(((rect.Y - ClosePoint.Y) * NewCount).ToString("###"));
-            rect.X = rect.X + int.Parse(((ClosePoint.X - rect.X) * NewCount).ToString("###"));
+            rect.Y = rect.Y - (int)Math.Round((rect.Y - ClosePoint.Y) * NewCount);
+            rect.X = rect.X + (int)Math.Round((ClosePoint.X - rect.X) * NewCount);
 
             return rect;
         }
@@ -183,12 +183,12 @@ namespace Common
             // own defaults.
             if (ActionType == "提交中") 
             {
-                Frm_ToDoAction._Speed = 5;
+                Frm_ToDoAction._Speed = 3;
                 Frm_ToDoAction._Opacity = true;
             }
             if (ActionType == "滑动到")
             {
-                Frm_ToDoAction._Speed = 5;
+                Frm_ToDoAction._Speed = 3;
                 Frm_ToDoAction._Opacity = true;
                 Frm_ToDoAction._Zoom = true;
             }

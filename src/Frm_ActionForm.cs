@@ -75,6 +75,7 @@ namespace Common
                     panel_Pic.BackgroundImage = CommonBiz.GetImageResource("入库实心");
                     break;
                 case "检验":
+                    _Speed = 3;
                     _Opacity = true;
                     _ActionType = "旋转";//运动轨迹
                     _StartCtrl = Frame.global_Set.Ctrl_库存;

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class ActionFormTests : Frame.IInteraction
+    {
+        readonly List<string> _shown = new List<string>();
+        public void ShowAction(string actionKind) { _shown.Add(actionKind); }
+        public FrmD_SelectGoodsX GetWindows_SelectGoods() { return null; }
+        public void RefreshTree_SelectGoods() { }
+
+        [Fact]
+        public void PlayAction_moves_the_marker_onto_the_stock_target_and_tells_the_host()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            {
+                Button stock = new Button { Location = new Point(600, 20), Size = new Size(80, 30) };
+                host.Controls.Add(stock);
+                host.Show();
+                Frame.global_Set.Ctrl_库存 = stock;
+                Frame.global_Set.IInteraction = this;
+
+                Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "入库实心" };
+                frm.lb_提示.Text = "入库";
+                frm.Show();
+                int startTop = frm.Top;
+                frm.PlayAction();
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (frm.Visible && DateTime.Now < until)
+                    Application.DoEvents();
+
+                Assert.False(frm.Visible);
+                Assert.Equal(new[] { "入库实心" }, _shown);
+                Point target = stock.PointToScreen(new Point(stock.Width / 2, stock.Height / 2));
+                Assert.True(Math.Abs(frm.Left + frm.Width / 2 - target.X) <= frm.Width / 2, "ends over the target's centre");
+                Assert.True(frm.Top < startTop, "moves up toward the target");
+            }
+        }
+    }
+}
