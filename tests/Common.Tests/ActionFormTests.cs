@@ -27,7 +27,7 @@ namespace Common.Tests
                 Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "入库实心" };
                 frm.lb_提示.Text = "入库";
                 frm.Show();
-                int startTop = frm.Top;
+                int startTop = frm.Top, startWidth = frm.Width;
                 frm.PlayAction();
                 DateTime until = DateTime.Now.AddSeconds(10);
                 while (frm.Visible && DateTime.Now < until)
@@ -36,8 +36,33 @@ namespace Common.Tests
                 Assert.False(frm.Visible);
                 Assert.Equal(new[] { "入库实心" }, _shown);
                 Point target = stock.PointToScreen(new Point(stock.Width / 2, stock.Height / 2));
-                Assert.True(Math.Abs(frm.Left + frm.Width / 2 - target.X) <= frm.Width / 2, "ends over the target's centre");
-                Assert.True(frm.Top < startTop, "moves up toward the target");
+                Assert.True(startTop - target.Y > 100, "starts well below the target");
+                Assert.True(Math.Abs(frm.Top - target.Y) < 20, "ends at the target's height");
+                Assert.True(frm.Width < startWidth / 4, "shrinks on the way");
+            }
+        }
+    
+
+        [Fact]
+        public void A_slide_between_two_controls_fades_without_failing()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            {
+                Button from = new Button { Location = new Point(50, 400), Size = new Size(80, 30) };
+                Button to = new Button { Location = new Point(600, 20), Size = new Size(80, 30) };
+                host.Controls.AddRange(new Control[] { from, to });
+                host.Show();
+                Frame.global_Set.IInteraction = this;
+
+                CommonFunction.PlayAction("滑动到", from, to, 0, 0, 0, 0);
+                Frm_ActionForm marker = (Frm_ActionForm)Application.OpenForms[Application.OpenForms.Count - 1];
+                DateTime until = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < until)
+                    Application.DoEvents();
+                ((Timer)typeof(Frm_ActionForm).GetField("tim_Action", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(marker)).Stop();
+
+                Assert.Single(_shown);
+                Assert.True(marker.Opacity < 1, "fades on the way");
             }
         }
     }
