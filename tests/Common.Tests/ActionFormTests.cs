@@ -65,5 +65,15 @@ namespace Common.Tests
                 Assert.True(marker.Opacity < 1, "fades on the way");
             }
         }
+    
+
+        [Fact]
+        public void The_shrinking_frame_runs_to_a_point_level_with_the_main_form()
+        {
+            Frame.global_Set.is启用动画线 = true;
+            Frame.global_Set.MainFormContent = new Rectangle(100, 100, 600, 400);
+            CommonFunction.Animation_ChangeSmallTo(new Point(700, 100));
+            Frame.global_Set.is启用动画线 = false;
+        }
     }
 }
