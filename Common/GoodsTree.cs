@@ -4,7 +4,7 @@ using Parameters;
 namespace Common
 {
     /// <summary>The goods category tree (see CategoryTree).</summary>
-    public class GoodsTree : CategoryTree<o_GoodsType>
+    public partial class GoodsTree : CategoryTree<o_GoodsType>
     {
         public GoodsTree(IContainer container) : base(container, () => biz_GoodsType.GetList("1=1").objs)
         {

@@ -161,9 +161,9 @@ namespace Common
                 return;
             }
 
-            // A non-empty message means the business limit check failed; setup stops here, leaving
-            // columns, menus and the warehouse label untouched.
-            string str_限制提示 = _rule.Check_业务限制(_rule.str_业务限制, _rule.biz_限制);
+            // The rule is set up from the window type, customer and warehouse; a non-empty message means
+            // they do not fit, and setup stops here, leaving columns, menus and the warehouse label untouched.
+            string str_限制提示 = _rule.InitRule(_rule.int_顾客ID, _rule.int_仓库ID);
             if (str_限制提示 != "")
             {
                 DevComponents.DotNetBar.MessageBoxEx.Show("提示：" + str_限制提示);
@@ -183,12 +183,12 @@ namespace Common
             }
 
             rb_按编码.Text = "按编码";
-            // A configured query name replaces the default radio text, giving for example "名称查询".
+            // The query kind saved by FrmD_设置查询方式 replaces the default radio text, e.g. "文物查询".
             string str_查询方式 = (string)CommonFunction.GetSetValue(Frame.CommonString.CommonDbSet.ds_Goods,
-                        Frame.CommonString.CommonDbSet.tbl_Goods, "查询方式名称", "");
+                        Frame.CommonString.CommonDbSet.tbl_Goods, "查询种类", "");
             if (str_查询方式 != "")
             {
-                rb_按编码.Text = str_查询方式 + "查询";
+                rb_按编码.Text = str_查询方式;
             }
 
             // Grid refreshes stay blocked while the search mode and controls are being switched
@@ -228,7 +228,7 @@ namespace Common
 
             // With virtual stock shown, viewing quantities from the menu is disabled, so the two
             // displays are never both active.
-            CommonFunction.ReSetdgvSet(dgv_Goods.Columns[tableFormName.虚拟库存数量.ToString()], Frame.global_Set.is_显示虚拟库存);
+            CommonFunction.ReSetdgvSet(dgv_Goods.Columns[tableFormName.虚拟库存数量.ToString()], _rule.isShow_虚拟库存);
             MenuItem_查看数量.Enabled = !Frame.global_Set.is_显示虚拟库存;
 
             // The per-warehouse virtual stock column needs virtual stock turned on and the "计划订货法"

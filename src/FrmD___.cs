@@ -19,47 +19,6 @@ namespace Common
         private o_Goods _oGoods_下级商品;
         private bool _IsHave_进价利润查看权;
         public o_NowLib nowLib;
-        private System.ComponentModel.IContainer components;
-        private MyComboBox cb_选择下级商品;
-        private MyComboBox cb_单位_下级商品;
-        private Frame.TextNumBox txt_售价_下级商品;
-        private Frame.TextNumBox txt_规格_下级商品;
-        private Frame.MyControls.LableLine lb_售价_下级商品;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
-        private Frame.MyControls.LableLine lb_售价_当前商品;
-        private Frame.MyControls.LableLine lb_单位_当前商品;
-        private Frame.MyControls.LableLine lb_规格_当前商品;
-        private System.Windows.Forms.Label label19;
-        private System.Windows.Forms.Label label18;
-        private System.Windows.Forms.Label label17;
-        private System.Windows.Forms.Label lb_品名_当前商品;
-        private Frame.MyControls.LableLine lb_单位_下级商品;
-        private Frame.MyControls.LableLine lb_规格_下级商品;
-        private System.Windows.Forms.Label label24;
-        private System.Windows.Forms.Label label14;
-        private System.Windows.Forms.Label label23;
-        private System.Windows.Forms.Label label16;
-        private System.Windows.Forms.Label lb_换算说明_下级商品;
-        private System.Windows.Forms.Label label22;
-        private btn_SmallDoc btn_编辑单位_下级商品;
-        private System.Windows.Forms.Label lb_拆分数量;
-        private Frame.TextNumBox txt_拆分数量;
-        private DevComponents.DotNetBar.LabelX lb_箭头标志;
-        private Frame.MyControls.LableLine txt_拆后数量;
-        private System.Windows.Forms.Label lb_拆后数量说明;
-        private DevComponents.DotNetBar.PanelEx panel_商品转换;
-        private Frame.MyControls.LableLine txt_仓库_当前商品;
-        private System.Windows.Forms.Label label1;
-        private Frame.MyControls.LableLine txt_数量_当前商品;
-        private System.Windows.Forms.Label label2;
-        private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_下级商品;
-        private MyComboBox cb_仓库_当前商品;
-        private System.Windows.Forms.Label lb_说明_选择下级商品;
-        private System.Windows.Forms.Label lb_换算说明_下级单位;
-        private Frame.MyControls.LableLine lb_换算比例;
-        private DevComponents.DotNetBar.ButtonX btn_编辑下级商品;
-        private System.Windows.Forms.CheckBox chk_指定批次;
-        private Frame.TextNumBox txt_拆分比例;
         /// <summary>
         /// 拆分商品
         /// </summary>
@@ -116,8 +75,8 @@ namespace Common
 			// and that also fires refresh_下级商品信息 through SelectedIndexChanged.
 			o_Goods[] _oGoods_多 = (o_Goods[])biz_Goods.get_ArrByItemName(_oGoods_当前商品.rItemName, _oGoods_当前商品.ItemDefID);
 			cb_选择下级商品.DataSource = _oGoods_多;
-			cb_选择下级商品.DisplayMember = "示例名称";
-			cb_选择下级商品.ValueMember = "示例明细";
+			cb_选择下级商品.DisplayMember = "rItemName";
+			cb_选择下级商品.ValueMember = "ItemDefID";
 			cb_选择下级商品.SelectedIndex = cb_选择下级商品.Items.Count-1;
 			if(cb_单位_下级商品.Items.Count>0)
 			{
@@ -233,9 +192,7 @@ namespace Common
 				_Val_拆分比例 = Convert.ToDecimal(txt_拆分比例.Text);
 				if(_Val_拆分比例 > new decimal(0))
 				{
-					// The quantity is not checked. A blank or non-numeric quantity makes
-					// decimal.Parse throw a FormatException.
-					_Val_拆分数量 = decimal.Parse(txt_拆分数量.Text.Trim());
+					_Val_拆分数量 = Frame.DataType.strToDecimal(txt_拆分数量.Text);
 					_Val_拆后数量 = decimal.Multiply(_Val_拆分数量, _Val_拆分比例);
 					txt_拆后数量.Text = _Val_拆后数量.ToString("#0.##");
 				}
