@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Common.Tests
+{
+    public class ActionFormTests : Frame.IInteraction
+    {
+        readonly List<string> _shown = new List<string>();
+        public void ShowAction(string actionKind) { _shown.Add(actionKind); }
+        public FrmD_SelectGoodsX GetWindows_SelectGoods() { return null; }
+        public void RefreshTree_SelectGoods() { }
+
+        [Fact]
+        public void PlayAction_moves_the_marker_onto_the_stock_target_and_tells_the_host()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            {
+                Button stock = new Button { Location = new Point(600, 20), Size = new Size(80, 30) };
+                host.Controls.Add(stock);
+                host.Show();
+                Frame.global_Set.Ctrl_库存 = stock;
+                Frame.global_Set.IInteraction = this;
+
+                Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "入库实心" };
+                frm.lb_提示.Text = "入库";
+                frm.Show();
+                int startTop = frm.Top, startWidth = frm.Width;
+                frm.PlayAction();
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (frm.Visible && DateTime.Now < until)
+                    Application.DoEvents();
+
+                Assert.False(frm.Visible);
+                Assert.Equal(new[] { "入库实心" }, _shown);
+                Point target = stock.PointToScreen(new Point(stock.Width / 2, stock.Height / 2));
+                Assert.True(startTop - target.Y > 100, "starts well below the target");
+                Assert.True(Math.Abs(frm.Top - target.Y) < 20, "ends at the target's height");
+                Assert.True(frm.Width < startWidth / 4, "shrinks on the way");
+            }
+        }
+    
+
+        [Fact]
+        public void A_slide_between_two_controls_fades_without_failing()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            {
+                Button from = new Button { Location = new Point(50, 400), Size = new Size(80, 30) };
+                Button to = new Button { Location = new Point(600, 20), Size = new Size(80, 30) };
+                host.Controls.AddRange(new Control[] { from, to });
+                host.Show();
+                Frame.global_Set.IInteraction = this;
+
+                CommonFunction.PlayAction("滑动到", from, to, 0, 0, 0, 0);
+                Frm_ActionForm marker = (Frm_ActionForm)Application.OpenForms[Application.OpenForms.Count - 1];
+                DateTime until = DateTime.Now.AddSeconds(1);
+                while (DateTime.Now < until)
+                    Application.DoEvents();
+                ((Timer)typeof(Frm_ActionForm).GetField("tim_Action", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(marker)).Stop();
+
+                Assert.Single(_shown);
+                Assert.True(marker.Opacity < 1, "fades on the way");
+            }
+        }
+    
+
+        [Fact]
+        public void The_shrinking_frame_runs_to_a_point_level_with_the_main_form()
+        {
+            Frame.global_Set.is启用动画线 = true;
+            Frame.global_Set.MainFormContent = new Rectangle(100, 100, 600, 400);
+            CommonFunction.Animation_ChangeSmallTo(new Point(700, 100));
+            Frame.global_Set.is启用动画线 = false;
+        }
+    }
+}
