@@ -46,5 +46,53 @@ namespace Common.Tests
                 Assert.Equal(top.分类编号, frm._GoodTypeNums);
             }
         }
+            [Fact]
+        public void TypeTree_adds_renames_and_deletes_categories_as_the_database_holds_them()
+        {
+            string name = "类" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            // Typed and clicked from the dialog's own loop, so a message box it shows is answered by Ui.Run; a refused
+            // name leaves the dialog open, and it is then cancelled.
+            System.Func<string, System.Action<Form>> type = text => f => f.BeginInvoke((MethodInvoker)(() =>
+            {
+                Ui.Get<DevComponents.DotNetBar.Controls.TextBoxX>(f, "txt_名称").Text = text;
+                ((Frame.FrmBaseDialog)f).btn_Ok.PerformClick();
+                if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
+            }));
+            using (Form host = new Form())
+            {
+                GoodsTree tree = new GoodsTree(new System.ComponentModel.Container());
+                host.Controls.Add(tree);
+                host.Show();
+                tree.Refresh_Tree();
+
+                tree.SelectedNode = tree.Nodes[0];
+                Assert.Empty(Ui.Run(() => Assert.True(CommonFunction.TypeTree_AddType(tree)), type(name)));
+                TreeNode topNode = Find(tree.Nodes, biz_GoodsType.Query_oByCond("名称='" + name + "'").分类ID);
+                o_GoodsType top = (o_GoodsType)topNode.Tag;
+                Assert.Same(tree.Nodes[0], topNode.Parent);
+                Assert.Equal(0, top.上级ID);
+
+                tree.SelectedNode = topNode;
+                Assert.Empty(Ui.Run(() => Assert.True(CommonFunction.TypeTree_AddType(tree)), type(name + "子")));
+                o_GoodsType child = (o_GoodsType)topNode.Nodes[0].Tag;
+                Assert.Equal(top.分类ID, biz_GoodsType.Query_oByID(child.分类ID.ToString()).上级ID);
+                Assert.Matches("^" + top.分类编号 + "[0-9]{2}$", child.分类编号);
+
+                tree.SelectedNode = topNode.Nodes[0];
+                Assert.Equal(new[] { "请输入名称!" }, Ui.Run(() => Assert.False(CommonFunction.TypeTree_EditType(tree)), type(" ")));
+                Assert.Empty(Ui.Run(() => Assert.True(CommonFunction.TypeTree_EditType(tree)), type(name + "改")));
+                Assert.Equal(name + "改", topNode.Nodes[0].Text);
+                Assert.Equal(name + "改", biz_GoodsType.Query_oByID(child.分类ID.ToString()).名称);
+
+                tree.SelectedNode = topNode;
+                Assert.Equal(new[] { "请先删除下级分类，再删除本分类！" }, Ui.Run(() => Assert.False(CommonFunction.TypeTree_DeleteType(tree))));
+                Assert.NotNull(biz_GoodsType.Query_oByID(top.分类ID.ToString()));
+
+                tree.SelectedNode = topNode.Nodes[0];
+                Assert.Equal(new[] { "确定要删除该分类吗？" }, Ui.Run(() => Assert.True(CommonFunction.TypeTree_DeleteType(tree))));
+                Assert.Empty(topNode.Nodes);
+                Assert.Null(biz_GoodsType.Query_oByID(child.分类ID.ToString()));
+            }
+        }
     }
 }

@@ -85,5 +85,19 @@ namespace Common.Tests
             Assert.Equal("广发", shown);
             Assert.Equal("光大广发", biz_Finance_ZiChan.Query_oByID(saved.资产分类ID.ToString()).图片编号);
         }
+            [Fact]
+        public void Prices_round_by_the_set_unit_and_the_seeded_business_categories_are_found()
+        {
+            global_Set.str_售价进位规则 = "四舍五入";
+            decimal[] got = new[] { "整元", "角", "分", "十元" }.Select(unit =>
+            {
+                global_Set.str_售价取整单位 = unit;
+                return CommonBiz.Deal_售价按规则四舍五入(16.555m);
+            }).ToArray();
+            Assert.Equal(new[] { 17m, 16.6m, 16.56m, 20m }, got);
+
+            Assert.Equal("销售收入", biz_Finance_JingYing.Query_oByID(CommonBiz.get_经营分类ID(Type_JingYing.收入_销售收入).ToString()).名称);
+            Assert.Equal("采购支出", biz_Finance_JingYing.Query_oByID(CommonBiz.get_经营分类ID(Type_JingYing.支出_采购支出).ToString()).名称);
+        }
     }
 }
