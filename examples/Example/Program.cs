@@ -22,20 +22,24 @@ namespace Example
                 password = Frame.global_Set.sPassword, sIniDataBase = Frame.global_Set.sIniDataBase };
             if (!Frame.Database.base_db.dbFunction.IniConnect(conMsg))
                 Console.Error.WriteLine("数据库连接错误：" + Frame.Database.base_db.dbFunction.sErrMsg);
-            Form form = args.Length == 0 ? new Common.Frm_帐套 { _conMsg = conMsg } : Open(args[0]);
+            object opened = args.Length == 0 ? new Common.Frm_帐套 { _conMsg = conMsg } : Open(args[0]);
             for (int i = 1; i < args.Length; i++)
-                SetField(form, args[i]);
+                SetField(opened, args[i]);
+            // a control (DateInterval, MagicQuery ...) is shown in a plain window of its own
+            Form form = opened as Form ?? new Form { Text = args[0], AutoSize = true, Controls = { (Control)opened } };
             DialogResult result = form.ShowDialog();
             Console.WriteLine("DialogResult=" + result);
             return 0;
         }
 
         /// <summary>Creates the Common form of that class name.</summary>
-        public static Form Open(string name)
+        public static object Open(string name)
         {
             Assembly common = typeof(Frame.global_Set).Assembly;
             Type type = common.GetType(name.Contains(".") ? name : "Common." + name, true);
-            return (Form)Activator.CreateInstance(type);
+            ConstructorInfo ctor = type.GetConstructor(Type.EmptyTypes) ?? type.GetConstructors()[0];
+            // a constructor with arguments (FrmD_ChoosePiaoOut(bool)) gets their default values
+            return ctor.Invoke(Array.ConvertAll(ctor.GetParameters(), p => p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null));
         }
 
         /// <summary>

@@ -119,6 +119,9 @@ namespace DevComponents.Editors.DateTimeAdv
         public DateTime[] AnnuallyMarkedDates { get => AnnuallyBoldedDates; set => AnnuallyBoldedDates = value; }
         public DateTime[] MonthlyMarkedDates { get => MonthlyBoldedDates; set => MonthlyBoldedDates = value; }
         public DayOfWeek[] WeeklyMarkedDays { get; set; }
+        /// <summary>A date the calendar can't show (a caller's unset DateTime) leaves the selection as it is.</summary>
+        public new DateTime SelectionStart { get => base.SelectionStart; set { if (value >= MinDate && value <= MaxDate) base.SelectionStart = value; } }
+        public new DateTime SelectionEnd { get => base.SelectionEnd; set { if (value >= MinDate && value <= MaxDate) base.SelectionEnd = value; } }
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();
         public ElementStyle CommandsBackgroundStyle { get; } = new ElementStyle();
         public ElementStyle NavigationBackgroundStyle { get; } = new ElementStyle();
