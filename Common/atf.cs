@@ -1,7 +1,5 @@
 using System;
-using System.Linq;
 using System.Reflection;
-using Frame.Database;
 
 namespace Common
 {
@@ -25,13 +23,11 @@ namespace Common
         /// </summary>
         public void Insert_Simple(string table, object o, string key, bool 取回ID)
         {
-            FieldInfo[] cols = o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.Name != key).ToArray();
-            base_db.dbFunction.ExecuteSQL("insert into " + table + " (" + string.Join(",", cols.Select(f => f.Name)) + ") values ("
-                + string.Join(",", cols.Select((f, i) => "@p" + i)) + ")", cols.Select(f => f.GetValue(o)).ToArray());
+            int id = Parameters.TableRow.Insert(table, o, key);
             FieldInfo k = o.GetType().GetField(key);
             if (取回ID && k != null)
             {
-                k.SetValue(o, Convert.ChangeType(base_db.dbFunction.ExecuteScalar("select last_insert_id()"), k.FieldType));
+                k.SetValue(o, Convert.ChangeType(id, k.FieldType));
             }
         }
     }

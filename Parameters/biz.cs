@@ -24,6 +24,25 @@ namespace Parameters
         public O[] objs;
     }
 
+    /// <summary>Writes an object's public fields (its columns) as a new row of a table.</summary>
+    public static class TableRow
+    {
+        /// <summary>Inserts every column but the key and returns the new key.</summary>
+        public static int Insert(string table, object o, string key)
+        {
+            FieldInfo[] cols = o.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => f.Name != key).ToArray();
+            base_db.dbFunction.ExecuteSQL("insert into " + table + " (" + string.Join(",", cols.Select(f => f.Name)) + ") values ("
+                + string.Join(",", cols.Select((f, i) => "@p" + i)) + ")", cols.Select(f => Value(f.GetValue(o))).ToArray());
+            return Convert.ToInt32(base_db.dbFunction.ExecuteScalar("select last_insert_id()"));
+        }
+
+        /// <summary>A column's value as a parameter: null text and an unset date (DateTime.MinValue) are NULL.</summary>
+        internal static object Value(object v)
+        {
+            return v == null || (v is DateTime d && d == DateTime.MinValue) ? DBNull.Value : v;
+        }
+    }
+
     /// <summary>
     /// The data access every biz_X shares (biz_X derives from it and adds only what differs).
     /// Conditions are WHERE text used as given; the values this class adds are parameters.
@@ -36,14 +55,15 @@ namespace Parameters
         /// <summary>Inserts the row (all columns but the key) and writes the new key into it and into id.</summary>
         public static bool Add(O o, ref int id)
         {
-            FieldInfo[] cols = Cols.Where(f => f.Name != T.Key).ToArray();
-            string sql = "insert into " + T.Name + " (" + string.Join(",", cols.Select(f => f.Name)) + ") values ("
-                + string.Join(",", cols.Select((f, i) => "@p" + i)) + ")";
-            if (!Run(sql, cols.Select(f => Value(f, o)).ToArray()))
+            try
             {
+                id = TableRow.Insert(T.Name, o, T.Key);
+            }
+            catch (Exception ex)
+            {
+                base_db.dbFunction.sErrMsg = ex.Message;
                 return false;
             }
-            id = Convert.ToInt32(base_db.dbFunction.ExecuteScalar("select @@identity"));
             typeof(O).GetField(T.Key).SetValue(o, id);
             return true;
         }
@@ -94,7 +114,7 @@ namespace Parameters
             FieldInfo[] cols = Cols.Where(f => f.Name != keyCol && f.Name != T.Key && !keep.Contains(f.Name)).ToArray();
             string sql = "update " + T.Name + " set " + string.Join(",", cols.Select((f, i) => f.Name + "=@p" + i))
                 + " where " + keyCol + "=@p" + cols.Length;
-            return Run(sql, cols.Append(typeof(O).GetField(keyCol)).Select(f => Value(f, o)).ToArray());
+            return Run(sql, cols.Append(typeof(O).GetField(keyCol)).Select(f => TableRow.Value(f.GetValue(o))).ToArray());
         }
 
         /// <summary>
@@ -136,13 +156,6 @@ namespace Parameters
                 f.SetValue(o, v is DBNull ? (f.FieldType == typeof(string) ? "" : Activator.CreateInstance(f.FieldType)) : Convert.ChangeType(v, f.FieldType));
             }
             return o;
-        }
-
-        /// <summary>A field's value as a parameter: null text and an unset date (DateTime.MinValue) are NULL.</summary>
-        static object Value(FieldInfo f, O o)
-        {
-            object v = f.GetValue(o);
-            return v == null || (v is DateTime d && d == DateTime.MinValue) ? DBNull.Value : v;
         }
 
         /// <summary>Runs a change; a failure is reported by false, its message left in dbFunction.sErrMsg.</summary>
