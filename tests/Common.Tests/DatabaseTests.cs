@@ -38,9 +38,10 @@ namespace Common.Tests
             try
             {
                 string[] listed = null;
-                DialogResult result = DialogDriver.Run(form, delegate
+                DialogResult result = DialogResult.None;
+                Ui.Run(() => result = form.ShowDialog(), f =>
                 {
-                    var grid = DialogDriver.Find<DataGridView>(form, "dgv_账套");
+                    var grid = Ui.Get<DataGridView>(form, "dgv_账套");
                     listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["帐套名称"].Value.ToString()).ToArray();
                     grid.CurrentCell = grid.Rows[Array.IndexOf(listed, second)].Cells[0];
                     form.btn_Ok.PerformClick();
@@ -70,34 +71,23 @@ namespace Common.Tests
             global_Set.sDBToolPwd = "口令";
             var form = new Frm_帐套 { _conMsg = new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
                 password = "错", sIniDataBase = global_Set.sIniDataBase } };
-            var messages = new System.Collections.Generic.List<string>();
-            var answer = new Timer { Interval = 50 };
-            answer.Tick += delegate
-            {   // the load's failed connection opens message boxes and the password prompt before the form shows
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f != form).ToList())
-                    if (open is FrmD_InputPath)
-                    {
-                        open.Controls.OfType<TextBox>().Single().Text = " 错 ";
-                        open.AcceptButton.PerformClick();
-                    }
-                    else
-                    {
-                        messages.Add((string)open.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance
-                            | System.Reflection.BindingFlags.NonPublic).GetValue(open));
-                        open.Close();
-                    }
-            };
-            answer.Start();
             try
             {
+                // the load's failed connection opens message boxes and the password prompt before the form shows
                 form.Shown += delegate { form.Close(); };
-                form.ShowDialog();
+                var messages = Ui.Run(() => form.ShowDialog(), f =>
+                {
+                    if (f is FrmD_InputPath)
+                    {
+                        f.Controls.OfType<TextBox>().Single().Text = " 错 ";
+                        f.AcceptButton.PerformClick();
+                    }
+                });
                 Assert.StartsWith("数据库连接错误：", messages[0]);
                 Assert.Equal("密码错误！", messages[1]);
             }
             finally
             {
-                answer.Dispose();
                 global_Set.sDBToolPwd = "";
                 base_db.dbFunction.IniConnect(new ConnectMsg { server = global_Set.sServer, user = global_Set.sUser,
                     password = global_Set.sPassword, sIniDataBase = global_Set.sIniDataBase });

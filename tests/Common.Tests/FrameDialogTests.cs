@@ -13,21 +13,21 @@ namespace Common.Tests
         {
             var form = new FrmD_EditTiaoMa();
             form.txt_Hide.Text = "a";
-            var messages = new List<string>();
-            DialogResult result = DialogDriver.Run(form, delegate
+            DialogResult result = DialogResult.None;
+            List<string> messages = Ui.Run(() => result = form.ShowDialog(), f =>
             {
-                var code = DialogDriver.Find<TextBox>(form, "txt_条码");
-                var add = DialogDriver.Find<ButtonX>(form, "btn_新增");
-                var list = DialogDriver.Find<ListBox>(form, "lst_Main");
+                var code = Ui.Get<TextBox>(form, "txt_条码");
+                var add = Ui.Get<ButtonX>(form, "btn_新增");
+                var list = Ui.Get<ListBox>(form, "lst_Main");
                 foreach (string typed in new[] { "b", "a", "c,d", "x" })
                 {
                     code.Text = typed;
                     add.PerformClick();
                 }
                 list.SelectedItem = "x";
-                DialogDriver.Find<ButtonX>(form, "btn_删除").PerformClick();
+                Ui.Get<ButtonX>(form, "btn_删除").PerformClick();
                 form.btn_Ok.PerformClick();
-            }, messages);
+            });
 
             Assert.Equal(DialogResult.OK, result);
             Assert.Equal(",a,b,", form.txt_Hide.Text);
@@ -40,9 +40,10 @@ namespace Common.Tests
         {
             var form = new FrmD_提示选择 { _strInfo = "是否继续？", _btnOk_text = "继续" };
             string shown = null, button = null;
-            DialogResult result = DialogDriver.Run(form, delegate
+            DialogResult result = DialogResult.None;
+            Ui.Run(() => result = form.ShowDialog(), f =>
             {
-                shown = DialogDriver.Find<LabelX>(form, "lb_Msg").Text;
+                shown = Ui.Get<LabelX>(form, "lb_Msg").Text;
                 button = form.btn_Ok.Text;
                 form.btn_Ok.PerformClick();
             });
@@ -61,7 +62,8 @@ namespace Common.Tests
             types.Rows.Add("零售价");
             types.Rows.Add("批发价");
             form.mycombox.SetDataSet(types);
-            DialogResult result = DialogDriver.Run(form, delegate
+            DialogResult result = DialogResult.None;
+            Ui.Run(() => result = form.ShowDialog(), f =>
             {
                 form.mycombox.SelectedIndex = form.mycombox.FindStringExact("批发价");
                 form.btn_Ok.PerformClick();

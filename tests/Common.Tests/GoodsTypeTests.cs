@@ -50,14 +50,13 @@ namespace Common.Tests
         public void TypeTree_adds_renames_and_deletes_categories_as_the_database_holds_them()
         {
             string name = "类" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
-            // Typed and clicked from the dialog's own loop, so a message box it shows is answered by Ui.Run; a refused
-            // name leaves the dialog open, and it is then cancelled.
-            System.Func<string, System.Action<Form>> type = text => f => f.BeginInvoke((MethodInvoker)(() =>
+            // A refused name leaves the dialog open, and it is then cancelled.
+            System.Func<string, System.Action<Form>> type = text => f =>
             {
                 Ui.Get<DevComponents.DotNetBar.Controls.TextBoxX>(f, "txt_名称").Text = text;
                 ((Frame.FrmBaseDialog)f).btn_Ok.PerformClick();
                 if (f.DialogResult != DialogResult.OK) f.DialogResult = DialogResult.Cancel;
-            }));
+            };
             using (Form host = new Form())
             {
                 GoodsTree tree = new GoodsTree(new System.ComponentModel.Container());

@@ -37,9 +37,10 @@ namespace Common.Tests
                         texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
                         f.DialogResult = answer;
                     }
-                    else
+                    else if (onDialog != null)
                     {
-                        onDialog?.Invoke(f);
+                        // from the dialog's own loop, so that the message boxes its answer opens are answered too
+                        f.BeginInvoke((MethodInvoker)(() => onDialog(f)));
                     }
                 }
             };
