@@ -30,7 +30,7 @@ namespace Frame
         // Operator and edition.
         public static string sNowOperatorName = "";
         public static en_软件版本 en_版本名称;
-        public static string reg_type = "";
+        public static readonly string reg_type = ""; // readonly: no setting file or SysSetting row may set it
 
         // Stock.
         public static bool Allow产生负库存;
