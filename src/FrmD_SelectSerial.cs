@@ -79,6 +79,7 @@ namespace Common
             // btn_Ok
             // 
             this.btn_Ok.Location = new System.Drawing.Point(12, 3);
+            this.btn_Ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btn_Ok.Click += new System.EventHandler(this.btn_Ok_Click);
             // 
             // panel_Bottom
@@ -517,6 +518,7 @@ namespace Common
             // those commas again, so a value passed back in on the next opening still marks its
             // rows.
             this._str_序列号s = "," + _str_序列号s + ",";
+            this.DialogResult = DialogResult.OK;
         }
 
         /// <summary>

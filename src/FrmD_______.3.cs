@@ -60,6 +60,7 @@ namespace Common
             else
             {
                 this.addNewRow_批量添加商品(this._strType);
+                this.DialogResult = DialogResult.OK;
             }
         }
 

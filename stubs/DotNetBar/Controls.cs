@@ -92,6 +92,24 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eDotNetBarStyle Style { get; set; }
         public bool FocusHighlightEnabled { get; set; }
+
+        DrawItemEventHandler _drawItem;
+        public new event DrawItemEventHandler DrawItem { add => _drawItem += value; remove => _drawItem -= value; }
+
+        /// <summary>An owner-drawn item that no DrawItem handler draws shows its text, as DotNetBar draws it.</summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (_drawItem != null)
+            {
+                _drawItem(this, e);
+                return;
+            }
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < Items.Count)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor,
+                    TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
+            e.DrawFocusRectangle();
+        }
     }
 
     public class DataGridViewX : DataGridView

@@ -109,12 +109,21 @@ namespace DevComponents.DotNetBar
             base.OnLayout(e);
         }
 
+        /// <summary>A resize with layout suspended (Mono lays out no more then) still spans the strip across the control.</summary>
+        protected override void OnResize(EventArgs e)
+        {
+            _strip.Width = ClientSize.Width;
+            base.OnResize(e);
+        }
+
         /// <summary>Shows the selected tab's panel only and rebuilds the strip's buttons.</summary>
         internal void Sync()
         {
             foreach (var t in Tabs)
                 if (t.AttachedControl != null) t.AttachedControl.Visible = t == _selected;
             _strip.SuspendLayout();
+            // a clicked tab button that Mono sees removed while focused takes the keyboard with it: focus the control first
+            if (_strip.ContainsFocus) Focus();
             _strip.Controls.Clear();
             foreach (var t in Tabs)
             {

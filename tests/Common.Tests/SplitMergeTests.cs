@@ -10,32 +10,43 @@ namespace Common.Tests
     public class SplitMergeTests
     {
         [Fact]
-        public void Split_one_box_of_the_chosen_batch_into_ten_bottles()
+        public void Split_three_boxes_of_the_chosen_batch_after_a_short_one_is_refused()
         {
             global_Set.Allow产生负库存 = false;
             o_Lib lib = 仓库();
             o_Goods box = 商品("拆分可乐", "箱"), bottle = 商品("拆分可乐", "瓶");
-            库存(box, lib, "A", 2);
+            int a = 库存(box, lib, "A", 2);
             int b = 库存(box, lib, "B", 3);
             using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
             {
                 frm.Show();
                 Ui.Get<ComboBox>(frm, "cb_选择下级商品").SelectedValue = bottle.商品ID;
-                Ui.Get<TextBox>(frm, "txt_拆分数量").Text = "1";
+                Ui.Get<TextBox>(frm, "txt_拆分数量").Text = "3";
                 Ui.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
                 Ui.Get<CheckBox>(frm, "chk_指定批次").Checked = true;
-                Ui.Run(frm.btn_Ok.PerformClick, batches =>
+                bool closing = false, openAfterRefusal = false;
+                var msgs = Ui.Run(frm.btn_Ok.PerformClick, batches =>
                 {
                     DataGridView dgv = Ui.Get<DataGridView>(batches, "dgv_NowLib");
-                    foreach (DataGridViewRow r in dgv.Rows)
-                        if ((int)r.Cells["库存ID"].Value == b) dgv.CurrentCell = r.Cells["可用数量"];
-                    ((FrmBaseDialog)batches).btn_Ok.PerformClick();
+                    void Pick(int id)
+                    {
+                        foreach (DataGridViewRow r in dgv.Rows)
+                            if ((int)r.Cells["库存ID"].Value == id) dgv.CurrentCell = r.Cells["可用数量"];
+                        ((FrmBaseDialog)batches).btn_Ok.PerformClick();
+                    }
+                    // Mono closes a modal form as soon as its DialogResult is set: the refusal must leave the list open
+                    batches.FormClosing += delegate { closing = true; };
+                    Pick(a);
+                    openAfterRefusal = !closing;
+                    batches.BeginInvoke((MethodInvoker)(() => Pick(b)));
                 });
+                Assert.Contains("系统设置不允许产生负的库存，剔除库存的可用最大库存为:2.0000箱", msgs);
+                Assert.True(openAfterRefusal);
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(2, 数量(box, lib, "A"));
-            Assert.Equal(2, 数量(box, lib, "B"));
-            Assert.Equal(10, 数量(bottle, lib, "B"));
+            Assert.Equal(0, 数量(box, lib, "B"));
+            Assert.Equal(30, 数量(bottle, lib, "B"));
             Assert.Equal(10, biz_GoodsBili.Query_oByCond("上级ID=" + box.商品ID + " and 下级ID=" + bottle.商品ID).拆分比例);
         }
 
