@@ -56,21 +56,9 @@ namespace Common
             }
             if (_isNew)
             {
-                string strName;
-                if (_ParentType != null)
-                {
-                    // This compares against the placeholder text shown for new codes, prefixed
-                    // with the parent's code, rather than the code that is generated below.
-                    strName = _ParentType.分类编号 + "编号自动生成";
-                }
-                else
-                {
-                    strName = "编号自动生成";
-                }
-
                 // Single quotes are doubled before being placed in the condition string so a name
                 // containing an apostrophe still forms a valid literal.
-                if (Parameters.biz_GoodsType.Query_oByCond("名称 = '" + txt_名称.Text.Replace("'", "''") + "'" + " and 编号='" + strName.Replace("'", "''") + "'") != null)
+                if (Parameters.biz_GoodsType.Query_oByCond("名称 = '" + txt_名称.Text.Replace("'", "''") + "'") != null)
                 {
                     MessageBox.Show("编号重复!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     txt_名称.Focus();

@@ -46,7 +46,7 @@ namespace Common
             o_NowLib nowLib=null;
             if (dgv_NowLib.CurrentRow != null)
             {
-                nowLib = (o_NowLib)dgv_NowLib.CurrentRow.Tag;
+                nowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             }
             o_Goods g = (o_Goods)global.Get_oGoods(i商品ID.ToString());
             if (g == null)
@@ -103,7 +103,7 @@ namespace Common
             o_NowLib nowLib = null;
             if (dgv_NowLib.CurrentRow != null)
             {
-                nowLib = (o_NowLib)dgv_NowLib.CurrentRow.Tag;
+                nowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             }
             o_Goods g = (o_Goods)global.Get_oGoods(i商品ID.ToString());
             if (g == null)

@@ -78,10 +78,8 @@ namespace Common
         private string check_转换条件()
         {
             int int_库存ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            // Both fields are converted before any check runs, so blank or non-numeric quantity
-            // text throws here instead of reaching the friendly messages below.
-            decimal deci_数量 = Convert.ToDecimal(txt_数量_当前商品.Text);
-            decimal deci_拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal deci_数量 = Frame.DataType.strToDecimal(txt_数量_当前商品.Text);
+            decimal deci_拆分数量 = Frame.DataType.strToDecimal(txt_拆分数量.Text);
             if (int_库存ID < 1)
             {
                 return "请选择库存，如果不确定请选择总公司！";
@@ -165,7 +163,7 @@ namespace Common
         private void btn_Ok_Click(object sender, EventArgs e)
         {
             int int_库存ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            decimal deci_拆分数量 = Convert.ToDecimal(txt_拆分数量.Text);
+            decimal deci_拆分数量 = Frame.DataType.strToDecimal(txt_拆分数量.Text);
 
             string check = check_拆分的商品是否启用了序列号管理();
             if (check != "")

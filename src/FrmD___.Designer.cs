@@ -593,7 +593,6 @@ namespace Common
             this.groupPanel_上级商品.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.groupPanel_上级商品.Controls.Add(this.txt_拆分比例);
             this.groupPanel_上级商品.Controls.Add(this.lb_拆分比例);
-            this.groupPanel_上级商品.Controls.Add(this.lb_说明_选择上级商品);
             this.groupPanel_上级商品.Controls.Add(this.txt_售价_上级商品);
             this.groupPanel_上级商品.Controls.Add(this.cb_单位_上级商品);
             this.groupPanel_上级商品.Controls.Add(this.cb_选择上级商品);
@@ -607,6 +606,7 @@ namespace Common
             this.groupPanel_上级商品.Controls.Add(this.label23);
             this.groupPanel_上级商品.Controls.Add(this.lb_当前商品_单位);
             this.groupPanel_上级商品.Controls.Add(this.lb_换算说明_上级商品);
+            this.groupPanel_上级商品.Controls.Add(this.lb_说明_选择上级商品);
             this.groupPanel_上级商品.Location = new System.Drawing.Point(19, 25);
             this.groupPanel_上级商品.Name = "groupPanel_上级商品";
             this.groupPanel_上级商品.Size = new System.Drawing.Size(210, 201);

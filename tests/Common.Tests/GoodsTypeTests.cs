@@ -46,6 +46,22 @@ namespace Common.Tests
                 Assert.Equal(top.分类编号, frm._GoodTypeNums);
             }
         }
+        [Fact]
+        public void TypeTree_refuses_a_new_category_with_a_name_already_used()
+        {
+            o_GoodsType used = new o_GoodsType { 名称 = "类" + System.Guid.NewGuid().ToString("N").Substring(0, 6), 分类编号 = new db_GoodsType().Get新编号(null) };
+            Assert.True(biz_GoodsType.Add(used));
+            TreeView tree = new TreeView();
+            tree.SelectedNode = tree.Nodes.Add("全部分类");
+            Assert.Equal(new[] { "编号重复!" }, Ui.Run(() => Assert.False(CommonFunction.TypeTree_AddType(tree)), f =>
+            {
+                Ui.Get<DevComponents.DotNetBar.Controls.TextBoxX>(f, "txt_名称").Text = used.名称;
+                ((Frame.FrmBaseDialog)f).btn_Ok.PerformClick();
+                f.DialogResult = DialogResult.Cancel;
+            }));
+            Assert.Single(biz_GoodsType.Query_osByCond("名称='" + used.名称 + "'").objs);
+        }
+
             [Fact]
         public void TypeTree_adds_renames_and_deletes_categories_as_the_database_holds_them()
         {

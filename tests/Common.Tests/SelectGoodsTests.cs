@@ -92,6 +92,44 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void Split_from_the_menu_takes_the_batch_highlighted_in_the_stock_list()
+        {
+            查询方式(0, "");
+            global_Set.type_商品选择模式 = "";
+            global_Set.sNowOperatorName = "张三";
+            biz_Right.Add(new o_Right { 操作员 = "张三", 权限组 = "商品资料", 权限名 = "拆分合并商品" });
+            o_Lib lib = 仓库();
+            string code = Code();
+            o_Goods box = 商品(分类(), code), bottle = new o_Goods { 品名 = box.品名, 单位 = "瓶" };
+            biz_Goods.Add(bottle);
+            库存(box, lib, "P1", 5);
+            库存(box, lib, "P2", 7);
+            using (FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX())
+            {
+                frm.set_窗口功能类型(enum_选择商品类型.商品出库);
+                frm.set_仓库ID(lib.仓库ID);
+                frm.Show();
+                Ui.Get<RadioButton>(frm, "rb_按编码").Checked = true;
+                Ui.Get<TextBox>(frm, "txt_编码").Text = code;
+                DataGridView stock = Ui.Get<DataGridView>(frm, "dgv_NowLib");
+                stock.CurrentCell = stock.Rows[1].Cells["数量"];
+                Ui.Run(Ui.Get<ToolStripMenuItem>(frm, "MenuItem_拆分商品").PerformClick, f =>
+                {
+                    if (f is FrmD_拆分)
+                    {
+                        Ui.Get<ComboBox>(f, "cb_选择下级商品").SelectedValue = bottle.商品ID;
+                        Ui.Get<TextBox>(f, "txt_拆分数量").Text = "1";
+                        Ui.Get<TextBox>(f, "txt_拆分比例").Text = "12";
+                    }
+                    ((FrmBaseDialog)f).btn_Ok.PerformClick();
+                });
+            }
+            Assert.Equal(5, 数量(box, lib, "P1"));
+            Assert.Equal(6, 数量(box, lib, "P2"));
+            Assert.Equal(12, 数量(bottle, lib, "P2"));
+        }
+
+        [Fact]
         public void Picking_without_a_window_type_is_refused()
         {
             using (FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX())

@@ -63,6 +63,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void A_split_with_no_quantity_asks_for_one_and_stays_open()
+        {
+            o_Lib lib = 仓库();
+            o_Goods box = 商品("拆分芬达", "箱");
+            库存(box, lib, "", 2);
+            using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                Assert.Equal(new[] { "拆分是数量不能等于零！" }, Ui.Run(frm.btn_Ok.PerformClick));
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+            }
+            Assert.Equal(2, 数量(box, lib, ""));
+        }
+
+        [Fact]
         public void A_split_of_more_than_is_in_stock_is_refused()
         {
             global_Set.Allow产生负库存 = false;
