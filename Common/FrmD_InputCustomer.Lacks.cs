@@ -8,7 +8,7 @@ using Parameters;
 namespace Common
 {
     // What FrmD_InputCustomer calls and the first commit lacks: its texts, the pinyin and half-width helpers, OK, the
-    // category button and the extra-information list with its buttons.
+    // category button, the type and salesman lists with the type button, and the extra-information list with its buttons.
     public partial class FrmD_InputCustomer
     {
         /// <summary>The dialog's texts by key; the operation keys give the modes of g.OperationType.</summary>
@@ -73,6 +73,30 @@ namespace Common
             _CustomerTreeNumber = frm._oCustomerTree.分类编号;
             _CustomerTreeText = frm._oCustomerTree.名称;
             txt_分类.Text = _CustomerTreeText;
+        }
+
+        /// <summary>Lists the customer types (value 顾客类型ID).</summary>
+        private void Refresh_cb顾客类型()
+        {
+            cb_顾客类型.SetDataSet(new db_CustomerType().SelectAll_百分率().Tables[0]);
+        }
+
+        /// <summary>Lists the salesmen: the employees with 销售管理权 (value 员工ID).</summary>
+        private void Refresh_cb业务员()
+        {
+            cb_默认业务员.SetDataSet(Frame.Database.base_db.dbFunction.GetDataSet("select 员工ID, 姓名 from t_Employee where 销售管理权=1 order by 员工ID").Tables[0]);
+        }
+
+        /// <summary>Opens the customer-type list (the button is enabled only with the right to edit it) and lists the types anew when it closes.</summary>
+        private void btn_顾客类型_Click(object sender, EventArgs e)
+        {
+            object value = cb_顾客类型.SelectedValue;
+            new Frm_CustomerType().ShowDialog();
+            Refresh_cb顾客类型();
+            if (value != null)
+            {
+                cb_顾客类型.SelectedValue = value;
+            }
         }
 
         /// <summary>Lists the extra lines: the saved ones of the customer, or those waiting for a new one.</summary>

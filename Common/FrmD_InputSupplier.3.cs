@@ -29,6 +29,11 @@ namespace Common
             try
             {
                 this._oSupplier.名称 = this.txt_名称.Text;
+                if (this.txt_拼音码.Text == "")
+                {
+                    // As the customer's: made from the name when none was typed, upper-cased, and shown in the box.
+                    this.txt_拼音码.Text = Frame.My_数据转换.ShuRuMa(this.txt_名称.Text).ToUpper();
+                }
                 this._oSupplier.PY = this.txt_拼音码.Text;
                 this._oSupplier.地址 = this.txt_地址.Text;
                 this._oSupplier.联系人 = this.txt_联系人.Text;

@@ -72,10 +72,16 @@ namespace Common
 
         /// <summary>
         /// Lists the rows of the table: the DisplayMember column where the table has one, else the first
-        /// column; an empty item first where Add_Space is set.
+        /// column; an empty item first where Add_Space is set. A table that holds the ValueMember column is
+        /// bound instead, so that SelectedValue gives the chosen row's value.
         /// </summary>
         public void SetDataSet(DataTable dt)
         {
+            if (dt != null && ValueMember != "" && dt.Columns.Contains(ValueMember))
+            {
+                DataSource = dt;
+                return;
+            }
             BeginUpdate();
             Items.Clear();
             if (Add_Space)
@@ -93,12 +99,24 @@ namespace Common
             EndUpdate();
         }
 
-        /// <summary>Adds the text to the list unless an item of that text is already there.</summary>
+        /// <summary>
+        /// Adds the text to the list unless an item of that text is already there; to a bound table as a row
+        /// of that text alone (its value is DBNull).
+        /// </summary>
         public void AddItemIfNotExist(string text)
         {
             if (FindStringExact(text) < 0)
             {
-                Items.Add(text);
+                if (DataSource is DataTable dt)
+                {
+                    DataRow row = dt.NewRow();
+                    row[DisplayMember] = text;
+                    dt.Rows.Add(row);
+                }
+                else
+                {
+                    Items.Add(text);
+                }
             }
         }
 

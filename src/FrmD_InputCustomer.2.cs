@@ -25,6 +25,7 @@ namespace Common
                 GlobalStaticObj.RightNumber_顾客资料,
                 GlobalStaticObj.RightKeyName_收款货款权限
                 );
+            btn_顾客类型.Enabled = _IsHave_顾客类型编辑权;
             lb_默认顾客.Text = "";
             _strObjectName = GlobalStaticObj.Owner_Obj_Text_Customer;
         }
@@ -67,6 +68,8 @@ namespace Common
 
             txt_所属区域.AddItemIfNotExist("零售客户");
             txt_分类.Text = _CustomerTreeText;
+            Refresh_cb顾客类型();
+            Refresh_cb业务员();
             Refresh_cb付款方式_and_欠款额(cb_默认付款方式);
             // Clears the text after filling the list so no payment method is selected by default.
             cb_默认付款方式.Text = "";

@@ -79,7 +79,7 @@ namespace Common
                 }
                 txt_条码.Text = _oCustomer.条码.ToString();
                 txt_证件号码.Text = _oCustomer.身份证.ToString();
-                cb_顾客类型.SelectedItem = _oCustomer.分类索引;
+                cb_顾客类型.SelectedValue = _oCustomer.分类索引;
                 txt_所属区域.Text = _oCustomer.所属区域.ToString();
                 dtp_生日.Text = _oCustomer.生日.ToString();
                 dtp_开户日期.Text = _oCustomer.开户日期.ToString();
@@ -115,8 +115,8 @@ namespace Common
                 txt_QQ.Text = _oCustomer.QQ;
                 txt_传真.Text = _oCustomer.Fmax;
                 txt_联系电话2.Text = _oCustomer.电话2;
-                cb_默认业务员.SelectedItem = _oCustomer.业务员名称;
-                cb_默认付款方式.SelectedItem = _oCustomer.结算方式名称;
+                cb_默认业务员.SelectedValue = _oCustomer.默认业务员ID;
+                cb_默认付款方式.SelectedValue = _oCustomer.默认资产分类ID;
                 txt_联系人.Text = _oCustomer.联系人;
             }
 
@@ -143,7 +143,7 @@ namespace Common
             // empty when no type is selected.
             if (cb_顾客类型.SelectedItem != null)
             {
-                oo_CustomerType = (o_CustomerType)cb_顾客类型.SelectedItem;
+                oo_CustomerType = biz_CustomerType.Query_oByID(cb_顾客类型.SelectedValue.ToString());
             }
 
             if (oo_CustomerType != null)

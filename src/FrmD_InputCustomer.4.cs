@@ -169,7 +169,8 @@ namespace Common
                 // A null SelectedValue converts to 0.
                 this._oCustomer.column默认业务员 = Convert.ToInt32(this.cb_默认业务员.SelectedValue);
                 strField = "默认付款方式";
-                this._oCustomer.column默认付款方式 = Convert.ToInt32(this.cb_默认付款方式.SelectedValue);
+                // 转账支票 and 现金 are no account: their value is DBNull, saved as 0.
+                this._oCustomer.column默认付款方式 = Convert.ToInt32(this.cb_默认付款方式.SelectedValue as int?);
                 strField = "联系人";
                 this._oCustomer.column联系人 = this.txt_联系人.Text.Trim();
             }

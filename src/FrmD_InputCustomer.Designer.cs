@@ -175,6 +175,8 @@ namespace Common
             this.cb_顾客类型.Name = "cb_顾客类型";
             this.cb_顾客类型.Size = new System.Drawing.Size(162, 23);
             this.cb_顾客类型.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.cb_顾客类型.DisplayMember = "类型名称";
+            this.cb_顾客类型.ValueMember = "顾客类型ID";
             this.tabControlPanel_顾客资料.Controls.Add(this.cb_顾客类型);
             // 
             // lb_折扣
@@ -224,6 +226,8 @@ namespace Common
             this.txt_所属区域.Name = "txt_所属区域";
             this.txt_所属区域.Size = new System.Drawing.Size(162, 23);
             this.txt_所属区域.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.txt_所属区域.ContentType = EnumContentType.SmallDoc;
+            this.txt_所属区域.option = "所属区域";
             this.tabControlPanel_顾客资料.Controls.Add(this.txt_所属区域);
             // 
             // label4
@@ -521,6 +525,8 @@ namespace Common
             this.cb_默认业务员.Name = "cb_默认业务员";
             this.cb_默认业务员.Size = new System.Drawing.Size(190, 23);
             this.cb_默认业务员.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.cb_默认业务员.DisplayMember = "姓名";
+            this.cb_默认业务员.ValueMember = "员工ID";
             this.tabControlPanel_顾客资料.Controls.Add(this.cb_默认业务员);
             // 
             // label11
@@ -539,6 +545,7 @@ namespace Common
             this.cb_默认付款方式.Size = new System.Drawing.Size(190, 23);
             this.cb_默认付款方式.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
             this.cb_默认付款方式.DisplayMember = "名称";
+            this.cb_默认付款方式.ValueMember = "资产分类ID";
             this.tabControlPanel_顾客资料.Controls.Add(this.cb_默认付款方式);
             // 
             // lb_顾客地址
@@ -596,6 +603,7 @@ namespace Common
             this.btn_顾客类型.Name = "btn_顾客类型";
             this.btn_顾客类型.Size = new System.Drawing.Size(26, 23);
             this.btn_顾客类型.Text = "…";
+            this.btn_顾客类型.Click += new System.EventHandler(this.btn_顾客类型_Click);
             this.tabControlPanel_顾客资料.Controls.Add(this.btn_顾客类型);
             // 
             // cb_选定价格

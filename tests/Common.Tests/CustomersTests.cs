@@ -25,10 +25,21 @@ namespace Common.Tests
             });
         }
 
+        /// <summary>The customer's type, salesman and account.</summary>
+        private static int[] Lists(o_Customer c)
+        {
+            return new[] { c.顾客类型ID, c.默认业务员ID, c.默认资产分类ID };
+        }
+
         [Fact]
-        public void Customer_is_added_with_two_info_lines_edited_copied_and_viewed_read_only()
+        public void Customer_is_added_with_two_info_lines_a_type_salesman_and_account_edited_copied_and_viewed_read_only()
         {
             string name = Unique("顾客");
+            o_CustomerType type = new o_CustomerType { 类型名称 = Unique("零售"), 折扣 = 90 };
+            o_Employee salesman = new o_Employee { 姓名 = Unique("业务员"), 销售管理权 = 1 };
+            o_Finance_ZiChan account = new o_Finance_ZiChan { 名称 = Unique("账户") };
+            Assert.True(biz_CustomerType.Add(type) && biz_Employee.Add(salesman) && biz_Finance_ZiChan.Add(account));
+            int[] lists = { type.顾客类型ID, salesman.员工ID, account.资产分类ID };
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
             {
                 frm.Show();
@@ -38,6 +49,9 @@ namespace Common.Tests
                 Ui.Get<TextNumBox>(frm, "txt_顾客名称").Text = name;
                 Ui.Get<TextNumBox>(frm, "txt_期初应收额").Text = "30";
                 Ui.Get<MyComboBox>(frm, "cb_选定价格").SelectedIndex = 2;
+                Ui.Get<MyComboBox>(frm, "cb_顾客类型").SelectedValue = type.顾客类型ID;
+                Ui.Get<MyComboBox>(frm, "cb_默认业务员").SelectedValue = salesman.员工ID;
+                Ui.Get<MyComboBox>(frm, "cb_默认付款方式").SelectedValue = account.资产分类ID;
                 Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
                 AddLine(frm, "报关名", "A01");
                 AddLine(frm, "英文名", "B02");
@@ -48,6 +62,7 @@ namespace Common.Tests
             o_Customer saved = biz_Customer.Query_oByCond("顾客名称='" + name + "'");
             Assert.Equal(30m, saved.期初应收额);
             Assert.Equal("参考售价2", saved.选定价格);
+            Assert.Equal(lists, Lists(saved));
             Assert.Equal(new[] { "A01", "B02" }, biz_CustomerAppend.GetList("顾客ID=" + saved.顾客ID).objs.Select(o => o.信息).OrderBy(s => s));
 
             string renamed = Unique("改名");
@@ -63,13 +78,16 @@ namespace Common.Tests
             saved = biz_Customer.Query_oByID(saved.顾客ID.ToString());
             Assert.Equal(renamed, saved.顾客名称);
             Assert.Equal(30m, saved.期初应收额);
+            Assert.Equal(lists, Lists(saved));
 
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Copy, _oCustomer = saved })
             {
                 frm.Show();
+                Assert.Equal(salesman.姓名, Ui.Get<MyComboBox>(frm, "cb_默认业务员").Text);
                 Assert.Equal(new[] { "已存在同名顾客，是否继续复制" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
+            Assert.All(biz_Customer.GetList("顾客名称='" + renamed + "'").objs, c => Assert.Equal(lists, Lists(c)));
             Assert.Equal(2, biz_Customer.GetList("顾客名称='" + renamed + "'").objs.Length);
 
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Search, _oCustomer = saved })
@@ -81,6 +99,52 @@ namespace Common.Tests
                 Assert.False(Ui.Get<CheckBox>(frm, "chk_已停用").Enabled);
                 Assert.False(Ui.Get<Button>(frm, "btn_新增").Enabled);
                 Assert.False(frm.panel_Bottom.Visible);
+            }
+        }
+
+        [Fact]
+        public void Customer_type_button_needs_the_right_and_offers_a_type_added_in_the_type_list()
+        {
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
+            {
+                frm.Show();
+                Assert.False(Ui.Get<Button>(frm, "btn_顾客类型").Enabled);
+            }
+            Assert.True(biz_Right.Add(new o_Right { 操作员 = global_Set.sNowOperatorName, 权限组 = GlobalStaticObj.RightNumber_顾客资料, 权限名 = GlobalStaticObj.RightKeyName_收款货款权限 }));
+            string name = Unique("会员");
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
+            {
+                frm.Show();
+                Ui.Run(() => Ui.Get<Button>(frm, "btn_顾客类型").PerformClick(), dlg =>
+                {
+                    if (dlg is Frm_CustomerType)
+                    {
+                        Ui.Get<Button>(dlg, "btn_新增").PerformClick();
+                        dlg.Close();
+                        return;
+                    }
+                    Ui.Get<TextNumBox>(dlg, "txt_类型名称").Text = name;
+                    ((FrmD_InputCustomerType)dlg).btn_Ok.PerformClick();
+                });
+                MyComboBox types = Ui.Get<MyComboBox>(frm, "cb_顾客类型");
+                Assert.Contains(name, types.Items.Cast<object>().Select(types.GetItemText));
+            }
+        }
+
+        [Fact]
+        public void Customer_area_added_through_its_button_is_offered_at_once()
+        {
+            string area = Unique("华北");
+            using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
+            {
+                frm.Show();
+                Ui.Run(() => Ui.Get<Button>(Ui.Get<btn_SmallDoc>(frm, "btn_小资料"), "btn_小资料").PerformClick(), dlg =>
+                {
+                    Ui.Get<TextBox>(dlg, "txt_名称").Text = area;
+                    Ui.Get<Button>(dlg, "btn_添加").PerformClick();
+                    ((Frm_小资料)dlg).btn_Ok.PerformClick();
+                });
+                Assert.Contains(area, Ui.Get<MyComboBox>(frm, "txt_所属区域").Items.Cast<object>().Select(i => i.ToString()));
             }
         }
 

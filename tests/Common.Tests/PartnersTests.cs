@@ -14,7 +14,7 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void Supplier_is_added_with_an_info_line_edited_and_viewed_read_only()
+        public void Supplier_is_added_with_an_info_line_and_its_name_s_pinyin_code_edited_and_viewed_read_only()
         {
             string name = Unique("供应商");
             string account = Unique("现金");
@@ -43,6 +43,7 @@ namespace Common.Tests
             Assert.Equal(50m, saved.期初应付额);
             Assert.Equal(100m, saved.折扣CV);   // shown as "1.00折" when none is set
             Assert.Equal(account, saved.默认付款方式);
+            Assert.Equal("GYS" + name.Substring(3).ToUpper(), saved.PY);
             o_SupplierAppend line = biz_SupplierAppend.Query_oByCond("供应商ID=" + saved.ID);
             Assert.Equal("A01", line.信息);
 
