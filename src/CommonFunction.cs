@@ -160,6 +160,7 @@ namespace Common
         public static void PlayAction(string ActionType, Control ctrl_Start, Control ctrl_End, double start_X, double start_Y, double end_X, double end_Y)
         {
             Frm_ActionForm Frm_ToDoAction = new Frm_ActionForm();
+            Frm_ToDoAction._ActionKind = ActionType;
 
             // A given control takes precedence over the raw coordinates for that end of the
             // motion.

@@ -259,10 +259,10 @@ namespace Common
         {
             FrmD_ChooseDays frm = new FrmD_ChooseDays();
 
-            // Current dates are passed to the dialog only when the start is no earlier than the
-            // end of the day-1 text five months back and the end is not in the future; otherwise
-            // the dialog keeps its own defaults.
-            if (this.dtp_From.Value >= DateTime.Parse(System.DateTime.Now.AddMonths(-5).ToString("yyyy-MM") + " 23:59:59")
+            // Current dates are passed to the dialog only when the start is no earlier than
+            // 23:59:59 on the first day of the month five months back and the end is not in the
+            // future; otherwise the dialog keeps its own defaults.
+            if (this.dtp_From.Value >= DateTime.Parse(System.DateTime.Now.AddMonths(-5).ToString("yyyy-MM") + "-01 23:59:59")
                 && this.dtp_To.Value <= System.DateTime.Now)
             {
                 frm._dtFrom = this.dtp_From.Value;

@@ -143,6 +143,11 @@ namespace Common
                     _EndY = _StartCtrl.PointToScreen(new Point(0, 0)).Y + 150;
                     panel_Pic.BackgroundImage = null;
                     break;
+                case "提交中":
+                case "滑动到":
+                    _ActionType = "平移";//运动轨迹
+                    _ChangeType = "变化";
+                    break;
                 default:
                     break;
             }
@@ -267,10 +272,9 @@ namespace Common
                         _Play = false;
                         break;
                     }
-                    // The X term subtracts the offset while Y adds it, so a slide moves
-                    // horizontally away from _EndX, mirrored about the start. Changing the sign
-                    // changes every "平移" animation.
-                    this.Left = (int)(_StartX - _CurNum * (_EndX - _StartX) / _ChangeValue[_Speed - 1]);
+                    // X and Y both add their share of the offset, so a slide moves toward
+                    // (_EndX, _EndY).
+                    this.Left = (int)(_StartX + _CurNum * (_EndX - _StartX) / _ChangeValue[_Speed - 1]);
                     this.Top = (int)(_StartY + _CurNum * (_EndY - _StartY) / _ChangeValue[_Speed - 1]);
                     _CurNum++;
                     break;

@@ -44,7 +44,7 @@ namespace Common.Tests
     
 
         [Fact]
-        public void A_slide_between_two_controls_fades_without_failing()
+        public void A_slide_between_two_controls_fades_toward_the_end_one_and_ends()
         {
             using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
             {
@@ -56,13 +56,17 @@ namespace Common.Tests
 
                 CommonFunction.PlayAction("滑动到", from, to, 0, 0, 0, 0);
                 Frm_ActionForm marker = (Frm_ActionForm)Application.OpenForms[Application.OpenForms.Count - 1];
-                DateTime until = DateTime.Now.AddSeconds(1);
-                while (DateTime.Now < until)
+                int startLeft = marker.Left;
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (marker.Visible && DateTime.Now < until)
                     Application.DoEvents();
-                ((Timer)typeof(Frm_ActionForm).GetField("tim_Action", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(marker)).Stop();
 
-                Assert.Single(_shown);
+                Assert.False(marker.Visible);
+                Assert.Equal(new[] { "滑动到" }, _shown);
+                Assert.True(marker.Left - startLeft > 300, "moves toward the end control");
                 Assert.True(marker.Opacity < 1, "fades on the way");
+                marker.Close();
+                Assert.True(marker.IsDisposed, "closes once the slide is over");
             }
         }
     

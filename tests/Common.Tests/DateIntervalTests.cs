@@ -33,23 +33,48 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void Picking_a_range_on_the_calendar_closes_FrmD_ChooseDays_with_that_range()
+        public void Picking_a_range_in_FrmD_ChooseDays_from_the_dots_button_sets_the_interval()
         {
-            using (FrmD_ChooseDays frm = new FrmD_ChooseDays())
+            using (Form host = new Form())
+            using (DateInterval di = new DateInterval())
             {
-                frm._dtFrom = frm._dtTo = DateTime.Today;
-                frm.Show();
-                MonthCalendar calendar = Field<MonthCalendar>(frm, "monthCalendarAdv_日期");
+                host.Controls.Add(di);
+                host.Show();
                 DateTime from = DateTime.Today.AddDays(-10), to = DateTime.Today.AddDays(-3);
-                calendar.SelectionStart = from;
-                calendar.SelectionEnd = to;
-                // the user's pick: the calendar raises DateSelected
-                typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(calendar, new object[] { new DateRangeEventArgs(from, to) });
+                Ui.Run(() => Field<Button>(di, "btn_日期区间").PerformClick(), dlg =>
+                {
+                    MonthCalendar calendar = Field<MonthCalendar>(dlg, "monthCalendarAdv_日期");
+                    calendar.SelectionStart = from;
+                    calendar.SelectionEnd = to;
+                    // the user's pick: the calendar raises DateSelected
+                    typeof(MonthCalendar).GetMethod("OnDateSelected", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(calendar, new object[] { new DateRangeEventArgs(from, to) });
+                });
 
-                Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(from, frm._dtFrom);
-                Assert.Equal(to, frm._dtTo);
+                Assert.Equal(from, di._BeginDate);
+                Assert.Equal(to, di._EndDate);
+            }
+        }
+
+        [Fact]
+        public void A_ticket_paid_today_is_listed_and_picked_in_the_paid_mode()
+        {
+            string 票号 = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Frame.Database.base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 票类型, 票状态, piao_date) values (@p0, '零售票', '已收款', @p1)", 票号, DateTime.Now);
+            using (FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true) { _strPiaoState = "已收款" })
+            {
+                DialogResult result = DialogResult.None;
+                Ui.Run(() => result = frm.ShowDialog(), dlg =>
+                {
+                    Field<Control>(frm, "txt_票号").Text = 票号;
+                    Field<Button>(frm, "btn_查询").PerformClick();
+                    frm.btn_Ok.PerformClick();
+                    if (frm.DialogResult != DialogResult.OK)
+                        frm.Close();
+                });
+
+                Assert.Equal(DialogResult.OK, result);
+                Assert.Equal(票号, Frame.Database.base_db.dbFunction.GetStringValue("select 票号 from piao_out where 销售票ID=@p0", frm._strPiaoID));
             }
         }
     }
