@@ -57,7 +57,7 @@ namespace Parameters
             return Convert.ToInt32(base_db.dbFunction.ExecuteScalar(sql));
         }
 
-        protected int Select_空票()
+        public int Select_空票()
         {
             return 空票("1=1");
         }
@@ -67,11 +67,6 @@ namespace Parameters
     public class db_Piao_Out : db_Piao
     {
         public db_Piao_Out() : base("piao_out", "销售票ID", "销售金额") { }
-
-        public new int Select_空票()
-        {
-            return base.Select_空票();
-        }
 
         public int Select_票金额错误()
         {
@@ -125,25 +120,21 @@ namespace Parameters
     public class db_Piao_To : db_Piao
     {
         public db_Piao_To() : base("piao_to", "票ID", null) { }
-        public new int Select_空票() { return base.Select_空票(); }
     }
 
     public class db_Piao_Change : db_Piao
     {
         public db_Piao_Change() : base("piao_change", "票ID", null) { }
-        public new int Select_空票() { return base.Select_空票(); }
     }
 
     public class db_Piao_In_Order : db_Piao
     {
         public db_Piao_In_Order() : base("piao_in_order", "票ID", null) { }
-        public new int Select_空票() { return base.Select_空票(); }
     }
 
     public class db_Piao_Out_Order : db_Piao
     {
         public db_Piao_Out_Order() : base("piao_out_order", "票ID", null) { }
-        public new int Select_空票() { return base.Select_空票(); }
     }
 
     /// <summary>Payables and receivables, from their records (t_YingSF_rec) or from the bills.</summary>
