@@ -5,26 +5,12 @@ using Frame;
 using Frame.Tools;
 using Parameters;
 using Xunit;
+using static Common.Tests.StockTestData;
 
 namespace Common.Tests
 {
     public class CustomersTests
     {
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
-        private static void AddLine(FrmD_InputCustomer frm, string name, string info)
-        {
-            Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
-            {
-                Ui.Get<TextNumBox>(dlg, "txt_名称").Text = name;
-                Ui.Get<TextNumBox>(dlg, "txt_信息").Text = info;
-                ((FrmD_添加名称信息)dlg).btn_Ok.PerformClick();
-            });
-        }
-
         /// <summary>The customer's type, salesman and account.</summary>
         private static int[] Lists(o_Customer c)
         {
@@ -53,8 +39,8 @@ namespace Common.Tests
                 Ui.Get<MyComboBox>(frm, "cb_默认业务员").SelectedValue = salesman.员工ID;
                 Ui.Get<MyComboBox>(frm, "cb_默认付款方式").SelectedValue = account.资产分类ID;
                 Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
-                AddLine(frm, "报关名", "A01");
-                AddLine(frm, "英文名", "B02");
+                Ui.AddLine(frm, "报关名", "A01");
+                Ui.AddLine(frm, "英文名", "B02");
                 Assert.Equal(2, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

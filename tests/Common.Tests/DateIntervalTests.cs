@@ -7,11 +7,6 @@ namespace Common.Tests
 {
     public class DateIntervalTests
     {
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void A_preset_from_the_menu_sets_the_interval_the_caller_reads()
         {
@@ -21,7 +16,7 @@ namespace Common.Tests
                 Assert.Equal(new DateTime(2024, 3, 15), di._BeginDate);
                 Assert.Equal(new DateTime(2024, 3, 15, 23, 59, 59), di._EndDate);
 
-                ContextMenuStrip menu = Field<ContextMenuStrip>(di, "Menu_Main");
+                ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(di, "Menu_Main");
                 MethodInfo click = typeof(ToolStrip).GetMethod("OnItemClicked", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (ToolStripItem item in menu.Items)
                     if (item.Text == "上月") click.Invoke(menu, new object[] { new ToolStripItemClickedEventArgs(item) });
@@ -41,9 +36,9 @@ namespace Common.Tests
                 host.Controls.Add(di);
                 host.Show();
                 DateTime from = DateTime.Today.AddDays(-10), to = DateTime.Today.AddDays(-3);
-                Ui.Run(() => Field<Button>(di, "btn_日期区间").PerformClick(), dlg =>
+                Ui.Run(() => Ui.Get<Button>(di, "btn_日期区间").PerformClick(), dlg =>
                 {
-                    MonthCalendar calendar = Field<MonthCalendar>(dlg, "monthCalendarAdv_日期");
+                    MonthCalendar calendar = Ui.Get<MonthCalendar>(dlg, "monthCalendarAdv_日期");
                     calendar.SelectionStart = from;
                     calendar.SelectionEnd = to;
                     // the user's pick: the calendar raises DateSelected
@@ -66,8 +61,8 @@ namespace Common.Tests
                 DialogResult result = DialogResult.None;
                 Ui.Run(() => result = frm.ShowDialog(), dlg =>
                 {
-                    Field<Control>(frm, "txt_票号").Text = 票号;
-                    Field<Button>(frm, "btn_查询").PerformClick();
+                    Ui.Get<Control>(frm, "txt_票号").Text = 票号;
+                    Ui.Get<Button>(frm, "btn_查询").PerformClick();
                     frm.btn_Ok.PerformClick();
                     if (frm.DialogResult != DialogResult.OK)
                         frm.Close();

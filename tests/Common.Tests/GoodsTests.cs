@@ -5,14 +5,13 @@ using System.Windows.Forms;
 using Frame.Database;
 using Parameters;
 using Xunit;
+using static Common.Tests.StockTestData;
 
 namespace Common.Tests
 {
     public class GoodsTests
     {
         private static void Text(Form f, string name, string text) => Ui.Get<Control>(f, name).Text = text;
-
-        private static string Unique(string name) => name + Guid.NewGuid().ToString("N").Substring(0, 6);
 
         private static o_GoodsType Category()
         {

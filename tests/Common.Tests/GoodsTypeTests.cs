@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Parameters;
 using Xunit;
+using static Common.Tests.StockTestData;
 
 namespace Common.Tests
 {
@@ -49,7 +50,7 @@ namespace Common.Tests
         [Fact]
         public void TypeTree_refuses_a_new_category_with_a_name_already_used()
         {
-            o_GoodsType used = new o_GoodsType { 名称 = "类" + System.Guid.NewGuid().ToString("N").Substring(0, 6), 分类编号 = new db_GoodsType().Get新编号(null) };
+            o_GoodsType used = new o_GoodsType { 名称 = Unique("类"), 分类编号 = new db_GoodsType().Get新编号(null) };
             Assert.True(biz_GoodsType.Add(used));
             TreeView tree = new TreeView();
             tree.SelectedNode = tree.Nodes.Add("全部分类");
@@ -65,7 +66,7 @@ namespace Common.Tests
             [Fact]
         public void TypeTree_adds_renames_and_deletes_categories_as_the_database_holds_them()
         {
-            string name = "类" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+            string name = Unique("类");
             // A refused name leaves the dialog open, and it is then cancelled.
             System.Func<string, System.Action<Form>> type = text => f =>
             {

@@ -5,16 +5,12 @@ using DevComponents.Editors;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Tests.StockTestData;
 
 namespace Common.Tests
 {
     public class LibFinanceTests
     {
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         /// <summary>
         /// Shows the dialog, types text into the box of that name (and does what more does), clicks OK: the message
         /// boxes shown, then "OK" when the dialog closed with OK.

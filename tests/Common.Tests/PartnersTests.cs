@@ -3,16 +3,12 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
+using static Common.Tests.StockTestData;
 
 namespace Common.Tests
 {
     public class PartnersTests
     {
-        private static string Unique(string name)
-        {
-            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
-        }
-
         [Fact]
         public void Supplier_is_added_with_an_info_line_and_its_name_s_pinyin_code_edited_and_viewed_read_only()
         {
@@ -29,12 +25,7 @@ namespace Common.Tests
                 Ui.Get<TextNumBox>(frm, "txt_期初应付额").Text = "50";
                 Ui.Get<MyComboBox>(frm, "cb_默认付款方式").SelectedValue = account;
                 Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTabIndex = 1;
-                Ui.Run(() => Ui.Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
-                {
-                    Ui.Get<TextNumBox>(dlg, "txt_名称").Text = "面料";
-                    Ui.Get<TextNumBox>(dlg, "txt_信息").Text = "A01";
-                    ((FrmD_添加名称信息)dlg).btn_Ok.PerformClick();
-                });
+                Ui.AddLine(frm, "面料", "A01");
                 Assert.Equal(1, Ui.Get<DataGridView>(frm, "dgv_Main").Rows.Count);
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);

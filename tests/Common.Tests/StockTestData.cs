@@ -7,9 +7,15 @@ namespace Common.Tests
     /// <summary>Goods, warehouses and stock lines for the stock tests.</summary>
     internal static class StockTestData
     {
+        /// <summary>The name followed by six random characters, so that each run's records are its own.</summary>
+        public static string Unique(string name)
+        {
+            return name + Guid.NewGuid().ToString("N").Substring(0, 6);
+        }
+
         public static o_Lib 仓库()
         {
-            o_Lib lib = new o_Lib { 仓库名称 = "仓库" + Guid.NewGuid().ToString("N").Substring(0, 6) };
+            o_Lib lib = new o_Lib { 仓库名称 = Unique("仓库") };
             biz_Lib.Add(lib);
             return lib;
         }

@@ -15,6 +15,17 @@ namespace Common.Tests
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(form);
         }
 
+        /// <summary>Adds a name/info line through the form's 新增 button and the FrmD_添加名称信息 it opens.</summary>
+        public static void AddLine(Form frm, string name, string info)
+        {
+            Run(() => Get<Button>(frm, "btn_新增").PerformClick(), dlg =>
+            {
+                Get<Frame.TextNumBox>(dlg, "txt_名称").Text = name;
+                Get<Frame.TextNumBox>(dlg, "txt_信息").Text = info;
+                ((FrmD_添加名称信息)dlg).btn_Ok.PerformClick();
+            });
+        }
+
         /// <summary>
         /// Runs the action; each message box it shows is answered with answer and its text returned; each other
         /// modal dialog it opens is handed to onDialog, which answers it.
