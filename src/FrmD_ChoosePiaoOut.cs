@@ -127,7 +127,7 @@ namespace Common
             // is hidden, so drafts from every date are listed.
             if (panel_已收款.Visible)
             {
-                strsql += " AND 日期 BETWEEN '" + dtp_日期._BeginDate.ToString("yyyy-MM-dd") + "' AND '" + dtp_日期._EndDate.ToString("yyyy-MM-dd") + " 23:59:59' ";
+                strsql += " AND 日期 BETWEEN '" + dtp_日期._strBeginDate + "' AND '" + dtp_日期._strEndDate + " 23:59:59' ";
             }
 
             if (_oCustomer != null)

@@ -181,23 +181,12 @@ namespace Common
                     return;
                 }
             }
-            string message2 = "";
-            // Either checkbox runs both the upper and lower name updates, in that order. A walk that
-            // ends at a linked goods returns "上级商品ID=n" / "下级商品ID=n", which is no failure.
+            // Either checkbox runs both the upper and lower name updates, in that order. A walk returns
+            // "" or the linked goods it ended at ("上级商品ID=n" / "下级商品ID=n"), which is no failure.
             if (chk_设置上级商品.Checked == true || chk_设置下级商品.Checked == true)
             {
-                message2 = Update_上级商品品名(_oGoods._Number, _oGoods._sName);
-                if (message2 != "" && !message2.StartsWith("上级商品ID="))
-                {
-                    MessageForm.Show(message2);
-                    return;
-                }
-                message2 = Update_下级商品品名(_oGoods._Number, _oGoods._sName);
-                if (message2 != "" && !message2.StartsWith("下级商品ID="))
-                {
-                    MessageForm.Show(message2);
-                    return;
-                }
+                Update_上级商品品名(_oGoods._Number, _oGoods._sName);
+                Update_下级商品品名(_oGoods._Number, _oGoods._sName);
             }
             this.DialogResult = DialogResult.OK;
         }

@@ -194,7 +194,6 @@ namespace Common
             if (txt_序列号.Text == "")
             {
                 MessageBox.Show(Frame.MultiLang.GetText(69060));
-                this.DialogResult = DialogResult.None;
                 return;
             }
             if (Parameters.biz_NowLib_serial.Modify(o, Frame.MultiLang.GetText(932)))
