@@ -82,9 +82,7 @@ namespace Common
         public static int LoadRegInt(string valuePath)
         {
             int cut = valuePath.LastIndexOf('\\');
-            object value = Read(KeyPath(cut < 0 ? "" : valuePath.Substring(0, cut)), valuePath.Substring(cut + 1));
-            int number;
-            return value != null && int.TryParse(value.ToString(), out number) ? number : 0;
+            return LoadReg(cut < 0 ? "" : valuePath.Substring(0, cut), "", valuePath.Substring(cut + 1), 0);
         }
     }
 }

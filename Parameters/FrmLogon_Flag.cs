@@ -1,4 +1,3 @@
-using System;
 using Frame.Database;
 
 namespace Parameters
@@ -9,8 +8,7 @@ namespace Parameters
         /// <summary>The employee ID of the operator logged on (global_Set.sNowOperatorName); 0 when no employee has that name.</summary>
         public static int 得到经手人ID()
         {
-            object id = base_db.dbFunction.ExecuteScalar("select 员工ID from t_Employee where 姓名=@p0 order by 员工ID limit 1", Frame.global_Set.sNowOperatorName);
-            return id == null || id is DBNull ? 0 : Convert.ToInt32(id);
+            return Frame.DataType.int_from_obj(base_db.dbFunction.ExecuteScalar("select 员工ID from t_Employee where 姓名=@p0 order by 员工ID limit 1", Frame.global_Set.sNowOperatorName));
         }
     }
 }

@@ -66,7 +66,7 @@ namespace Parameters
         public decimal deci卖价 => 零售价;
         public decimal deci成本价 => 默认进货价;
         /// <summary>The quantity of the goods already promised to bills not yet carried out (虚拟数量 of its stock).</summary>
-        public decimal L已批数量 => Convert.ToDecimal(base_db.dbFunction.ExecuteScalar("select ifnull(sum(虚拟数量),0) from t_NowLib where 商品ID=@p0", 商品ID));
+        public decimal L已批数量 => db_NowLib.Sum("虚拟数量", 商品ID, 0);
 
         public string str_GoodsID => 商品ID.ToString();
         public string str_Code => 编码;

@@ -23,7 +23,7 @@ namespace Parameters
         /// <summary>The 分类ID of the goods' category (分类编号).</summary>
         public int rCategoryID
         {
-            get => biz_GoodsType.Query_oByCond("分类编号='" + (分类编号 ?? "").Replace("'", "''") + "'")?.分类ID ?? 0;
+            get => biz_Goods.get_GoodsTypeInfoByNumber(分类编号)?.分类ID ?? 0;
             set => 分类编号 = biz_GoodsType.Query_oByID(value.ToString())?.分类编号;
         }
     }
@@ -71,17 +71,17 @@ namespace Parameters
 
     public partial class biz_GoodsBili
     {
-        /// <summary>The first link a query on view GoodsAssembleBOM returns (by its ID), or null.</summary>
+        /// <summary>The first link a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null.</summary>
         public static o_GoodsBili get_Obj(string sql)
         {
-            return get_Objs(sql)?.objs[0];
+            return Query_osBySql(sql).objs.FirstOrDefault();
         }
 
-        /// <summary>The links a query on view GoodsAssembleBOM returns (by their ID), or null when none.</summary>
+        /// <summary>The links a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null when none.</summary>
         public static os_GoodsBili get_Objs(string sql)
         {
-            DataTable t = base_db.dbFunction.GetDataSet(sql).Tables[0];
-            return t.Rows.Count == 0 ? null : new os_GoodsBili { objs = t.Rows.Cast<DataRow>().Select(r => Query_oByID(r["ID"].ToString())).ToArray() };
+            os_GoodsBili os = Query_osBySql(sql);
+            return os.objs.Length == 0 ? null : os;
         }
     }
 }

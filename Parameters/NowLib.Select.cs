@@ -22,7 +22,7 @@ namespace Parameters
         /// <summary>The line's warehouse.</summary>
         public o_Lib lib => biz_Lib.Query_oByID(仓库ID.ToString()) ?? new o_Lib();
         /// <summary>The line as lists show it: its warehouse's name and note.</summary>
-        public o_ImgType imgType => new o_ImgType { str_Img_Name = lib.仓库名称, str_Img_Memo = lib.备注 };
+        public o_ImgType imgType { get { o_Lib l = lib; return new o_ImgType { str_Img_Name = l.仓库名称, str_Img_Memo = l.备注 }; } }
         /// <summary>The goods' cost price weighted over its stock lines.</summary>
         public decimal deci_AvgPrice => new db_NowLib().获得每种商品的加权成本价(商品ID.ToString());
         /// <summary>The goods' retail price.</summary>

@@ -69,12 +69,12 @@ namespace Parameters
             }
             if (t.Columns.Contains("数量") && t.Columns.Contains("虚拟数量") && !t.Columns.Contains("虚拟库存数量_库存"))
             {
-                t.Columns.Add("虚拟库存数量_库存", typeof(decimal), 虚拟库存方式 == "计划订货法" ? "数量-虚拟数量" : "虚拟数量");
+                t.Columns.Add("虚拟库存数量_库存", typeof(decimal), 虚拟(虚拟库存方式, ""));
             }
             return ds;
         }
 
-        private static decimal Sum(string 数量, int 商品ID, int 仓库ID)
+        internal static decimal Sum(string 数量, int 商品ID, int 仓库ID)
         {
             return Convert.ToDecimal(base_db.dbFunction.ExecuteScalar(
                 "select ifnull(sum(" + 数量 + "),0) from t_NowLib where 商品ID=@p0 and (@p1=0 or 仓库ID=@p1)", 商品ID, 仓库ID));

@@ -35,20 +35,13 @@ namespace Parameters
         protected DataSet 负库存商品(string 票ID, string 仓库条件, params object[] values)
         {
             DataSet ds = base_db.dbFunction.GetDataSet(
-                "select d.商品ID, g.品名, g.规格, sum(d.数量) as 数量, x.可用数量, x.在库数量 - sum(d.数量) as 库存数量"
+                "select d.商品ID, g.品名, g.规格, sum(d.数量) as 数量, x.可用数量, ifnull(x.在库数量,0) - sum(d.数量) as 库存数量"
                 + " from " + _票 + "_detail d join " + _票 + " p on p." + _ID + "=d." + _ID
                 + " left join t_Goods g on g.商品ID=d.商品ID"
                 + " left join (select 商品ID, 仓库ID, sum(数量-虚拟数量) as 可用数量, sum(数量) as 在库数量 from t_NowLib group by 商品ID, 仓库ID) x"
                 + " on x.商品ID=d.商品ID and x.仓库ID=" + 仓库条件
                 + " where d." + _ID + "=@p0 group by d.商品ID, g.品名, g.规格, x.可用数量, x.在库数量"
                 + " having sum(d.数量) > ifnull(x.可用数量,0)", values);
-            foreach (DataRow r in ds.Tables[0].Rows)
-            {
-                if (r["库存数量"] is DBNull)
-                {
-                    r["库存数量"] = -Convert.ToDecimal(r["数量"]);
-                }
-            }
             return ds.Tables[0].Rows.Count == 0 ? null : ds;
         }
 
@@ -174,8 +167,7 @@ namespace Parameters
 
         private static decimal Sum(string sql, string id)
         {
-            object v = base_db.dbFunction.ExecuteScalar(sql, Frame.DataType.strToInt(id));
-            return v is DBNull || v == null ? 0 : Convert.ToDecimal(v);
+            return Frame.DataType.decimal_from_obj(base_db.dbFunction.ExecuteScalar(sql, Frame.DataType.strToInt(id)));
         }
     }
 

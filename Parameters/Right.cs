@@ -1,7 +1,5 @@
-using System.Data;
 using System.Linq;
 using Frame;
-using Frame.Database;
 
 namespace Parameters
 {
@@ -43,20 +41,7 @@ namespace Parameters
         /// <summary>The rights of the operator now logged on (global_Set.sNowOperatorName), read afresh.</summary>
         public static os_Right os_NowOperatorRights
         {
-            get
-            {
-                DataTable t = base_db.dbFunction.GetDataSet("select * from t_Right where 操作员=@p0", global_Set.sNowOperatorName).Tables[0];
-                return new os_Right
-                {
-                    objs = t.Rows.Cast<DataRow>().Select(r => new o_Right
-                    {
-                        权限ID = System.Convert.ToInt32(r["权限ID"]),
-                        操作员 = r["操作员"].ToString(),
-                        权限组 = r["权限组"].ToString(),
-                        权限名 = r["权限名"].ToString()
-                    }).ToArray()
-                };
-            }
+            get { return Select("操作员=@p0", global_Set.sNowOperatorName); }
         }
 
         public static bool Is_有权限(os_Right rights, string 权限组, string 权限名)

@@ -142,7 +142,13 @@ namespace Parameters
 
         protected static OS Select(string cond, params object[] values)
         {
-            DataTable t = base_db.dbFunction.GetDataSet("select * from " + T.Name + " where " + cond, values).Tables[0];
+            return Query_osBySql("select * from " + T.Name + " where " + cond, values);
+        }
+
+        /// <summary>The rows a query returns (from this table or a view of it), each as an O.</summary>
+        internal static OS Query_osBySql(string sql, params object[] values)
+        {
+            DataTable t = base_db.dbFunction.GetDataSet(sql, values).Tables[0];
             return new OS { objs = t.Rows.Cast<DataRow>().Select(r => Row(r)).ToArray() };
         }
 
