@@ -70,10 +70,8 @@ namespace Common
                 _oGoodsType.上级ID = _ParentType == null ? 0 : _ParentType.分类ID;
                 _oGoodsType.名称 = txt_名称.Text;
                 _oGoodsType.分类编号 = new Parameters.db_GoodsType().Get新编号(_ParentType);
-                // Query_oByCond("1") matches every row, so the sequence number is one more than
-                // whichever record comes back first, not necessarily the highest; with no records
-                // the sequence starts at 1.
-                Parameters.o_GoodsType oGoods = Parameters.biz_GoodsType.Query_oByCond("1");
+                // The sequence number is one more than the highest; with no records it starts at 1.
+                Parameters.o_GoodsType oGoods = Parameters.biz_GoodsType.Query_oByCond("1 order by 序号 desc");
                 if (oGoods != null)
                 {
                     _oGoodsType.序号 = oGoods.序号 + 1;
@@ -98,6 +96,12 @@ namespace Common
                 // The record is loaded again here, so fields other than the name keep their stored
                 // values.
                 _oGoodsType = Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+                if (_oGoodsType == null)
+                {
+                    MessageBox.Show("该分类已不存在!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    DialogResult = DialogResult.Cancel;
+                    return;
+                }
                 _oGoodsType.名称 = txt_名称.Text;
             }
 
