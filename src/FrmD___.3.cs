@@ -270,7 +270,7 @@ namespace Common
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(35, 14);
             this.label22.TabIndex = 138;
-            this.label22.Text = "单位:";
+            this.label22.Text = "规格:";
             this.label22.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // label2
@@ -315,7 +315,7 @@ namespace Common
             this.label23.Name = "label23";
             this.label23.Size = new System.Drawing.Size(35, 14);
             this.label23.TabIndex = 135;
-            this.label23.Text = "售价:";
+            this.label23.Text = "单位:";
             this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lb_品名_当前商品

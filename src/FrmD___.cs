@@ -222,7 +222,7 @@ namespace Common
 				_obj_Goods_下级.rItemName = _oGoods_当前商品.rItemName;
 				_obj_Goods_下级.rUnit = cb_单位_下级商品.Text; //新的单位
 				_obj_Goods_下级.rItemNumber = txt_规格_下级商品.Text; //新的规格
-				_obj_Goods_下级.DefaultPrice = decimal.Parse(txt_售价_下级商品.Text);
+				_obj_Goods_下级.DefaultPrice = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
 				_obj_Goods_下级.rCategoryID = _oGoods_当前商品.rCategoryID;
 				_obj_Goods_下级.rExInt32 = _oGoods_当前商品.rExInt32;
 				_str_CodingCode = (str)CPublic.Var.get_拼音码(_oGoods_当前商品.rItemName);

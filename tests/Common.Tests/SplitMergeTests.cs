@@ -90,6 +90,26 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void Split_into_a_new_smaller_goods_left_without_a_price()
+        {
+            o_Lib lib = 仓库();
+            string name = Unique("拆分新品");
+            o_Goods box = 商品(name, "箱");
+            库存(box, lib, "", 2);
+            using (FrmD_拆分 frm = new FrmD_拆分 { _oGoods_当前商品 = box, _oLib = lib })
+            {
+                frm.Show();
+                Ui.Get<TextBox>(frm, "txt_拆分数量").Text = "1";
+                Ui.Get<TextBox>(frm, "txt_拆分比例").Text = "10";
+                Ui.Run(frm.btn_Ok.PerformClick);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            o_Goods bottle = biz_Goods.Query_oByCond("品名='" + name + "' and 商品ID<>" + box.商品ID);
+            Assert.Equal(0, bottle.零售价);
+            Assert.Equal(10, 数量(bottle, lib, ""));
+        }
+
+        [Fact]
         public void A_split_of_more_than_is_in_stock_is_refused()
         {
             global_Set.Allow产生负库存 = false;
