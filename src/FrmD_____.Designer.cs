@@ -198,7 +198,7 @@ namespace Common
             this.labelX2.Name = "labelX2";
             this.labelX2.Size = new System.Drawing.Size(80, 23);
             this.labelX2.TabIndex = 7;
-            this.labelX2.Text = "调前价格：";
+            this.labelX2.Text = "调后进价：";
             // 
             // labelX1
             // 

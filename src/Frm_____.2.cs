@@ -111,7 +111,7 @@ namespace Common
                 return false;
 
             // Opacity is stored in tenths as an int, e.g. 0.8 becomes 8 and reads back as 0.8.
-            if (!CommonX.SaveReg(_groupName, "透明度", "num透明度", (int)(this.Opacity * 10)))
+            if (!CommonX.SaveReg(_groupName, "透明度", "num透明度", (int)Math.Round(this.Opacity * 10)))
                 return false;
             return true;
         }
