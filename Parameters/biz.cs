@@ -45,7 +45,8 @@ namespace Parameters
 
     /// <summary>
     /// The data access every biz_X shares (biz_X derives from it and adds only what differs).
-    /// Conditions are WHERE text used as given; the values this class adds are parameters.
+    /// Conditions are WHERE text used as given, with @p0, @p1 ... for the values passed with them; the values
+    /// this class adds are parameters.
     /// </summary>
     public class biz<O, OS> where O : class, new() where OS : os<O>, new()
     {
@@ -90,9 +91,9 @@ namespace Parameters
             return Select(T.Key + "=@p0", id).objs.FirstOrDefault();
         }
 
-        public static O Query_oByCond(string cond)
+        public static O Query_oByCond(string cond, params object[] values)
         {
-            return Select(cond).objs.FirstOrDefault();
+            return Select(cond, values).objs.FirstOrDefault();
         }
 
         /// <summary>The rows that match, or null when none does.</summary>

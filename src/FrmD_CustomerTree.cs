@@ -56,7 +56,7 @@ namespace Common
                 return;
             }
 
-            string _名称 = this.txt_名称.Text.Replace("'", "''");
+            string _名称 = this.txt_名称.Text;
 
             if (this._isNew)
             {
@@ -65,14 +65,14 @@ namespace Common
                     _上级编号 = this._ParentType.分类编号 + "%";
 
                 string[] sqlTable = new string[5];
-                sqlTable[0] = "名称='";
-                sqlTable[1] = _名称;
-                sqlTable[2] = "' and 分类编号 like '";
-                sqlTable[3] = _上级编号;
-                sqlTable[4] = "'";
+                sqlTable[0] = "名称=";
+                sqlTable[1] = "@p0";
+                sqlTable[2] = " and 分类编号 like ";
+                sqlTable[3] = "@p1";
+                sqlTable[4] = " and (上级ID=0 or 分类编号 <> '')";
 
                 if (biz_CustomerTree.Query_oByCond(
-                    String.Concat(sqlTable)) != null)
+                    String.Concat(sqlTable), _名称, _上级编号) != null)
                 {
                     MessageBox.Show("编辑的分类名称已存在，请重新命名！", "友情提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -107,8 +107,7 @@ namespace Common
             else
             {
                 if (biz_CustomerTree.Query_oByCond(
-                    String.Concat("名称='",
-                    _名称, "' and 分类ID<>", this._EditTypeID.ToString())) != null)
+                    "名称=@p0 and 分类ID<>@p1", _名称, this._EditTypeID) != null)
                 {
                     MessageBox.Show("编辑的分类名称已存在，请重新命名！", "友情提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
