@@ -34,7 +34,7 @@ namespace Common
             // Scheme "5-9" swaps the discount field and type button for the price selector.
             if (global_Set.is_售价方案 == "5-9")
             {
-                lb_顾客类型.Text = "顾客类型";
+                lb_顾客类型.Text = "折扣";
                 btn_顾客类型.Visible = false;
                 lb_折扣.Visible = false;
                 txt_折扣.Visible = false;
@@ -43,7 +43,7 @@ namespace Common
             }
             else
             {
-                lb_顾客类型.Text = "折扣";
+                lb_顾客类型.Text = "顾客类型";
                 btn_顾客类型.Visible = true;
                 lb_折扣.Visible = true;
                 txt_折扣.Visible = true;

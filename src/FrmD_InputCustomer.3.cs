@@ -148,11 +148,10 @@ namespace Common
 
             if (oo_CustomerType != null)
             {
-                // The stored category discount is a percentage, so 85 becomes 0.85; it is then
-                // formatted with "C" as currency text, not as a percent.
+                // The stored category discount is a percentage, so 85 becomes 0.85 and shows as "0.85折".
                 decimal dec折扣 = decimal.Parse(oo_CustomerType.分类折扣.ToString()) / 100;
 
-                txt_折扣.Text = (oo_CustomerType != null ? dec折扣.ToString("C") : "");
+                txt_折扣.Text = (oo_CustomerType != null ? dec折扣.ToString("0.00折") : "");
             }
         }
 

@@ -89,11 +89,12 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void Customer_type_button_needs_the_right_and_offers_a_type_added_in_the_type_list()
+        public void Customer_type_is_labelled_so_its_button_needs_the_right_and_offers_a_type_added_in_the_type_list()
         {
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
             {
                 frm.Show();
+                Assert.Equal("顾客类型", Ui.Get<Label>(frm, "lb_顾客类型").Text);
                 Assert.False(Ui.Get<Button>(frm, "btn_顾客类型").Enabled);
             }
             Assert.True(biz_Right.Add(new o_Right { 操作员 = global_Set.sNowOperatorName, 权限组 = GlobalStaticObj.RightNumber_顾客资料, 权限名 = GlobalStaticObj.RightKeyName_收款货款权限 }));
