@@ -79,9 +79,8 @@ namespace Common
                 this.txt_经营分类ID.Text = this._oJingYing.经营分类ID.ToString();
                 this.txt_名称.Text = this._oJingYing.名称.ToString();
                 this.txt_备注.Text = this._oJingYing.备注;
-                // The stored flag is inverted relative to the check box: an empty 是否统计为费用 means
-                // checked, and Save writes "" back when checked, so both sides must change
-                // together.
+                // An empty 是否统计为费用 (counted as an expense) means the box "统计为费用" is checked,
+                // and Save writes "" back when checked, so both sides must change together.
                 this.chk_经营费用.Checked = (this._oJingYing.是否统计为费用 == "");
             }
             this.lb_收入或支出.Text = _ShouRuZhiChu;
@@ -449,7 +448,7 @@ namespace Common
             this.chk_经营费用.Name = "chk_经营费用";
             this.chk_经营费用.Size = new System.Drawing.Size(124, 18);
             this.chk_经营费用.TabIndex = 50;
-            this.chk_经营费用.Text = "不统计为费用";
+            this.chk_经营费用.Text = "统计为费用";
             this.chk_经营费用.UseVisualStyleBackColor = true;
             // 
             // lb_提示

@@ -46,11 +46,13 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void Income_and_expense_categories_are_added_and_a_duplicate_refused()
+        public void Income_and_expense_categories_are_added_as_their_expense_box_says_and_a_duplicate_refused()
         {
             string income = Unique("房租收入"), expense = Unique("水电费");
             Assert.Equal(new[] { "OK" }, Ok(new FrmD_InputJingYing { _strOperatorType = "添加", _ShouRuZhiChu = "收入" }, "txt_名称", income));
-            Assert.Equal(new[] { "OK" }, Ok(new FrmD_InputJingYing { _strOperatorType = "添加", _ShouRuZhiChu = "支出" }, "txt_名称", expense));
+            string ticked = null;
+            Assert.Equal(new[] { "OK" }, Ok(new FrmD_InputJingYing { _strOperatorType = "添加", _ShouRuZhiChu = "支出" }, "txt_名称", expense,
+                f => { CheckBox box = Ui.Get<CheckBox>(f, "chk_经营费用"); box.Checked = true; ticked = box.Text; }));
             Assert.Equal(new[] { "该经营类型名称已经存在!" },
                 Ok(new FrmD_InputJingYing { _strOperatorType = "添加", _ShouRuZhiChu = "支出" }, "txt_名称", income));
 
@@ -60,6 +62,7 @@ namespace Common.Tests
             Assert.Equal("不统计为费用", i.是否统计为费用);
             Assert.Equal("支出", e.收入或支出);
             Assert.Equal("", e.是否统计为费用);
+            Assert.Equal("统计为费用", ticked);   // the ticked box says what is stored
         }
 
         [Fact]
