@@ -378,7 +378,7 @@ namespace Common
             this.lb_Msg.Size = new System.Drawing.Size(49, 14);
             this.lb_Msg.TabIndex = 7;
             this.lb_Msg.Text = "lb_Msg";
-            this.lb_Msg.Visible = false;
+            this.lb_Msg.Visible = true;
             // 
             // lb_序号
             // 

@@ -251,6 +251,7 @@ namespace Common
             {
                 this.RefreshData();
             }
+            frm_InputCustomerType.Dispose();
         }
 
         private void btn_修改_Click(object sender, EventArgs e)
@@ -286,6 +287,7 @@ namespace Common
             {
                 this.RefreshData();
             }
+            frm_InputCustomerType.Dispose();
         }
 
         private void btn_删除_Click(object sender, EventArgs e)
