@@ -111,9 +111,9 @@ namespace Common
             {
                 DataTable dt = ds.Tables[0];
 
-                // With zero or one matching row, no other goods share the name, so the result is
-                // only the placeholder entry with ID 0.
-                if (dt.Rows.Count <= 1)
+                // With no matching row, no other goods share the name, so the result is only the
+                // placeholder entry with ID 0.
+                if (dt.Rows.Count == 0)
                 {
                     oo_Goodss = new o_Goods[1];
                     oo_Goodss[0] = new o_Goods();
@@ -124,9 +124,9 @@ namespace Common
                 }
                 else
                 {
-                    // The array is sized to the row count. Skipping the current goods ID frees one
-                    // slot, and the last slot is then filled with the placeholder entry.
-                    oo_Goodss = new o_Goods[dt.Rows.Count];
+                    // The array has a slot for each row and one for the placeholder entry; it is cut
+                    // after the rows when the current goods ID is skipped.
+                    oo_Goodss = new o_Goods[dt.Rows.Count + 1];
 
 
                     int int_商品ID = 0;
@@ -158,9 +158,10 @@ namespace Common
 
                     // The placeholder entry with ID 0 always comes last, so callers can offer it
                     // as the "no same-name goods" choice.
-                    oo_Goodss[dt.Rows.Count - 1] = new o_Goods();
-                    oo_Goodss[dt.Rows.Count - 1].商品ID = 0;
-                    oo_Goodss[dt.Rows.Count - 1].品名 = "查无同名商品";
+                    Array.Resize(ref oo_Goodss, int_序号 + 1);
+                    oo_Goodss[int_序号] = new o_Goods();
+                    oo_Goodss[int_序号].商品ID = 0;
+                    oo_Goodss[int_序号].品名 = "查无同名商品";
 
                     return oo_Goodss;
                 }

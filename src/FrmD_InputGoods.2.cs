@@ -278,8 +278,8 @@ namespace Common
             {
                 string sFilePath=ofd.FileName;
                 Image picImg = Image.FromFile(sFilePath);
-                // The type is taken from the last three characters of the file name.
-                _sPicType = ofd.FileName.Substring(ofd.FileName.Length - 3).ToLower();
+                // The type is the file name's extension without its dot.
+                _sPicType = System.IO.Path.GetExtension(ofd.FileName).TrimStart('.').ToLower();
                 // The picture is reduced with a size argument of 640 before it is shown and saved.
                 picImg = ImageUtility.GetReducedImage(picImg, 640);
                 if (_sPicType == "jpeg")

@@ -91,9 +91,9 @@ namespace Common
         {
             if (this.chk_设置上级商品.Checked)
             {
-                // A blank or zero ratio is rejected. One upper unit must equal a positive count of
-                // the current unit; for example, 1 box = 12.00.
-                if (this.txt_换算比例_上级商品.Text.Trim() == "" || GetDecimal(this.txt_换算比例_上级商品.Text) == 0)
+                // A blank, zero or negative ratio is rejected. One upper unit must equal a positive
+                // count of the current unit; for example, 1 box = 12.00.
+                if (this.txt_换算比例_上级商品.Text.Trim() == "" || GetDecimal(this.txt_换算比例_上级商品.Text) <= 0)
                 {
                     BralaroMessageBox.ShowStop("主要单位与辅助单位的换算关系，请选择并输入相应的数量，请检查！");
                     this.txt_换算比例_上级商品.Focus();
@@ -118,10 +118,10 @@ namespace Common
                     os_GoodsBili os_上级商品 = (os_GoodsBili)SQLDocuments.Get辅助数量列表("上级物品ID=" + int_上级物品ID.ToString());
                     if (os_上级商品 != null)
                     {
-                        // In these two modes, any link already stored under the chosen upper item
-                        // is rejected, even one that points back to this item. In other modes,
-                        // only links whose lower item is a different product are rejected.
-                        if (_strOperatorType == "编辑" || _strOperatorType == "快速新建")
+                        // In these two modes the item is new (it has no ID yet), so any link already
+                        // stored under the chosen upper item is rejected. In other modes, only links
+                        // whose lower item is a different product are rejected.
+                        if (_strOperatorType == "增加" || _strOperatorType == "快速新建")
                         {
                             BralaroMessageBox.ShowStop("换算关系不一致，请检查！");
                             this.tabControl1.SelectedTab = this.tabItem_设置多单位;
@@ -146,7 +146,7 @@ namespace Common
 
             if (this.chk_设置下级商品.Checked)
             {
-                if (this.txt_换算比例_下级商品.Text.Trim() == "" || GetDecimal(this.txt_换算比例_下级商品.Text) == 0)
+                if (this.txt_换算比例_下级商品.Text.Trim() == "" || GetDecimal(this.txt_换算比例_下级商品.Text) <= 0)
                 {
                     BralaroMessageBox.ShowStop("主要单位与辅助单位的换算关系，请选择并输入相应的数量，请检查！");
                     this.txt_换算比例_下级商品.Focus();
@@ -168,9 +168,9 @@ namespace Common
                     os_GoodsBili os_下级商品 = (os_GoodsBili)SQLDocuments.Get辅助数量列表("下级物品ID=" + int_下级物品ID.ToString());
                     if (os_下级商品 != null)
                     {
-                        // Same rule as for the upper item. In these modes, any existing link from
+                        // Same rule as for the upper item. In these modes, any existing link to
                         // the chosen lower item blocks the save.
-                        if (_strOperatorType == "编辑" || _strOperatorType == "快速新建")
+                        if (_strOperatorType == "增加" || _strOperatorType == "快速新建")
                         {
                             BralaroMessageBox.ShowStop("主要单位与辅助单位的换算关系有误，请检查！");
                             this.tabControl1.SelectedTab = this.tabItem_设置多单位;

@@ -49,9 +49,9 @@ namespace Common
                 }
             }
 
-            // Runs when both flags are equal, including when both are false, so with neither side
-            // checked the upper and lower units are still compared against each other.
-            if (is_检查下级 == is_检查上级)
+            // Runs only when both sides are checked, so labels left from unticked links are not
+            // compared against each other.
+            if (is_检查下级 && is_检查上级)
             {
                 // Blank values never count as a clash: the lower label must be non-empty, and
                 // equality then means the upper one is non-empty too.
@@ -148,26 +148,26 @@ namespace Common
             {
                 int_主商品ID = _oGoodsBili_上级.主商品ID;
 
-                // A ratio row for this product whose main product ID differs from its own ID means
-                // it is already a sub-unit of another product, so saving stops. A row whose two
-                // IDs match does not block saving.
-                if (!int_主商品ID.ToString().Equals(_oGoodsBili_上级.商品ID.ToString()))
+                // A ratio row for this product whose main product is not the chosen upper product
+                // means it is already a sub-unit of another product, so saving stops. Its row with
+                // the chosen product does not block saving.
+                if (!int_主商品ID.ToString().Equals(o上级商品.ID.ToString()))
                 {
                     Msg.ShowError("该商品已设置过拆分比例");
                     return false;
                 }
             }
 
-            // A new ratio row is always built and added here; an existing row that passed the
-            // check above is not updated in place.
-            _oGoodsBili_上级 = new o_GoodsBili();
+            // A new ratio row is built and added here; an existing row that passed the check
+            // above is updated in place.
+            _oGoodsBili_上级 = _oGoodsBili_上级 ?? new o_GoodsBili();
 
             // The upper product is the main product and the current product is the sub-unit.
             _oGoodsBili_上级.主商品ID = o上级商品.ID;
             _oGoodsBili_上级.商品ID = _oGoods.ID;
             _oGoodsBili_上级.比例 = txt_换算比例_上级商品.Text.TD();
 
-            if (!biz_GoodsBili.Add(_oGoodsBili_上级))
+            if (!(_oGoodsBili_上级.ID == 0 ? biz_GoodsBili.Add(_oGoodsBili_上级) : biz_GoodsBili.Modify(_oGoodsBili_上级)))
             {
                 Msg.ShowError("保存商品失败");
                 return false;
@@ -220,14 +220,16 @@ namespace Common
             {
                 int_主商品ID = _oGoodsBili_下级.主商品ID;
 
-                if (!int_主商品ID.ToString().Equals(_oGoodsBili_下级.商品ID.ToString()))
+                // A ratio row with this product as main product and a lower product other than
+                // the chosen one stops the save, as for the upper product.
+                if (!_oGoodsBili_下级.商品ID.ToString().Equals(o下级商品_new.ID.ToString()))
                 {
                     Msg.ShowError("该商品已设置过拆分比例");
                     return false;
                 }
             }
 
-            _oGoodsBili_下级 = new o_GoodsBili();
+            _oGoodsBili_下级 = _oGoodsBili_下级 ?? new o_GoodsBili();
 
             // The current product is the main product and the lower product is the sub-unit, the
             // reverse of the upper save.
@@ -235,7 +237,7 @@ namespace Common
             _oGoodsBili_下级.商品ID = o下级商品_new.ID;
             _oGoodsBili_下级.比例 = txt_换算比例_下级商品.Text.TD();
 
-            if (!biz_GoodsBili.Add(_oGoodsBili_下级))
+            if (!(_oGoodsBili_下级.ID == 0 ? biz_GoodsBili.Add(_oGoodsBili_下级) : biz_GoodsBili.Modify(_oGoodsBili_下级)))
             {
                 Msg.ShowError("保存商品错误");
                 return false;

@@ -113,10 +113,10 @@ namespace Common
             if (Frame.global_Set.is_售价方案 == "是" && txt_商品折扣.Text.Length != 0)
             {
                 // Valid discounts are greater than 0 and at most 1; for example 0.85 passes, while
-                // 0 and 1.2 are rejected. A non-numeric value throws here, because this is outside
-                // the try block.
-                decimal dis = Convert.ToDecimal(txt_商品折扣.Text);
-                if (dis <= 0 || dis > 1)
+                // 0 and 1.2 are rejected. A non-numeric value is left to the conversion below, which
+                // reports it as 商品折扣格式不正确.
+                decimal dis;
+                if (decimal.TryParse(txt_商品折扣.Text, out dis) && (dis <= 0 || dis > 1))
                 {
                     MessageBox.Show("商品折扣只能设置在(0-1.0)范围以内");
                     return false;

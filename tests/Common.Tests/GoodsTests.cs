@@ -39,11 +39,22 @@ namespace Common.Tests
                 Text(frm, "txt_品名", name);
                 Text(frm, "txt_零售价", "三元");
                 Assert.Equal(new[] { "零售价格式不正确" }, Ui.Run(frm.btn_Ok.PerformClick));
+                Text(frm, "txt_零售价", "3.5");
+                Text(frm, "txt_商品折扣", "-");   // a sign alone, with price schemes on
+                Frame.global_Set.is_售价方案 = "是";
+                try
+                {
+                    Assert.Equal(new[] { "商品折扣格式不正确" }, Ui.Run(frm.btn_Ok.PerformClick));
+                }
+                finally
+                {
+                    Frame.global_Set.is_售价方案 = "";
+                }
                 Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                Text(frm, "txt_商品折扣", "1");
 
                 string codes = "," + Unique("69") + "," + Unique("69") + ",";   // two barcodes as FrmD_EditTiaoMa hands them back
                 Text(frm, "txt_条码", codes);
-                Text(frm, "txt_零售价", "3.5");
                 Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
 
@@ -56,18 +67,24 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void InputGoods_edits_a_goods_opened_for_Update()
+        public void InputGoods_edits_a_goods_opened_for_Update_deletes_its_picture_and_renames_its_lower_unit()
         {
-            o_Goods g = Goods(Unique("雪碧"), 3);
+            o_Goods g = Goods(Unique("雪碧"), 3), lower = Goods(Unique("雪碧"));
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = g.商品ID, 下级ID = lower.商品ID, 拆分比例 = 6 }));
+            Assert.True(db_Picture.Insert(new o_Picture { 分组 = "料品", 名称 = g.商品ID.ToString(), 内容类型 = "png", 数据 = new System.Drawing.Bitmap(8, 8) }));
+            string name = Unique("七喜");
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = g, _strOperatorType = InputStyle.Update.ToString(), _GoodsTypeNumber = "01" })
             {
                 frm.Show();
+                Assert.Equal(new[] { "是否删除商品对应图片吗？" }, Ui.Run(Ui.Get<Button>(frm, "btn_删除图片").PerformClick));   // answered OK
+                Assert.Null(db_Picture.get_图片_ByGoodsNumber("料品", g.商品ID.ToString()));
+                Text(frm, "txt_品名", name);
                 Text(frm, "txt_零售价", "4");
                 Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
             Assert.Equal(4m, biz_Goods.Query_oByID(g.商品ID.ToString()).零售价);
-            Assert.Single(biz_Goods.GetList("品名='" + g.品名 + "'").objs);
+            Assert.Equal(new[] { g.商品ID, lower.商品ID }, biz_Goods.GetList("品名='" + name + "'").objs.Select(o => o.商品ID));
         }
 
         [Fact]
@@ -109,6 +126,45 @@ namespace Common.Tests
                 Assert.Equal("瓶", lower.单位);
                 Assert.Equal(3m, lower.零售价);
             }
+        }
+
+        [Fact]
+        public void InputGoods_keeps_a_stored_unit_link_and_refuses_a_taken_upper_unit_for_a_new_goods()
+        {
+            string name = Unique("啤酒");
+            o_Goods box = 商品(name, "箱"), bottle = 商品(name, "瓶");
+            Assert.True(biz_GoodsBili.Add(new o_GoodsBili { 上级ID = box.商品ID, 下级ID = bottle.商品ID, 拆分比例 = 12 }));
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _oGoods = box, _strOperatorType = InputStyle.Update.ToString(), _GoodsTypeNumber = "01" })
+            {
+                frm.Show();
+                Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTab = Ui.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_设置多单位");
+                Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));   // the stored lower unit stays ticked
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+            }
+            Assert.Single(biz_GoodsBili.GetList("上级ID=" + box.商品ID).objs);
+
+            using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = "01" })
+            {
+                frm.Show();
+                Text(frm, "txt_品名", name);
+                Text(frm, "cb_单位", "件");
+                Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1").SelectedTab = Ui.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_设置多单位");
+                Ui.Get<CheckBox>(frm, "chk_设置上级商品").Checked = true;
+                Ui.Get<ComboBox>(frm, "cb_选择上级商品").SelectedValue = box.商品ID;   // the box already holds its bottle
+                Text(frm, "txt_换算比例_上级商品", "6");
+                Assert.Equal(new[] { "换算关系不一致，请检查！" }, Ui.Run(frm.btn_Ok.PerformClick));
+            }
+        }
+
+        [Fact]
+        public void Get_同名商品_lists_each_other_goods_of_the_name_then_the_placeholder()
+        {
+            string name = Unique("红茶");
+            int a = Goods(name).商品ID;
+            Assert.Equal(new[] { a, 0 }, CommonBiz.Get_同名商品(name, 0).Select(o => o.商品ID));
+            int b = Goods(name).商品ID;
+            Assert.Equal(new[] { a, b, 0 }, CommonBiz.Get_同名商品(name, 0).Select(o => o.商品ID));
+            Assert.Equal(new[] { b, 0 }, CommonBiz.Get_同名商品(name, a).Select(o => o.商品ID));
         }
 
         [Fact]
