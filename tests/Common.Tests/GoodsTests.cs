@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Frame.Database;
 using Parameters;
@@ -28,8 +29,10 @@ namespace Common.Tests
         }
 
         [Fact]
-        public void InputGoods_adds_a_goods_and_refuses_an_empty_name_and_a_bad_number()
+        public void InputGoods_adds_a_goods_with_a_picture_and_refuses_an_empty_name_and_bad_numbers()
         {
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("goods") + ".png");
+            new System.Drawing.Bitmap(8, 8).Save(file, System.Drawing.Imaging.ImageFormat.Png);
             o_GoodsType t = Category();
             string name = Unique("可乐");
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = t.分类编号, _GoodsTypeName = t.名称 })
@@ -55,6 +58,12 @@ namespace Common.Tests
 
                 string codes = "," + Unique("69") + "," + Unique("69") + ",";   // two barcodes as FrmD_EditTiaoMa hands them back
                 Text(frm, "txt_条码", codes);
+                Ui.Run(Ui.Get<Button>(frm, "btn_选择图片").PerformClick, dlg =>
+                {
+                    FileDialog fd = Ui.Get<FileDialog>(dlg, "owner");
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd)).Text = file;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(fd)).PerformClick();
+                });
                 Assert.Empty(Ui.Run(frm.btn_Ok.PerformClick));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
 
@@ -63,7 +72,9 @@ namespace Common.Tests
                 Assert.Equal(t.分类编号, read.分类编号);
                 Assert.Equal(codes, read.条码);
                 Assert.Equal(3.5m, read.零售价);
+                Assert.Equal("png", db_Picture.get_图片_ByGoodsNumber("料品", read.商品ID.ToString()).objs.Single().内容类型);
             }
+            System.IO.File.Delete(file);
         }
 
         [Fact]
