@@ -89,8 +89,8 @@ namespace Common
             cb_符号.Items.Clear();
 
             // Each type branch adds its own operator set. A data_Type that is none of int, short,
-            // long, string, decimal or DateTime leaves the list empty, and the previous InputType stays.
-            if (_columnMsg.data_Type == typeof(int) || _columnMsg.data_Type == typeof(short) || _columnMsg.data_Type == typeof(long))
+            // long, bool, string, decimal or DateTime leaves the list empty, and the previous InputType stays.
+            if (_columnMsg.data_Type == typeof(int) || _columnMsg.data_Type == typeof(short) || _columnMsg.data_Type == typeof(long) || _columnMsg.data_Type == typeof(bool))
             {
                 cb_符号.Items.AddRange(new object[] { 等于, 大于, 大于等于, 小于, 小于等于, 不等于 });
                 txt_条件值.InputType = TextNumBox.enumInputType.整数;

@@ -22,7 +22,7 @@ namespace Common
 				if (_dgv_Using != null)
 				{
 					_dgv_Using.CellMouseDown += new DataGridViewCellMouseEventHandler(dgv_CellMouseDown);
-					_dgv_Using.ContextMenuStrip = this.menu_Dgv右键菜单;
+					_dgv_Using.ContextMenuStrip = _is显示鼠标右键菜单 ? this.menu_Dgv右键菜单 : null;
 					_dgv_Using.ShowCellToolTips = false;
 				}
 			}
@@ -36,6 +36,7 @@ namespace Common
 		private bool _is显示查询按钮 = true;
 		private string _NoShowColumns = "";
 		private bool _is显示鼠标右键菜单 = true;
+		private System.Drawing.Size _Size扩大前 = System.Drawing.Size.Empty;
 
 		[System.ComponentModel.Category("自定义属性"), System.ComponentModel.Description("是否显示查询按钮")]
 		[System.ComponentModel.DefaultValue(true)]
@@ -51,8 +52,10 @@ namespace Common
 				//对按钮的显示进行设置
 				btn_查询.Visible = _is显示查询按钮;
 				// 170 px leaves room for the add-condition and query buttons; 63 px holds only the
-				// add-condition button.
-				panel_Right.Width = _is显示查询按钮 ? 170 : 63;
+				// add-condition button. In vertical layout the buttons sit below, so the panel stays
+				// 0 wide.
+				if (_is横向)
+					panel_Right.Width = _is显示查询按钮 ? 170 : 63;
 			}
 		}
 
@@ -254,6 +257,10 @@ namespace Common
 			{
 				if (dataType == typeof(decimal) || dataType == typeof(int))
 					value = decimal.Parse(value).ToString();
+				// Other types that are not quoted (long, double, bool ...) take a number or a value of
+				// their own type.
+				else if (dataType != typeof(string) && dataType != typeof(DateTime) && !decimal.TryParse(value, out _))
+					Convert.ChangeType(value, dataType);
 				if (dataType == typeof(DateTime))
 				{
 					switch (format)
@@ -452,6 +459,9 @@ namespace Common
 			if (_is横向)
 				temp_cond.Width = sep_Width;
 
+			//加入第一个条件前记下控件大小，移除条件时不缩到比它更小
+			if (this.Panel_Conds.Controls.Count == 0)
+				_Size扩大前 = this.Size;
 			this.Panel_Conds.Controls.Add(temp_cond);
 			// Putting the new control in front makes it dock after the existing ones, so it
 			// appears at the end, and it moves to index 0, which getWhereOrHaving relies on.
@@ -488,6 +498,9 @@ namespace Common
 
 			// Enter in the value box runs the query again.
 			temp_cond.txt_条件值.KeyPress += new KeyPressEventHandler(magicCond_KeyPress);
+			//加入第一个条件前记下控件大小，移除条件时不缩到比它更小
+			if (this.Panel_Conds.Controls.Count == 0)
+				_Size扩大前 = this.Size;
 			this.Panel_Conds.Controls.Add(temp_cond);
 			temp_cond.BringToFront();
 
@@ -512,13 +525,13 @@ namespace Common
 		{
 			if (this._is横向)
 			{
-				// Shrinks by exactly the size of the removed item, which undoes the growth from
-				// when it was added.
-				this.Width = this.Width - e.Control.Width;
+				// Shrinks by the size of the removed item, but never below the size before the first
+				// condition was added, so only the growth from adding is undone.
+				this.Width = Math.Max(_Size扩大前.Width, this.Width - e.Control.Width);
 			}
 			else
 			{
-				this.Height = this.Height - e.Control.Height;
+				this.Height = Math.Max(_Size扩大前.Height, this.Height - e.Control.Height);
 			}
 			NewCondQuery_Active();
 		}

@@ -13,8 +13,8 @@ namespace Common
                 return;
             if (_dgv_Using.CurrentCell == null)
                 return;
-            //控件不可见时不显示右键菜单
-            if (this.Visible)
+            //控件不可见或设为不显示时不显示右键菜单
+            if (this.Visible && _is显示鼠标右键菜单)
                 this.dgv_Using.ContextMenuStrip = this.menu_Dgv右键菜单;
             else
             {

@@ -103,6 +103,41 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void MagicQuery_drops_a_value_not_of_its_column_type_and_shrinks_back_when_the_condition_goes()
+        {
+            var table = new DataTable();
+            table.Columns.Add("名称", typeof(string));
+            table.Columns.Add("停用", typeof(bool));
+            table.Rows.Add("盒", true);
+            var grid = new UserGrid { Dock = DockStyle.Fill };
+            var query = new MagicQuery { Dock = DockStyle.Top };
+            var wheres = new System.Collections.Generic.List<string>();
+            query.MagicQuery查询事件 += delegate { wheres.Add(query.getWhere()); };
+            using (var host = new Form { Width = 500, Height = 400 })
+            {
+                host.Controls.Add(grid);
+                host.Controls.Add(query);
+                host.Show();
+                grid.DataSource = table;
+                query.dgv_Using = grid;
+                int height = query.Height;
+
+                // 停用 等于 True from the cell's menu; then the user pastes abc over the value and queries again
+                grid.RightClick(0, grid.Columns["停用"].Index);
+                Ui.Run(() => grid.ContextMenuStrip.Items["本列查询等于"].PerformClick(), dlg => ((Frm_添加条件)dlg).btn_Ok.PerformClick());
+                var cond = (MagicCond)Ui.Get<Panel>(query, "Panel_Conds").Controls[0];
+                cond.txt_条件值.Text = "abc";
+                query.btn_查询.PerformClick();
+                // a click on the condition's left mark removes it
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(cond.lb_列名, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+
+                Assert.Equal(new[] { " (停用 = True) ", " () ", " () " }, wheres);
+                Assert.Equal(height, query.Height);
+            }
+        }
+
+        [Fact]
         public void 添加条件_refuses_an_empty_date_and_takes_a_real_one()
         {
             using (var form = new Frm_添加条件 { DataType = typeof(DateTime), format = "yyyy-MM-dd" })
