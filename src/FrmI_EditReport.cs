@@ -1332,10 +1332,13 @@ namespace Common
             DialogResult dlgRes;
             dlgRes = System.Windows.Forms.MessageBox.Show("报表已经修改，是否要保存？", "提示", MessageBoxButtons.YesNoCancel);
 
-            // If SaveReport opens the Save As dialog and the user cancels it, the form still
-            // closes without saving.
+            // If SaveReport opens the Save As dialog and the user cancels it, the report still has
+            // no file, so the form stays open with the edits.
             if (dlgRes == DialogResult.Yes)
+            {
                 this.SaveReport();
+                e.Cancel = currentReportFullPath == string.Empty;
+            }
             else if (dlgRes == DialogResult.Cancel)
                 e.Cancel = true;
         }

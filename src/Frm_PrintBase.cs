@@ -332,6 +332,7 @@ namespace Common
             FrmEditReport._reportPath = path;
 
             FrmEditReport.ShowDialog();
+            FrmEditReport.Dispose();
         }
 
         /// <summary>

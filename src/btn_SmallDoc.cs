@@ -44,6 +44,7 @@ namespace Common
             // Modal: the reload below runs only after the dialog closes, whatever way it was
             // closed.
             frmSmall.ShowDialog();
+            frmSmall.Dispose();
             // Reassigning option reloads the combo's list for this category, so edits made in the
             // dialog show up; the saved text is then restored.
             _myComboBox_Using.option = showCalssName;

@@ -48,6 +48,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void PrintBase_shows_the_column_header_its_caller_sets()
+        {
+            var table = new DataTable();
+            table.Columns.Add("商品货号");
+            table.Columns.Add("商品品名");
+            table.Rows.Add("A001", "苹果");
+            using (var frmPrint = new Frm_PrintBase("商品价签", "", printType.prType_预览_打印))
+            {
+                frmPrint.fill_From_DataTable(table);
+                frmPrint.set_列标题("商品品名", "品名");
+                frmPrint.Show();
+                Assert.Contains("商品货号\t品名\t商品规格", frmPrint.grid_view.Text);
+            }
+        }
+
+        [Fact]
         public void EditReport_opens_changes_and_saves_a_template()
         {
             string path = Path.Combine(Path.GetTempPath(), "价签测试.grf");
@@ -64,6 +80,21 @@ namespace Common.Tests
             string saved = File.ReadAllText(path);
             Assert.Contains("StaticBox 单据名称=特价价签", saved);
             Assert.Contains("Column 商品品名", saved);
+        }
+
+        [Fact]
+        public void EditReport_new_template_stays_open_when_its_Save_As_is_cancelled()
+        {
+            var form = new FrmI_EditReport();
+            form.Show();
+            int saveAs = 0;
+            // Yes to saving, then Cancel in the Save As dialog
+            Assert.Equal(new[] { "报表已经修改，是否要保存？" }, Ui.Run(() => form.Close(), dlg => { saveAs++; dlg.DialogResult = DialogResult.Cancel; }, DialogResult.Yes));
+
+            Assert.Equal(1, saveAs);
+            Assert.False(form.IsDisposed);
+            Ui.Run(() => form.Close(), null, DialogResult.No);
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
