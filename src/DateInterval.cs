@@ -271,7 +271,9 @@ namespace Common
 
             // On Cancel the pickers are left untouched. Any other result copies the dialog's dates
             // back.
-            if (frm.ShowDialog() == DialogResult.Cancel)
+            DialogResult result = frm.ShowDialog();
+            frm.Dispose();
+            if (result == DialogResult.Cancel)
                 return;
 
             this.dtp_From.Value = frm._dtFrom;

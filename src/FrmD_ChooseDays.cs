@@ -110,6 +110,7 @@ namespace Common
             this.monthCalendarAdv_日期.BackgroundStyle.BorderTop = eStyleBorderType.Solid;
             this.monthCalendarAdv_日期.BackgroundStyle.BorderTopWidth = 1;
             this.monthCalendarAdv_日期.BackgroundStyle.Class = "";
+            this.monthCalendarAdv_日期.CalendarDimensions = new Size(3, 2);
             this.monthCalendarAdv_日期.CommandsBackgroundStyle.Class = "";
             this.monthCalendarAdv_日期.ContainerControlProcessDialogKey = true;
             this.monthCalendarAdv_日期.DisplayMonth = new DateTime(2010, 6, 1, 0, 0, 0, 0);
