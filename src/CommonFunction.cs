@@ -391,10 +391,10 @@ namespace Common
                 }
             }
 
-            // The tag is reloaded from storage, even if Modify failed, so it reflects what is
-            // really saved.
+            // The tag and the text are reloaded from storage, even if Modify failed or the dialog
+            // gave no category, so they reflect what is really saved.
             tree_Main.SelectedNode.Tag = Parameters.biz_GoodsType.Query_oByID(ot.分类ID.ToString());
-            tree_Main.SelectedNode.Text = frm_gt._oGoodsType.名称;
+            tree_Main.SelectedNode.Text = ((Parameters.o_GoodsType)tree_Main.SelectedNode.Tag).名称;
             return true;
         }
 
@@ -722,6 +722,8 @@ namespace Common
             rect.Height -= 3;
             rect.Width -= 2;
             ((DataGridViewRowPostPaintEventArgs)e).Graphics.FillRectangle(brush, rect);
+            if (brush != Brushes.White)
+                brush.Dispose();
             rect.X += 1;
             rect.Y += 4;
             string str_Value = dgv.Rows[((DataGridViewRowPostPaintEventArgs)e).RowIndex].Cells["商品货号"].Value.ToString();
@@ -785,7 +787,8 @@ namespace Common
             rect.X += startLength;
             rect.Width -= startLength;
             rect.Height -= _wordLength;
-            ((DataGridViewRowPostPaintEventArgs)e).Graphics.DrawString(str_Value.ToString(), (Font)font, new SolidBrush(color), (RectangleF)rect);
+            using (SolidBrush brush = new SolidBrush(color))
+                ((DataGridViewRowPostPaintEventArgs)e).Graphics.DrawString(str_Value.ToString(), (Font)font, brush, (RectangleF)rect);
         }
 
         /// <summary>
