@@ -44,6 +44,31 @@ namespace Common.Tests
     
 
         [Fact]
+        public void The_inspection_circles_over_the_stock_target_and_ends()
+        {
+            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            {
+                Button stock = new Button { Location = new Point(300, 200), Size = new Size(80, 30) };
+                host.Controls.Add(stock);
+                host.Show();
+                Frame.global_Set.Ctrl_库存 = stock;
+                Frame.global_Set.IInteraction = this;
+
+                Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "检验" };
+                frm.Show();
+                int startLeft = frm.Left;
+                frm.PlayAction();
+                DateTime until = DateTime.Now.AddSeconds(10);
+                while (frm.Visible && DateTime.Now < until)
+                    Application.DoEvents();
+
+                Assert.False(frm.Visible);
+                Assert.Equal(new[] { "检验" }, _shown);
+                Assert.True(Math.Abs(frm.Left - startLeft) <= 12, "stays on its circle");
+            }
+        }
+
+        [Fact]
         public void A_slide_between_two_controls_fades_toward_the_end_one_and_ends()
         {
             using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
