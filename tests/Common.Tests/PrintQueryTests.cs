@@ -48,6 +48,22 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void PrintBase_shows_the_column_header_its_caller_sets()
+        {
+            var table = new DataTable();
+            table.Columns.Add("商品货号");
+            table.Columns.Add("商品品名");
+            table.Rows.Add("A001", "苹果");
+            using (var frmPrint = new Frm_PrintBase("商品价签", "", printType.prType_预览_打印))
+            {
+                frmPrint.fill_From_DataTable(table);
+                frmPrint.set_列标题("商品品名", "品名");
+                frmPrint.Show();
+                Assert.Contains("商品货号\t品名\t商品规格", frmPrint.grid_view.Text);
+            }
+        }
+
+        [Fact]
         public void EditReport_opens_changes_and_saves_a_template()
         {
             string path = Path.Combine(Path.GetTempPath(), "价签测试.grf");
@@ -64,6 +80,21 @@ namespace Common.Tests
             string saved = File.ReadAllText(path);
             Assert.Contains("StaticBox 单据名称=特价价签", saved);
             Assert.Contains("Column 商品品名", saved);
+        }
+
+        [Fact]
+        public void EditReport_new_template_stays_open_when_its_Save_As_is_cancelled()
+        {
+            var form = new FrmI_EditReport();
+            form.Show();
+            int saveAs = 0;
+            // Yes to saving, then Cancel in the Save As dialog
+            Assert.Equal(new[] { "报表已经修改，是否要保存？" }, Ui.Run(() => form.Close(), dlg => { saveAs++; dlg.DialogResult = DialogResult.Cancel; }, DialogResult.Yes));
+
+            Assert.Equal(1, saveAs);
+            Assert.False(form.IsDisposed);
+            Ui.Run(() => form.Close(), null, DialogResult.No);
+            Assert.True(form.IsDisposed);
         }
 
         [Fact]
@@ -99,6 +130,41 @@ namespace Common.Tests
 
                 Assert.Equal(new[] { " (资料分类 = '单位资料') ", " (资料分类 = '单位资料' and 序号 > 2) " }, wheres);
                 Assert.Equal(new[] { "盒", "箱" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["名称"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void MagicQuery_drops_a_value_not_of_its_column_type_and_shrinks_back_when_the_condition_goes()
+        {
+            var table = new DataTable();
+            table.Columns.Add("名称", typeof(string));
+            table.Columns.Add("停用", typeof(bool));
+            table.Rows.Add("盒", true);
+            var grid = new UserGrid { Dock = DockStyle.Fill };
+            var query = new MagicQuery { Dock = DockStyle.Top };
+            var wheres = new System.Collections.Generic.List<string>();
+            query.MagicQuery查询事件 += delegate { wheres.Add(query.getWhere()); };
+            using (var host = new Form { Width = 500, Height = 400 })
+            {
+                host.Controls.Add(grid);
+                host.Controls.Add(query);
+                host.Show();
+                grid.DataSource = table;
+                query.dgv_Using = grid;
+                int height = query.Height;
+
+                // 停用 等于 True from the cell's menu; then the user pastes abc over the value and queries again
+                grid.RightClick(0, grid.Columns["停用"].Index);
+                Ui.Run(() => grid.ContextMenuStrip.Items["本列查询等于"].PerformClick(), dlg => ((Frm_添加条件)dlg).btn_Ok.PerformClick());
+                var cond = (MagicCond)Ui.Get<Panel>(query, "Panel_Conds").Controls[0];
+                cond.txt_条件值.Text = "abc";
+                query.btn_查询.PerformClick();
+                // a click on the condition's left mark removes it
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(cond.lb_列名, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+
+                Assert.Equal(new[] { " (停用 = True) ", " () ", " () " }, wheres);
+                Assert.Equal(height, query.Height);
             }
         }
 
