@@ -202,13 +202,12 @@ namespace Common
 
 				//根据数据类型决定条件值两端的符号
 				valMark = "";
-				// Strings are quoted. Dates in the three formats the validator checks with a time
-				// part are quoted too; other dates are wrapped in #.
+				// Strings and dates are quoted (SQL has no #...# date literal).
 				if (cond.data_Type == typeof(string))
 					valMark = "'";
 				if (cond.data_Type == typeof(DateTime))
 				{
-					valMark = "#";
+					valMark = "'";
 					if (cond.format == "yyyy-MM-dd" || cond.format == "yyyy-MM-dd HH:mm:ss" || cond.format == "yyyy年M月d日")
 						valMark = "'";
 				}

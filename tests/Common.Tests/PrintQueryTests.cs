@@ -169,6 +169,38 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void MagicQuery_quotes_a_date_typed_for_a_column_with_no_format()
+        {
+            var table = new DataTable();
+            table.Columns.Add("日期", typeof(DateTime));
+            table.Rows.Add(new DateTime(2024, 2, 29));
+            var grid = new UserGrid { Dock = DockStyle.Fill };
+            var query = new MagicQuery { Dock = DockStyle.Top };
+            string where = null;
+            query.MagicQuery查询事件 += delegate { where = query.getWhere(); };
+            using (var host = new Form { Width = 500, Height = 400 })
+            {
+                host.Controls.Add(grid);
+                host.Controls.Add(query);
+                host.Show();
+                grid.DataSource = table;
+                query.dgv_Using = grid;
+
+                // 日期 等于 from the cell's menu, the user types the date; a refused date cancels, so the test ends
+                grid.RightClick(0, 0);
+                var said = Ui.Run(() => grid.ContextMenuStrip.Items["本列查询等于"].PerformClick(), dlg =>
+                {
+                    ((Frm_添加条件)dlg).txt_条件值.Text = "2024-02-29";
+                    ((Frm_添加条件)dlg).btn_Ok.PerformClick();
+                    if (dlg.Visible)
+                        dlg.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Empty(said);
+                Assert.Equal(" (日期 = '2024-02-29') ", where);
+            }
+        }
+
+        [Fact]
         public void 添加条件_refuses_an_empty_date_and_takes_a_real_one()
         {
             using (var form = new Frm_添加条件 { DataType = typeof(DateTime), format = "yyyy-MM-dd" })
