@@ -64,15 +64,8 @@ namespace Common
                 if (this._ParentType != null)
                     _上级编号 = this._ParentType.分类编号 + "%";
 
-                string[] sqlTable = new string[5];
-                sqlTable[0] = "名称=";
-                sqlTable[1] = "@p0";
-                sqlTable[2] = " and 分类编号 like ";
-                sqlTable[3] = "@p1";
-                sqlTable[4] = " and (上级ID=0 or 分类编号 <> '')";
-
                 if (biz_CustomerTree.Query_oByCond(
-                    String.Concat(sqlTable), _名称, _上级编号) != null)
+                    "名称=@p0 and 分类编号 like @p1 and (上级ID=0 or 分类编号 <> '')", _名称, _上级编号) != null)
                 {
                     MessageBox.Show("编辑的分类名称已存在，请重新命名！", "友情提示",
                         MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -203,14 +203,8 @@ namespace Common
 				//根据数据类型决定条件值两端的符号
 				valMark = "";
 				// Strings and dates are quoted (SQL has no #...# date literal).
-				if (cond.data_Type == typeof(string))
+				if (cond.data_Type == typeof(string) || cond.data_Type == typeof(DateTime))
 					valMark = "'";
-				if (cond.data_Type == typeof(DateTime))
-				{
-					valMark = "'";
-					if (cond.format == "yyyy-MM-dd" || cond.format == "yyyy-MM-dd HH:mm:ss" || cond.format == "yyyy年M月d日")
-						valMark = "'";
-				}
 
 				//别名以 fh 开头时去掉这个前缀
 				column_name = cond.other_name;

@@ -21,6 +21,18 @@ namespace Common.Tests
             }
         }
 
+        /// <summary>A shown form with the query above the grid, the grid showing the table and handed to the query.</summary>
+        private static Form Host(UserGrid grid, MagicQuery query, DataTable table)
+        {
+            var host = new Form { Width = 500, Height = 400 };
+            host.Controls.Add(grid);
+            host.Controls.Add(query);
+            host.Show();
+            grid.DataSource = table;
+            query.dgv_Using = grid;
+            return host;
+        }
+
         [Fact]
         public void Price_tags_of_two_goods_preview_then_print()
         {
@@ -109,13 +121,8 @@ namespace Common.Tests
                 wheres.Add(query.getWhere());
                 grid.DataSource = base_db.dbFunction.GetDataSet(select + " where " + query.getWhere() + " order by 序号").Tables[0];
             };
-            using (var host = new Form { Width = 500, Height = 400 })
+            using (Host(grid, query, base_db.dbFunction.GetDataSet(select + " order by 资料分类, 序号").Tables[0]))
             {
-                host.Controls.Add(grid);
-                host.Controls.Add(query);
-                host.Show();
-                grid.DataSource = base_db.dbFunction.GetDataSet(select + " order by 资料分类, 序号").Tables[0];
-                query.dgv_Using = grid;
                 query.refresh_Dgv所有列();
 
                 // 资料分类 等于 单位资料: right-click a 单位资料 cell, "查询本列 等于……", OK
@@ -144,13 +151,8 @@ namespace Common.Tests
             var query = new MagicQuery { Dock = DockStyle.Top };
             var wheres = new System.Collections.Generic.List<string>();
             query.MagicQuery查询事件 += delegate { wheres.Add(query.getWhere()); };
-            using (var host = new Form { Width = 500, Height = 400 })
+            using (Host(grid, query, table))
             {
-                host.Controls.Add(grid);
-                host.Controls.Add(query);
-                host.Show();
-                grid.DataSource = table;
-                query.dgv_Using = grid;
                 int height = query.Height;
 
                 // 停用 等于 True from the cell's menu; then the user pastes abc over the value and queries again
@@ -178,13 +180,8 @@ namespace Common.Tests
             var query = new MagicQuery { Dock = DockStyle.Top };
             string where = null;
             query.MagicQuery查询事件 += delegate { where = query.getWhere(); };
-            using (var host = new Form { Width = 500, Height = 400 })
+            using (Host(grid, query, table))
             {
-                host.Controls.Add(grid);
-                host.Controls.Add(query);
-                host.Show();
-                grid.DataSource = table;
-                query.dgv_Using = grid;
 
                 // 日期 等于 from the cell's menu, the user types the date; a refused date cancels, so the test ends
                 grid.RightClick(0, 0);
