@@ -99,8 +99,8 @@ namespace Common
 				setAll(GetText(49888), is_允许无库存选择_: false, isShow_不计算库存的商品资料_: true, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, int_仓库ID_);
 			}
 			// In chain mode with a limited warehouse, this later block overrides the earlier
-			// settings and ignores the warehouse argument. Types not listed here, such as 加工模板 and
-			// 商品出库, keep the earlier settings with the passed warehouse.
+			// settings and ignores the warehouse argument. Types not listed here, such as 加工模板,
+			// keep the earlier settings with the passed warehouse.
 			if (Frame.global_Set.LimitLibID != 0 && Frame.global_Set.is_连锁模式)
 			{
 				if (_thisType == enum_选择商品类型.商品资料)
@@ -110,6 +110,10 @@ namespace Common
 				if (_thisType == enum_选择商品类型.商品入库)
 				{
 					setAll(GetText(42354), is_允许无库存选择_: true, isShow_不计算库存的商品资料_: false, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, Frame.global_Set.LimitLibID);
+				}
+				if (_thisType == enum_选择商品类型.商品出库)
+				{
+					setAll(GetText(49862), is_允许无库存选择_: false, isShow_不计算库存的商品资料_: true, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, Frame.global_Set.LimitLibID);
 				}
 				if (_thisType == enum_选择商品类型.销售出库)
 				{

@@ -140,6 +140,37 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void A_chain_shop_picks_stock_out_goods_from_its_limited_warehouse()
+        {
+            查询方式(0, "");
+            global_Set.type_商品选择模式 = "";
+            o_Lib own = 仓库(), other = 仓库();
+            string code = Code();
+            o_Goods g = 商品(分类(), code);
+            库存(g, own, "L1", 5);
+            库存(g, other, "L2", 7);
+            global_Set.is_连锁模式 = true;
+            global_Set.LimitLibID = own.仓库ID;
+            try
+            {
+                using (FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品出库);
+                    frm.Show();
+                    Assert.Equal("出库仓库：" + own.仓库名称 + "   ", Ui.Get<Label>(frm, "lb_仓库").Text);
+                    Ui.Get<RadioButton>(frm, "rb_按编码").Checked = true;
+                    Ui.Get<TextBox>(frm, "txt_编码").Text = code;
+                    Assert.Equal(1, Ui.Get<DataGridView>(frm, "dgv_NowLib").Rows.Count);
+                }
+            }
+            finally
+            {
+                global_Set.is_连锁模式 = false;
+                global_Set.LimitLibID = 0;
+            }
+        }
+
+        [Fact]
         public void Set_the_search_style_and_the_selection_window_searches_on_Enter()
         {
             查询方式(0, "");
