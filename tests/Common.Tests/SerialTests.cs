@@ -20,10 +20,11 @@ namespace Common.Tests
             global_Set.str_成本核算 = "";
             o_Lib lib = 仓库();
             o_Goods phone = 商品("手机", "台");
-            序列号("SN-1", phone, lib);
-            序列号("SN-2", phone, lib);
-            序列号("SN-3", phone, lib);
-            序列号("SN-9", phone, lib, 已出库: true);
+            string sn = Unique("SN");
+            序列号(sn + "-1", phone, lib);
+            序列号(sn + "-2", phone, lib);
+            序列号(sn + "-3", phone, lib);
+            序列号(sn + "-9", phone, lib, 已出库: true);
             using (FrmD_SelectSerial frm = new FrmD_SelectSerial { _int_商品ID = phone.商品ID, _int_仓库ID = lib.仓库ID })
             {
                 frm.Show();
@@ -33,13 +34,13 @@ namespace Common.Tests
                 dgv.Rows[2].Cells["选中"].Value = 1;
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
-                Assert.Equal(",SN-1,SN-3,", frm._str_序列号s);
+                Assert.Equal("," + sn + "-1," + sn + "-3,", frm._str_序列号s);
 
                 DevComponents.DotNetBar.TabControl tabs = Ui.Get<DevComponents.DotNetBar.TabControl>(frm, "tabControl1");
                 tabs.SelectedTab = Ui.Get<DevComponents.DotNetBar.TabItem>(frm, "tabItem_批量选择序列号");
-                Ui.Get<RichTextBox>(frm, "txt_批量选择序列号").Text = "SN-2\nSN-9";
+                Ui.Get<RichTextBox>(frm, "txt_批量选择序列号").Text = sn + "-2\n" + sn + "-9";
                 var msgs = Ui.Run(frm.btn_Ok.PerformClick);
-                Assert.Equal("以下序列号不存在库存：SN-9,", Assert.Single(msgs));
+                Assert.Equal("以下序列号不存在库存：" + sn + "-9,", Assert.Single(msgs));
                 Assert.Equal(DialogResult.None, frm.DialogResult);
             }
         }
@@ -49,15 +50,16 @@ namespace Common.Tests
         {
             o_Lib lib = 仓库();
             o_Goods phone = 商品("平板", "台");
-            序列号("SN-R1", phone, lib);
-            using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "SN-R1", str_备注 = "" })
+            string sn = Unique("SN-R");
+            序列号(sn, phone, lib);
+            using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = sn, str_备注 = "" })
             {
                 frm.Show();
                 Ui.Get<TextBox>(frm, "txt_备注").Text = "屏幕有划痕";
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            Assert.Equal("屏幕有划痕", biz_NowLib_serial.Query_osByCond("序列号='SN-R1'").objs[0].备注);
+            Assert.Equal("屏幕有划痕", biz_NowLib_serial.Query_osByCond("序列号='" + sn + "'").objs[0].备注);
 
             using (FrmD_rec_NowLib_serial frm = new FrmD_rec_NowLib_serial { str_序列号 = "", str_备注 = "" })
             {
