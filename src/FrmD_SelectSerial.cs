@@ -154,7 +154,7 @@ namespace Common
             this.dgv_Main.Location = new System.Drawing.Point(1, 1);
             this.dgv_Main.MultiSelect = false;
             this.dgv_Main.Name = "dgv_Main";
-            this.dgv_Main.ReadOnly = true;
+            this.dgv_Main.ReadOnly = false;
             this.dgv_Main.RowHeadersWidth = 25;
             this.dgv_Main.RowTemplate.Height = 23;
             this.dgv_Main.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -166,7 +166,7 @@ namespace Common
             this.选中.FalseValue = "0";
             this.选中.HeaderText = "";
             this.选中.Name = "选中";
-            this.选中.ReadOnly = true;
+            this.选中.ReadOnly = false;
             this.选中.TrueValue = "1";
             this.选中.Width = 45;
             // 
@@ -353,14 +353,14 @@ namespace Common
             for (int int_s = 0; int_s < dgv_Main.Rows.Count; int_s++)
             {
                 // A row is ticked when its number appears in the list passed in through _str_序列号s.
-                // All other rows are set to 0 explicitly, matching the column's FalseValue.
+                // All other rows are cleared explicitly. The box shows a bool value, not 1 or 0.
                 if (this.Is_选中序列号(dgv_Main.Rows[int_s].Cells["序列号"].Value.ToString()))
                 {
-                    dgv_Main.Rows[int_s].Cells["选中"].Value = 1;
+                    dgv_Main.Rows[int_s].Cells["选中"].Value = true;
                 }
                 else
                 {
-                    dgv_Main.Rows[int_s].Cells["选中"].Value = 0;
+                    dgv_Main.Rows[int_s].Cells["选中"].Value = false;
                 }
             }
         }
@@ -398,8 +398,8 @@ namespace Common
             {
                 for (int int_s = 0; int_s < dgv_Main.Rows.Count; int_s++)
                 {
-                    // The tick column stores 1 or 0, so an unset cell converts to something other
-                    // than 1 and is not taken.
+                    // A ticked cell holds true (or the column's TrueValue "1"), which converts to 1,
+                    // so an unset or cleared cell is not taken.
                     if (DataType.int_from_obj(dgv_Main.Rows[int_s].Cells["选中"].Value) == 1)
                     {
                         _str_序列号s = _str_序列号s + "," + dgv_Main.Rows[int_s].Cells["序列号"].Value.ToString();

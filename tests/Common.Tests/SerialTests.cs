@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Windows.Forms;
 using Frame;
 using Parameters;
@@ -14,8 +15,17 @@ namespace Common.Tests
                 序列号, g.商品ID, lib.仓库ID, 已出库 ? (object)System.DateTime.Now : null);
         }
 
+        /// <summary>Ticks or clears the row's box as a click on it does.</summary>
+        private static void 点选(DataGridView dgv, int row)
+        {
+            dgv.CurrentCell = dgv.Rows[row].Cells["选中"];
+            typeof(DataGridViewCell).GetMethod("OnContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(dgv.CurrentCell, new object[] { new DataGridViewCellEventArgs(dgv.CurrentCell.ColumnIndex, row) });
+            dgv.EndEdit();
+        }
+
         [Fact]
-        public void Pick_two_serials_and_refuse_one_not_in_stock()
+        public void Tick_two_serials_clear_the_one_passed_in_and_refuse_one_not_in_stock()
         {
             global_Set.str_成本核算 = "";
             o_Lib lib = 仓库();
@@ -25,13 +35,14 @@ namespace Common.Tests
             序列号(sn + "-2", phone, lib);
             序列号(sn + "-3", phone, lib);
             序列号(sn + "-9", phone, lib, 已出库: true);
-            using (FrmD_SelectSerial frm = new FrmD_SelectSerial { _int_商品ID = phone.商品ID, _int_仓库ID = lib.仓库ID })
+            using (FrmD_SelectSerial frm = new FrmD_SelectSerial { _int_商品ID = phone.商品ID, _int_仓库ID = lib.仓库ID, _str_序列号s = "," + sn + "-2," })
             {
                 frm.Show();
                 DataGridView dgv = Ui.Get<DataGridView>(frm, "dgv_Main");
                 Assert.Equal(3, dgv.Rows.Count);
-                dgv.Rows[0].Cells["选中"].Value = 1;
-                dgv.Rows[2].Cells["选中"].Value = 1;
+                点选(dgv, 0);
+                点选(dgv, 1);
+                点选(dgv, 2);
                 frm.btn_Ok.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal("," + sn + "-1," + sn + "-3,", frm._str_序列号s);
