@@ -111,11 +111,7 @@ namespace Common
 				{
 					setAll(GetText(42354), is_允许无库存选择_: true, isShow_不计算库存的商品资料_: false, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, Frame.global_Set.LimitLibID);
 				}
-				if (_thisType == enum_选择商品类型.商品出库)
-				{
-					setAll(GetText(49862), is_允许无库存选择_: false, isShow_不计算库存的商品资料_: true, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, Frame.global_Set.LimitLibID);
-				}
-				if (_thisType == enum_选择商品类型.销售出库)
+				if (_thisType == enum_选择商品类型.销售出库 || _thisType == enum_选择商品类型.商品出库)
 				{
 					setAll(GetText(49862), is_允许无库存选择_: false, isShow_不计算库存的商品资料_: true, isShow_虚拟库存_: true, isShow_批量添加按钮_: true, isShow_顾客购买历史价_: false, int_顾客ID_, Frame.global_Set.LimitLibID);
 				}
