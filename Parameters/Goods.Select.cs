@@ -17,10 +17,8 @@ namespace Parameters
         public string _GoodsTypeNumber { get => 分类编号; set => 分类编号 = value; }
         public string gdInfo_商品编码 { get => 编码; set => 编码 = value; }
 
-        /// <summary>The sale price kind: 1 = the special price (f_进价1), otherwise the retail price (f_进价2).</summary>
+        /// <summary>The sale price kind: 1 = the special price (特价), otherwise the retail price (零售价).</summary>
         public int f_售价类型 => 是否特价商品;
-        public decimal f_进价1 => 特价;
-        public decimal f_进价2 => 零售价;
         /// <summary>0 = a goods kept in stock; 1 = one that keeps no stock (a service), picked without a batch.</summary>
         public int f_商品类型 => 不计算库存;
 

@@ -40,19 +40,20 @@ namespace Common
                 shuzu[2] = _sSql;
             }
 
+            //名称条件与编码条件任一符合即可：括号在 shuzu[3] 中打开，在 shuzu[4] 中关闭
             if (Frame.global_Set.is_启用条码包含功能)
             {
-                shuzu[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%')";
+                shuzu[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%'";
             }
             else
-                shuzu[3] = " and y.goods_name like '%" + _sText + "%'";
+                shuzu[3] = " and (y.goods_name like '%" + _sText + "%'";
 
             if (Frame.global_Set.UseMultiCode == 1)
             {
-                shuzu[4] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                shuzu[4] = " or g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
             }
             else
-                shuzu[4] = " and g.Goods_Code like '%" + _sText + "%'";
+                shuzu[4] = " or g.Goods_Code like '%" + _sText + "%')";
 
             if (rb_按编码.Checked)
             {

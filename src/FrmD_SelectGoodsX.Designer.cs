@@ -23,7 +23,7 @@ namespace Common
 
             if (dgv_Goods.CurrentRow == null)
                 return false;
-            if (dgv_Goods.CurrentRow.Cells[商品ID.Name] == null)
+            if (dgv_Goods.CurrentRow.Cells[商品ID.Name].Value == null)
                 return false;
 
             _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
@@ -35,9 +35,9 @@ namespace Common
 
             decimal _price_销售价;
             if (_oGoods.f_售价类型 == 1)
-                _price_销售价 = _oGoods.f_进价1;
+                _price_销售价 = _oGoods.特价;
             else
-                _price_销售价 = _oGoods.f_进价2;
+                _price_销售价 = _oGoods.零售价;
                 
             decimal _price_进价 = Frame.DataType.strToDecimal(setCurrentValue_Lib(进价.Name));
 
@@ -84,7 +84,7 @@ namespace Common
                 MessageBox.Show(DecryptString(42508), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;
             }
-            if (dgv_Goods.CurrentRow.Cells[商品ID.Name] == null)
+            if (dgv_Goods.CurrentRow.Cells[商品ID.Name].Value == null)
             {
                 MessageBox.Show(DecryptString(42566), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                 return;

@@ -75,8 +75,8 @@ namespace Common
             // goes to the reference price column.
             if (Frame.global_Set.is_售价方案 == "售价方案")
             {
-                CommonFunction.ReSetdgvSet(dgv_Goods.Columns["正常限价"], false);
-                CommonFunction.ReSetdgvSet(dgv_Goods.Columns["低价限价"], false);
+                CommonFunction.ReSetdgvSet(dgv_Goods.Columns[普通限价.Name], false);
+                CommonFunction.ReSetdgvSet(dgv_Goods.Columns[最低限价.Name], false);
                 CommonFunction.ReSetdgvSet(dgv_Goods.Columns[Frame.tableFormName.chk_勾选.ToString()], false);
                 CommonFunction.SetDgvFocus(dgvToolButton_采购查询, "参考售价");
             }

@@ -92,6 +92,77 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void With_multi_code_the_category_lists_its_goods_and_the_stock_list_only_the_current_goods_batches_here()
+        {
+            查询方式(0, "");
+            global_Set.type_商品选择模式 = "";
+            o_Lib lib = 仓库(), other = 仓库();
+            o_GoodsType t = 分类();
+            string code = Code();
+            o_Goods a = new o_Goods { 品名 = "苹果", 拼音码 = code, 商家编码 = "S" + code, 条码 = "6" + code, 分类编号 = t.分类编号, 单位 = "个" };
+            biz_Goods.Add(a);
+            o_Goods b = 商品(t, Code());
+            int batch = 库存(a, lib, "A1", 5);
+            库存(a, other, "A2", 7);
+            库存(b, lib, "B1", 3);
+            global_Set.UseMultiCode = 1;
+            try
+            {
+                using (FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品出库);
+                    frm.set_仓库ID(lib.仓库ID);
+                    frm.Show();
+                    Ui.Get<RadioButton>(frm, "rb_按分类树").Checked = true;
+                    TreeView tree = Ui.Get<TreeView>(frm, "Tree_Goods");
+                    foreach (TreeNode n in tree.Nodes[0].Nodes)
+                    {
+                        if (n.Text == t.名称) tree.SelectedNode = n;
+                    }
+                    DataGridView goods = Ui.Get<DataGridView>(frm, "dgv_Goods"), stock = Ui.Get<DataGridView>(frm, "dgv_NowLib");
+                    Assert.Equal(2, goods.Rows.Count);
+                    foreach (DataGridViewRow r in goods.Rows)
+                    {
+                        if (Convert.ToInt32(r.Cells["商品ID"].Value) == a.商品ID) goods.CurrentCell = r.Cells["品名"];
+                    }
+                    Assert.Equal(1, stock.Rows.Count);
+                    Assert.Equal(batch, Convert.ToInt32(stock.Rows[0].Cells["库存ID"].Value));
+
+                    Ui.Get<RadioButton>(frm, "rb_按编码").Checked = true;
+                    Ui.Get<TextBox>(frm, "txt_编码").Text = code;
+                    Assert.Equal(1, goods.Rows.Count);
+                    Assert.Equal(a.商品ID, Convert.ToInt32(goods.Rows[0].Cells["商品ID"].Value));
+                }
+            }
+            finally
+            {
+                global_Set.UseMultiCode = 0;
+            }
+        }
+
+        [Fact]
+        public void The_sale_price_plan_hides_the_limit_price_columns()
+        {
+            global_Set.is_售价方案 = "售价方案";
+            try
+            {
+                using (FrmD_SelectGoodsX frm = new FrmD_SelectGoodsX())
+                {
+                    frm.set_窗口功能类型(enum_选择商品类型.商品资料);
+                    frm.Show();
+                    Application.DoEvents();
+                    DataGridView goods = Ui.Get<DataGridView>(frm, "dgv_Goods");
+                    Assert.False(goods.Columns["普通限价"].Visible);
+                    Assert.False(goods.Columns["最低限价"].Visible);
+                }
+            }
+            finally
+            {
+                global_Set.is_售价方案 = "";
+            }
+        }
+
+        [Fact]
         public void Split_from_the_menu_takes_the_batch_highlighted_in_the_stock_list()
         {
             查询方式(0, "");
