@@ -216,7 +216,7 @@ namespace Common
 
             for (i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                ida_术次数 = Convert.ToInt32(dgv_NowLib.Rows[i].Cells["数量"].Value);
+                ida_术次数 = Frame.DataType.decimal_from_obj(dgv_NowLib.Rows[i].Cells["数量"].Value);
                 if (ida_术次数 == 0) continue;
 
                 dgv_NowLib.Rows[i].Selected = true;

@@ -39,8 +39,8 @@ namespace Common
                     break;
                 case Keys.Enter:
 
-                    // Escape and Enter both fall through to return false, so the base class still
-                    // gets them after this handling.
+                    // Escape and Enter both fall through to the base ProcessCmdKey, so the base class
+                    // still gets them after this handling.
                     Click_KeyEnter(_KeyEnter_Num);
 
                     break;
@@ -99,7 +99,7 @@ namespace Common
                     break;
             }
 
-            return false;
+            return base.ProcessCmdKey(ref msg, keyData);
        
         }
 

@@ -274,7 +274,7 @@ namespace Common
 
         private void Tree_Goods_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Space)
+            if (e.KeyCode == Keys.Space && Tree_Goods.SelectedNode != null)
             {
                 if (Tree_Goods.SelectedNode.IsExpanded)
                     Tree_Goods.SelectedNode.Collapse();
