@@ -172,7 +172,8 @@ namespace Common
                 _row.Cells[ "数量" ].Value = deci_数量;
                 // Unlike the receipt path, oNowLib is used here without a null check, so a sale
                 // needs a chosen stock location.
-                _row.Cells[ "库类别" ].Value = oNowLib.lib.str库名;
+                _row.Cells[ "货位" ].Value = oNowLib.lib.str库名;
+                _row.Cells[ "库类别" ].Value = oNowLib.lib._str库房属性;
                 _row.Cells[ "生产厂家" ].Value = oGoods.str生产厂家;
                 _row.Cells[ "批准文号" ].Value = "";
                 _row.Cells[ "批号" ].Value = oNowLib.str_Batch;

@@ -250,10 +250,9 @@ namespace Common
         {
             foreach (DataGridViewRow item in dgv.Rows)
             {
-                // The column name is "fld_i商品编号" plus the given suffix, so the grid must have a
-                // column with that exact name, and every row must hold a value in it, since
-                // Value.ToString() is called on each row.
-                if (string.Equals(item.Cells["fld_i商品编号" + str_原料或产品].Value.ToString(),
+                // The goods ID column Add_新行 fills for this prefix; an empty cell (the grid's
+                // new-entry row) matches no goods.
+                if (string.Equals(Convert.ToString(item.Cells["dgvtx_" + str_原料或产品 + "ID"].Value),
                                   oGoods.i商品编号.ToString()))
                 {
                     // Only the first matching row raises the warning; the method returns false at

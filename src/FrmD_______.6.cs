@@ -55,9 +55,8 @@ namespace Common
                 row.Cells["dgvtx_" + str_原料或产品 + "库位"].Value = oGoods.str_BinCode;
             }
 
-            // For every prefix except 剩余数量, this block runs after the general fill. Cells written
-            // above are written again here: the stock count ends as the batch value or 0, replacing
-            // the value from oNowLib.
+            // For every prefix except 剩余数量, this block runs after the general fill. The stock
+            // count is the batch value when there is one, else the stock record's count above.
             if (str_原料或产品 != "剩余数量")
             {
                     if (o_批号 != null)
@@ -71,7 +70,7 @@ namespace Common
                     }
                     else
                     {
-                        row.Cells["dgvtx_" + str_原料或产品 + "库存数量"].Value = 0;
+                        row.Cells["dgvtx_" + str_原料或产品 + "库存数量"].Value = int_库存;
                     }
                     // Both dates default to today as text in GlobalInfo.dateFormat. The cell
                     // format is set to the same pattern so display and stored text agree.
@@ -493,10 +492,9 @@ namespace Common
                         str_批号列名 = dgv_Main.Columns.Contains("序号") ? "序号" : "fld_i商品编号";
                     }
 
-                    // Convert.ToInt32 turns a null cell into 0, so rows with an empty goods ID cell
-                    // are removed. Values below 1 are removed too, and text that is not a number
-                    // throws.
-                    if (Convert.ToInt32(dgv_Main.Rows[int_该行批量值].Cells[str_批号列名].Value) < 1)
+                    // An empty goods ID cell (null, DBNull or text that is not a number) counts as 0,
+                    // so such rows are removed, as are values below 1.
+                    if (DataType.int_from_obj(dgv_Main.Rows[int_该行批量值].Cells[str_批号列名].Value) < 1)
                     {
                         dgv_Main.Rows.Remove(dgv_Main.Rows[int_该行批量值]);
                     }

@@ -309,6 +309,7 @@ namespace Common.Tests
         public void Batch_add_two_goods_to_a_purchase_grid_and_to_a_sales_grid()
         {
             o_Lib lib = 仓库();
+            Sql("update t_Lib set 备注='常温库' where 仓库ID=@p0", lib.仓库ID);
             o_GoodsType t = 分类();
             o_Goods a = 商品(t, Code()), b = 商品(t, Code());
             o_NowLib na = biz_NowLib.Query_oByID(库存(a, lib, "PA", 10).ToString());
@@ -338,6 +339,31 @@ namespace Common.Tests
                 Assert.Equal("PA", 销售.Rows[0].Cells["批号"].Value);
                 Assert.Equal(1m, 销售.Rows[1].Cells["数量"].Value);
                 Assert.Equal(lib.仓库名称, 销售.Rows[1].Cells["仓库"].Value);
+                Assert.Equal(lib.仓库名称, 销售.Rows[1].Cells["货位"].Value);
+                Assert.Equal("常温库", 销售.Rows[1].Cells["库类别"].Value);
+            }
+        }
+
+        [Fact]
+        public void Batch_add_to_a_processing_template_keeps_quantity_and_stock_and_refuses_the_same_goods_again()
+        {
+            o_Lib lib = 仓库();
+            o_Goods a = 商品(分类(), Code());
+            o_NowLib na = biz_NowLib.Query_oByID(库存(a, lib, "PA", 10).ToString());
+            string[] 列 = { "ID", "编号", "条码", "名称", "销售价", "类别", "数量", "库存数量", "库存卖价", "库存进价", "批号", "生产日期", "有效期", "备注", "进价", "批次属性" };
+            using (Form host = new Form())
+            {
+                DataGridView 模板 = 单据表格(host, Array.ConvertAll(列, c => "dgvtx_原料" + c));
+                // a row the user started and left without goods
+                模板.Rows.Add();
+                模板.Rows[0].Cells["dgvtx_原料ID"].Value = "";
+                添加(模板, FrmD_批量添加商品.en_操作类型.加工模板, a, na, "txt_数量_调库", "3");
+                Assert.Equal(new[] { a.品名 + "已经存在！" }, Ui.Run(() => 添加(模板, FrmD_批量添加商品.en_操作类型.加工模板, a, na, "txt_数量_调库", "4")));
+
+                Assert.Equal(2, 模板.Rows.Count);
+                Assert.Equal(a.商品ID.ToString(), 模板.Rows[0].Cells["dgvtx_原料ID"].Value);
+                Assert.Equal(3m, 模板.Rows[0].Cells["dgvtx_原料数量"].Value);
+                Assert.Equal(10m, 模板.Rows[0].Cells["dgvtx_原料库存数量"].Value);
             }
         }
     }
