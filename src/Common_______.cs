@@ -165,30 +165,29 @@ namespace Common
         public static int Get_存在相同批次的行号(DataGridView dgv, int int_商品ID, int int_仓库ID, int int_供应商ID, decimal deci_进价, string str_批号)
         {
             int r_row = -1;
-            // Returns the index of the first row that matches, or -1 when none does. The cells are
-            // read with Value.ToString(), so a null cell in the new-row placeholder cannot be
-            // handled here.
+            // Returns the index of the first row that matches, or -1 when none does. Empty cells,
+            // as in the new-row placeholder, read as 0 or "".
             foreach (DataGridViewRow dgvr in dgv.Rows)
             {
-                if (Frame.DataType.strToInt(dgvr.Cells["fld_SpecID"].Value.ToString()) == int_商品ID)
+                if (Frame.DataType.int_from_obj(dgvr.Cells["fld_SpecID"].Value) == int_商品ID)
                 {
                     if (Frame.DataType.int_from_obj(dgvr.Cells["fld_StoreID"].Value) == int_仓库ID)
                     {
                         // Only the grid value is trimmed, so str_批号 must be passed in already
                         // trimmed or it will not match.
-                        if (dgvr.Cells["批号"].Value.ToString().Trim() == str_批号)
+                        if (Frame.DataType.string_from_obj(dgvr.Cells["批号"].Value).Trim() == str_批号)
                         {
                             bool is_价格相同 = true;
                             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.规格成本.ToString())  //规格的时候是精确到规格和价格,而商品则是到品名就可以。
                             {
-                                is_价格相同 = Frame.DataType.strToDecimal(dgvr.Cells["fld_PurPrice_Sca"].Value.ToString()) == deci_进价;
+                                is_价格相同 = Frame.DataType.decimal_from_obj(dgvr.Cells["fld_PurPrice_Sca"].Value) == deci_进价;
                             }
                             if (is_价格相同)
                             {
                                 bool is_供应商相同 = true;
                                 if (Frame.global_Set.Is_启用库存区分供应商)
                                 {
-                                    is_供应商相同 = Frame.DataType.strToInt(dgvr.Cells["fld_SupID"].Value.ToString()) == int_供应商ID;
+                                    is_供应商相同 = Frame.DataType.int_from_obj(dgvr.Cells["fld_SupID"].Value) == int_供应商ID;
                                 }
                                 if (is_供应商相同)
                                 {
@@ -246,6 +245,7 @@ namespace Common
                 fmg._str_提示 = "整单中有库存不足的商品,现有系统设置拒绝所有库存不足的时候开单！";
                 fmg._is_询问 = false;
                 fmg.ShowDialog();
+                fmg.Dispose();
                 return false;
             }
 
@@ -263,7 +263,9 @@ namespace Common
             }
             // Cancel always refuses. Otherwise the result is true only when the items are short
             // but none goes negative.
-            if (fmg.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+            DialogResult result = fmg.ShowDialog();
+            fmg.Dispose();
+            if (result == System.Windows.Forms.DialogResult.Cancel)
             {
                 return false;
             }
@@ -291,6 +293,7 @@ namespace Common
                 fmg._str_提示 = "库存不足，不能" + str_操作;
                 fmg._is_询问 = false;
                 fmg.ShowDialog();
+                fmg.Dispose();
                 return false;
             }
 

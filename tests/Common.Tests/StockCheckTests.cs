@@ -27,6 +27,21 @@ namespace Common.Tests
         }
 
         [Fact]
+        public void The_row_of_the_same_batch_is_found_in_a_grid_with_its_new_entry_row()
+        {
+            global_Set.str_成本核算 = "";
+            global_Set.Is_启用库存区分供应商 = false;
+            using (DataGridView dgv = new DataGridView())
+            {
+                foreach (string c in new[] { "fld_SpecID", "fld_StoreID", "批号", "fld_PurPrice_Sca", "fld_SupID" })
+                    dgv.Columns.Add(c, c);
+                dgv.Rows.Add(1, 2, "A", 10m, 1);
+                Assert.Equal(0, Common_库存唯一标识.Get_存在相同批次的行号(dgv, 1, 2, 0, 10m, "A"));
+                Assert.Equal(-1, Common_库存唯一标识.Get_存在相同批次的行号(dgv, 1, 2, 0, 10m, "B"));
+            }
+        }
+
+        [Fact]
         public void Over_stock_is_reported_for_the_batch_entered()
         {
             global_Set.str_成本核算 = "";
