@@ -33,6 +33,8 @@ namespace Common.Tests
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Unique("goods") + ".png");
             new System.Drawing.Bitmap(8, 8).Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            string mwf = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), ".mono", "mwf_config");
+            if (System.IO.File.Exists(mwf)) System.IO.File.Delete(mwf);   // Mono's file dialog never shows when its stored last folder is gone
             o_GoodsType t = Category();
             string name = Unique("可乐");
             using (FrmD_InputGoods frm = new FrmD_InputGoods { _GoodsTypeNumber = t.分类编号, _GoodsTypeName = t.名称 })
