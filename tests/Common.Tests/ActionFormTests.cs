@@ -13,25 +13,38 @@ namespace Common.Tests
         public FrmD_SelectGoodsX GetWindows_SelectGoods() { return null; }
         public void RefreshTree_SelectGoods() { }
 
+        /// <summary>A shown host form whose stock button, at the given place, is the animations' target; this test is the host.</summary>
+        Form StockHost(Point at)
+        {
+            Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) };
+            Button stock = new Button { Location = at, Size = new Size(80, 30) };
+            host.Controls.Add(stock);
+            host.Show();
+            Frame.global_Set.Ctrl_库存 = stock;
+            Frame.global_Set.IInteraction = this;
+            return host;
+        }
+
+        /// <summary>Runs the message loop until the animation has hidden the form, for at most 10 seconds.</summary>
+        static void WaitHidden(Form frm)
+        {
+            DateTime until = DateTime.Now.AddSeconds(10);
+            while (frm.Visible && DateTime.Now < until)
+                Application.DoEvents();
+        }
+
         [Fact]
         public void PlayAction_moves_the_marker_onto_the_stock_target_and_tells_the_host()
         {
-            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            using (Form host = StockHost(new Point(600, 20)))
             {
-                Button stock = new Button { Location = new Point(600, 20), Size = new Size(80, 30) };
-                host.Controls.Add(stock);
-                host.Show();
-                Frame.global_Set.Ctrl_库存 = stock;
-                Frame.global_Set.IInteraction = this;
-
+                Control stock = Frame.global_Set.Ctrl_库存;
                 Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "入库实心" };
                 frm.lb_提示.Text = "入库";
                 frm.Show();
                 int startTop = frm.Top, startWidth = frm.Width;
                 frm.PlayAction();
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while (frm.Visible && DateTime.Now < until)
-                    Application.DoEvents();
+                WaitHidden(frm);
 
                 Assert.False(frm.Visible);
                 Assert.Equal(new[] { "入库实心" }, _shown);
@@ -46,21 +59,13 @@ namespace Common.Tests
         [Fact]
         public void The_inspection_circles_over_the_stock_target_and_ends()
         {
-            using (Form host = new Form { StartPosition = FormStartPosition.Manual, Location = new Point(0, 0), Size = new Size(800, 600) })
+            using (Form host = StockHost(new Point(300, 200)))
             {
-                Button stock = new Button { Location = new Point(300, 200), Size = new Size(80, 30) };
-                host.Controls.Add(stock);
-                host.Show();
-                Frame.global_Set.Ctrl_库存 = stock;
-                Frame.global_Set.IInteraction = this;
-
                 Frm_ActionForm frm = new Frm_ActionForm { _ActionKind = "检验" };
                 frm.Show();
                 int startLeft = frm.Left;
                 frm.PlayAction();
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while (frm.Visible && DateTime.Now < until)
-                    Application.DoEvents();
+                WaitHidden(frm);
 
                 Assert.False(frm.Visible);
                 Assert.Equal(new[] { "检验" }, _shown);
@@ -82,9 +87,7 @@ namespace Common.Tests
                 CommonFunction.PlayAction("滑动到", from, to, 0, 0, 0, 0);
                 Frm_ActionForm marker = (Frm_ActionForm)Application.OpenForms[Application.OpenForms.Count - 1];
                 int startLeft = marker.Left;
-                DateTime until = DateTime.Now.AddSeconds(10);
-                while (marker.Visible && DateTime.Now < until)
-                    Application.DoEvents();
+                WaitHidden(marker);
 
                 Assert.False(marker.Visible);
                 Assert.Equal(new[] { "滑动到" }, _shown);
