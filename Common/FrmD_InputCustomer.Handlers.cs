@@ -7,8 +7,8 @@ using Parameters;
 
 namespace Common
 {
-    // What FrmD_InputCustomer calls and the first commit lacks: its texts, the pinyin and half-width helpers, OK, the
-    // category button, the type and salesman lists with the type button, and the extra-information list with its buttons.
+    // FrmD_InputCustomer's texts, the pinyin and half-width helpers, OK, the category button, the type and salesman
+    // lists with the type button, and the extra-information list with its buttons.
     public partial class FrmD_InputCustomer
     {
         /// <summary>The dialog's texts by key; the operation keys give the modes of g.OperationType.</summary>

@@ -4,8 +4,8 @@ using DevComponents.DotNetBar;
 
 namespace Common
 {
-    // The view of FrmD_InputSupplier (the first commit has none): the record tab with a caption and a box per
-    // field, and the extra-information tab with its grid and buttons.
+    // The view of FrmD_InputSupplier: the record tab with a caption and a box per field, and the extra-information tab
+    // with its grid and buttons.
     public partial class FrmD_InputSupplier
     {
         private void InitializeComponent()

@@ -4,7 +4,7 @@ using Parameters;
 
 namespace Common
 {
-    // What FrmD_InputSupplier calls and the first commit lacks: Save, the extra-information list and its buttons.
+    // FrmD_InputSupplier's Save, and the extra-information list with its buttons.
     public partial class FrmD_InputSupplier
     {
         /// <summary>A new supplier (neither 修改 nor 查看): its extra lines wait in ListSupplierAppend until it is saved.</summary>
