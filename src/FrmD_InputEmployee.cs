@@ -57,7 +57,7 @@ namespace Common
         /// <summary>
         /// 载入窗体
         /// </summary>
-        private void FrmD_InputCustomer_Load(object sender, EventArgs e)
+        private void FrmD_InputEmployee_Load(object sender, EventArgs e)
         {
             //员工设置 界面初始化
             ShowTexts();
@@ -971,7 +971,7 @@ namespace Common
             this.KeyPreview = true;
             this.Name = "FrmD_InputEmployee";
             this.Text = "员工资料";
-            this.Load += new System.EventHandler(this.FrmD_InputCustomer_Load);
+            this.Load += new System.EventHandler(this.FrmD_InputEmployee_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);

@@ -178,7 +178,7 @@ namespace Common
         /// <summary>
         /// 按下回车键即保存
         /// </summary>
-        private void txt_顾客备注_KeyDown(object sender, KeyEventArgs e)
+        private void txt_备注_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in the remark box triggers the same path as clicking OK, including validation.
             if (e.KeyCode == Keys.Return)
@@ -365,7 +365,7 @@ namespace Common
             this.txt_备注.Name = "txt_备注";
             this.txt_备注.Size = new System.Drawing.Size(187, 23);
             this.txt_备注.TabIndex = 2;
-            this.txt_备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_顾客备注_KeyDown);
+            this.txt_备注.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_备注_KeyDown);
             // 
             // lb_经营分类ID
             // 
