@@ -157,9 +157,9 @@ namespace Common
         /// </summary>
         private bool Save()
         {
-            string str_Msg = "";//查询条件
+            string str_查询条件 = "";
             Parameters.os_Employee os_list = null;//用于检索
-            Parameters.o_Employee o_list = null;//修改前的员工
+            Parameters.o_Employee o_原员工 = null;//修改前的员工
             string str_字段 = "";//正在保存的字段
             bool bool_Result = false;
             string str_票名称处理方式 = "";
@@ -171,15 +171,15 @@ namespace Common
                 return false;
             }
 
-            str_Msg = "姓名 = '" + SqlText(txt_姓名.Text.Trim()) + "'";
+            str_查询条件 = "姓名 = '" + SqlText(txt_姓名.Text.Trim()) + "'";
             if (_strOperatorType == "修改")
             {//修改时排除自身
                 // When editing, the record's own ID is excluded so keeping an unchanged name is
                 // not reported as a duplicate. An empty ID falls back to int.MinValue, so no row
                 // is excluded.
-                str_Msg = str_Msg + " and 员工ID <> " + (txt_员工ID.Text != "" ? txt_员工ID.Text : int.MinValue.ToString());
+                str_查询条件 = str_查询条件 + " and 员工ID <> " + (txt_员工ID.Text != "" ? txt_员工ID.Text : int.MinValue.ToString());
             }
-            os_list = (os_Employee)biz_Employee.Query_osByCond(str_Msg);
+            os_list = biz_Employee.Query_osByCond(str_查询条件);
 
             if (os_list != null
                 && os_list.objs != null
@@ -261,8 +261,8 @@ namespace Common
             }
 
             //修改
-            o_list = (o_Employee)biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
-            if (o_list == null)
+            o_原员工 = biz_Employee.Query_oByID(_oEmployee.员工ID.ToString());
+            if (o_原员工 == null)
             {
                 MessageBox.Show("要修改的员工不存在！");
                 return false;
@@ -271,11 +271,11 @@ namespace Common
             // "确定" leaves sales slips untouched. Any other choice rewrites op_id from the old name
             // to the new one.
             str_票名称处理方式 = "确定";
-            if (o_list.姓名 != _oEmployee.姓名)
+            if (o_原员工.姓名 != _oEmployee.姓名)
             {//修改了姓名
                 // A slip lookup runs only when the name changed, and any slip with the old name
                 // opens the choice dialog. Cancel returns before any database write.
-                o_Piao_Out o_piao = (o_Piao_Out)biz_Piao_Out.Query_oByCond("op_id = '" + SqlText(o_list.姓名) + "'");
+                o_Piao_Out o_piao = biz_Piao_Out.Query_oByCond("op_id = '" + SqlText(o_原员工.姓名) + "'");
                 if (o_piao != null)
                 {//如果存在销售单。
                     FrmD_InputEmployee_名称重复 frm = new FrmD_InputEmployee_名称重复();
@@ -295,14 +295,7 @@ namespace Common
 
                 if (str_票名称处理方式 != "确定")
                 {//同步修改销售单上的姓名
-                    string[] str_values = new string[5];
-                    str_values[0] = "UPDATE piao_out SET op_id = '";
-                    str_values[1] = SqlText(_oEmployee.姓名);
-                    str_values[2] = "' WHERE op_id = '";
-                    str_values[3] = SqlText(o_list.姓名);
-                    str_values[4] = "'";
-
-                    string str_sql = string.Concat(str_values);
+                    string str_sql = "UPDATE piao_out SET op_id = '" + SqlText(_oEmployee.姓名) + "' WHERE op_id = '" + SqlText(o_原员工.姓名) + "'";
                     if (str_票名称处理方式 == "修改")
                     {//只修改今天以后的销售单
                         // With "修改", only slips dated today or later are renamed, compared as
