@@ -1,7 +1,6 @@
 namespace Common
 {
 	using System;
-	using System.Collections;
 	using System.Collections.Generic;
 	using System.Data;
 	using System.Drawing;
@@ -26,14 +25,10 @@ namespace Common
 			this.btn_Ok.Focus();
 			// The dialog closes with OK only when saving succeeds; otherwise it stays open for
 			// correction.
-			switch (Save())
+			if (Save())
 			{
-				case true:
-				{
-					base.DialogResult = DialogResult.OK;
-					base.Close();
-					break;
-				}
+				base.DialogResult = DialogResult.OK;
+				base.Close();
 			}
 		}
 
@@ -52,7 +47,7 @@ namespace Common
 		private void Refresh_cb付款方式_and_欠款()
 		{
 			string _str付款方式状态 = "";
-			DataSet zhangHu = (DataSet)AdminRight.GetData(new db_Finance_ZiChan(), _str付款方式状态, true);
+			DataSet zhangHu = AdminRight.GetData(new db_Finance_ZiChan(), _str付款方式状态, true);
 			this.cb_默认付款方式.DataSource = zhangHu.Tables[0];
 			this.cb_默认付款方式.DisplayMember = "名称";
 			this.cb_默认付款方式.ValueMember = "名称";
@@ -78,66 +73,40 @@ namespace Common
 			this.panel_Bottom.Visible = false;
 			// In view mode, every editable control on the details tab is locked, matched by its
 			// runtime type name.
-			IEnumerator enumerator = ((IEnumerable)this.tabControlPanel_供应商资料.Controls).GetEnumerator();
-			try
+			foreach (object obj in this.tabControlPanel_供应商资料.Controls)
 			{
-				while (enumerator.MoveNext())
+				string str = obj.GetType().ToString();
+				// The full type name must match exactly, so a derived control type is not
+				// locked by these checks.
+				if (str == "Common.MyComboBox")
 				{
-					object obj = enumerator.Current;
-					string str = obj.GetType().ToString();
-					// The full type name must match exactly, so a derived control type is not
-					// locked by these checks.
-					if (str == "Common.MyComboBox")
-					{
-						((MyComboBox)obj).Enabled = false;
-						AdminRight.SetControlState((MyComboBox)obj, false);
-					}
-					if (str == "Frame.TextNumBox")
-					{
-						((TextNumBox)obj).set_只读属性(true);
-						((TextNumBox)obj).TabStop = false;
-						((TextNumBox)obj).BackColor = Color.White;
-					}
-					if (str == "DevComponents.Editors.DateTimeAdv.DateTimeInput")
-					{
-						((DevComponents.Editors.DateTimeAdv.DateTimeInput)obj).Enabled = false;
-					}
-					if (str == "System.Windows.Forms.CheckBox")
-					{
-						((CheckBox)obj).Enabled = false;
-					}
+					((MyComboBox)obj).Enabled = false;
+					AdminRight.SetControlState((MyComboBox)obj, false);
 				}
-			}
-			finally
-			{
-				IDisposable disposable = enumerator as IDisposable;
-				if (disposable != null)
+				if (str == "Frame.TextNumBox")
 				{
-					disposable.Dispose();
+					((TextNumBox)obj).set_只读属性(true);
+					((TextNumBox)obj).TabStop = false;
+					((TextNumBox)obj).BackColor = Color.White;
+				}
+				if (str == "DevComponents.Editors.DateTimeAdv.DateTimeInput")
+				{
+					((DevComponents.Editors.DateTimeAdv.DateTimeInput)obj).Enabled = false;
+				}
+				if (str == "System.Windows.Forms.CheckBox")
+				{
+					((CheckBox)obj).Enabled = false;
 				}
 			}
 			// On the extra-information tab, only the buttons are disabled in view mode.
-			IEnumerator enumerator1 = ((IEnumerable)this.tabControlPanel_附加信息.Controls).GetEnumerator();
-			try
+			foreach (object obj in this.tabControlPanel_附加信息.Controls)
 			{
-				while (enumerator1.MoveNext())
+				string str = obj.GetType().ToString();
+				if (str != "DevComponents.DotNetBar.ButtonX")
 				{
-					object current = enumerator1.Current;
-					string str1 = current.GetType().ToString();
-					if (str1 != "DevComponents.DotNetBar.ButtonX")
-					{
-						continue;
-					}
-					((DevComponents.DotNetBar.ButtonX)current).Enabled = false;
+					continue;
 				}
-			}
-			finally
-			{
-				IDisposable disposable1 = enumerator1 as IDisposable;
-				if (disposable1 != null)
-				{
-					disposable1.Dispose();
-				}
+				((DevComponents.DotNetBar.ButtonX)obj).Enabled = false;
 			}
 		}
 
@@ -157,7 +126,7 @@ namespace Common
 			{
 				// Edit and view need an existing supplier; without one the main panel is disabled
 				// and loading stops here.
-				if ((object)this._oSupplier == null)
+				if (this._oSupplier == null)
 				{
 					this.lb_Msg.Text = "";
 					this.panel_Main.Enabled = false;
@@ -173,7 +142,7 @@ namespace Common
 				this.txt_期初预付额.BackColor = SystemColors.Control;
 			}
 			this.txt_供应商分类.Text = "";
-			if ((object)this._oSupplier == null)
+			if (this._oSupplier == null)
 			{
 				return;
 			}
@@ -196,13 +165,9 @@ namespace Common
 			// fields stay unfilled in other modes.
 			if (this._strOperatorType == "修改" || this._strOperatorType == "查看")
 			{
-				TextNumBox txtnumBox1 = this.txt_期初应付额;
-				decimal num3 = this._oSupplier.期初应付额;
-				txtnumBox1.Text = num3.ToString();
+				this.txt_期初应付额.Text = this._oSupplier.期初应付额.ToString();
 				this.txt_期初预付额.Text = this._oSupplier.期初预付额.ToString();
-				TextNumBox txtnumBox = this.txt_应付额;
-				decimal num2 = this._oSupplier.应付额;
-				txtnumBox.Text = num2.ToString();
+				this.txt_应付额.Text = this._oSupplier.应付额.ToString();
 				this.txt_预付款.Text = this._oSupplier.预付额.ToString();
 			}
 			this.txt_供应商备注.Text = this._oSupplier.供应商备注.ToString();
@@ -213,21 +178,20 @@ namespace Common
 			this.txt_税号.Text = this._oSupplier.税号;
 			this.txt_帐号.Text = this._oSupplier.帐号;
 			this.cb_默认付款方式.SelectedValue = this._oSupplier.默认付款方式;
-			decimal num = new decimal(0);
+			decimal dec折扣 = 0;
 			// A stored discount of zero (none set) is taken as 100, the full price, so the box never
 			// shows a zero discount.
-			if ((this._oSupplier.折扣CV != new decimal(0) ? false : true))
+			if (this._oSupplier.折扣CV == 0)
 			{
-				num = new decimal(100);
+				dec折扣 = 100;
 			}
 			else
 			{
-				num = this._oSupplier.折扣CV;
+				dec折扣 = this._oSupplier.折扣CV;
 			}
 			// The stored value is divided by 100 for display, so 85 shows as "0.85折" and the zero
 			// case above shows as "1.00折".
-			decimal num1 = decimal.Divide(num, new decimal(100));
-			this.txt_采购折扣.Text = num1.ToString("0.00折");
+			this.txt_采购折扣.Text = (dec折扣 / 100).ToString("0.00折");
 		}
 	}
 }
