@@ -107,7 +107,7 @@ namespace Common
 
             // "1=1" is an always-true seed, so every clause below can be appended with a leading "
             // and" whatever the operation type.
-            string str = "1=1";
+            string strCond = "1=1";
             // Single quotes are doubled so the name can sit inside a quoted SQL string literal.
             // Example: O'Neil becomes O''Neil.
             string name = this.txt_名称.Text.Trim().Replace("'", "''");
@@ -115,26 +115,26 @@ namespace Common
             {
                 // In an edit, the row being edited is excluded by its own 信息ID, so keeping the
                 // same name does not count as a duplicate.
-                str = str + " and 信息ID<>" + this.ID_信息 + " and 供应商ID=" + this._oSupplierAppend.供应商ID.ToString() + " and 名称='" + name + "'";
+                strCond = strCond + " and 信息ID<>" + this.ID_信息 + " and 供应商ID=" + this._oSupplierAppend.供应商ID.ToString() + " and 名称='" + name + "'";
             }
             if (this._OperatType == OperatType.Type_顾客修改详细信息)
             {
-                str = str + " and 信息ID<>" + this.ID_信息 + " and 顾客ID=" + this._oCustomerAppend.顾客ID.ToString() + " and 名称='" + name + "'";
+                strCond = strCond + " and 信息ID<>" + this.ID_信息 + " and 顾客ID=" + this._oCustomerAppend.顾客ID.ToString() + " and 名称='" + name + "'";
             }
             if (this._OperatType == OperatType.Type_供应商新增详细信息)
             {
-                str = str + " and 供应商ID=" + Frame.DataType.strToInt(this._ID_供应商).ToString() + " and 名称='" + name + "'";
+                strCond = strCond + " and 供应商ID=" + Frame.DataType.strToInt(this._ID_供应商).ToString() + " and 名称='" + name + "'";
             }
             if (this._OperatType == OperatType.Type_顾客新增详细信息)
             {
-                str = str + " and 顾客ID=" + Frame.DataType.strToInt(this._ID_顾客).ToString() + " and 名称='" + name + "'";
+                strCond = strCond + " and 顾客ID=" + Frame.DataType.strToInt(this._ID_顾客).ToString() + " and 名称='" + name + "'";
             }
 
             Parameters.o_SupplierAppend o_SupplierAppend = null;
             Parameters.o_CustomerAppend o_CustomerAppend = null;
             if (this._OperatType == OperatType.Type_顾客新增详细信息 || this._OperatType == OperatType.Type_顾客修改详细信息)
             {
-                Parameters.os_CustomerAppend os_CustomerAppend = (Parameters.os_CustomerAppend)Parameters.biz_CustomerAppend.Query_osByCond(str);
+                Parameters.os_CustomerAppend os_CustomerAppend = Parameters.biz_CustomerAppend.Query_osByCond(strCond);
                 if (os_CustomerAppend != null && os_CustomerAppend.objs != null && os_CustomerAppend.objs.Length > 0)
                 {
                     MessageBox.Show("添加的名称重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -154,7 +154,7 @@ namespace Common
             }
             if (this._OperatType == OperatType.Type_供应商修改详细信息 || this._OperatType == OperatType.Type_供应商新增详细信息)
             {
-                Parameters.os_SupplierAppend os_SupplierAppend = (Parameters.os_SupplierAppend)Parameters.biz_SupplierAppend.Query_osByCond(str);
+                Parameters.os_SupplierAppend os_SupplierAppend = Parameters.biz_SupplierAppend.Query_osByCond(strCond);
                 if (os_SupplierAppend != null && os_SupplierAppend.objs != null && os_SupplierAppend.objs.Length > 0)
                 {
                     MessageBox.Show("添加的名称重复！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
