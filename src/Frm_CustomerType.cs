@@ -235,7 +235,7 @@ namespace Common
                 }
                 // Assumes the selected row's ID cell holds a value; a null cell would throw here.
                 str = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + Convert.ToString(49782)].Value.ToString();
-                _type = (o_CustomerType) biz_CustomerType.Query_oByID(str);
+                _type = biz_CustomerType.Query_oByID(str);
                 if (_type == null)
                 {
                     MessageBox.Show(Convert.ToString(49790) + this._strObjectName + Convert.ToString(49804));
@@ -274,7 +274,7 @@ namespace Common
             // The category is read again by ID rather than taken from the grid row, so the dialog
             // sees the stored state; if it has vanished the user is told and nothing opens.
             str = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + Convert.ToString(49782)].Value.ToString();
-            _type = (o_CustomerType) biz_CustomerType.Query_oByID(str);
+            _type = biz_CustomerType.Query_oByID(str);
             if (_type == null)
             {
                 MessageBox.Show(Convert.ToString(49790) + this._strObjectName + Convert.ToString(49804));
@@ -305,7 +305,7 @@ namespace Common
             }
             // The same ID string is used for the lookup and for Delete, so both act on one record.
             str = this.dgv_Main.SelectedRows[0].Cells[this._strObjectName + Convert.ToString(49782)].Value.ToString();
-            _type = (o_CustomerType) biz_CustomerType.Query_oByID(str);
+            _type = biz_CustomerType.Query_oByID(str);
             if (_type == null)
             {
                 // A category that can no longer be found is skipped without a message, unlike
@@ -314,7 +314,7 @@ namespace Common
             }
             // The customer check runs before the confirmation, so a category still in use is
             // refused without asking.
-            _customer = (os_Customer) biz_Customer.Query_osByCond(Convert.ToString(3748) + this._strObjectName + Convert.ToString(49818) + _type.顾客类型ID.ToString());
+            _customer = biz_Customer.Query_osByCond(Convert.ToString(3748) + this._strObjectName + Convert.ToString(49818) + _type.顾客类型ID.ToString());
             if (_customer != null && _customer.objs != null && _customer.objs.Length > 0)
             {
                 MessageBox.Show(Convert.ToString(49828) + this._strObjectName + Convert.ToString(49836));
@@ -339,7 +339,7 @@ namespace Common
             DataSet memoryData;
             // Called before the DataSet query and its result is not used here.
             biz_CustomerType.QueryAll();
-            memoryData = (DataSet) new db_CustomerType().SelectAll_百分率();
+            memoryData = new db_CustomerType().SelectAll_百分率();
             // A null DataSet clears the grid instead of keeping stale rows.
             if (memoryData == null)
             {
