@@ -88,9 +88,9 @@ namespace Common
 			chk_停用 = new System.Windows.Forms.CheckBox();
 			panel_Bottom.SuspendLayout();
 			panel_BottomBtn.SuspendLayout();
-			((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-			((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-			((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+			panel_Top.SuspendLayout();
+			panel_Close.SuspendLayout();
+			panel_Main.SuspendLayout();
 			SuspendLayout();
 			btn_Cancel.Location = new System.Drawing.Point(152, 9);
 			btn_Cancel.Size = new System.Drawing.Size(117, 35);
@@ -107,49 +107,49 @@ namespace Common
 			panel_Bottom.Controls.SetChildIndex(panel_BottomBtn, 0);
 			panel_BottomBtn.Location = new System.Drawing.Point(127, 0);
 			panel_BottomBtn.Size = new System.Drawing.Size(281, 51);
-			((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(408, 40);
-			((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-			((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-			((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
-			((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-			((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-			((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
-			((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(295, 0);
-			((Frame.FrmBaseFrame)this).panel_Close.Size = new System.Drawing.Size(113, 40);
-			((Frame.FrmBaseFrame)this).btn_Close.Size = new System.Drawing.Size(105, 26);
-			((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(408, 40);
-			((Frame.FrmBaseFrame)this).lb_Caption.Text = "lb_Caption";
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(chk_停用);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(cb_图片编号);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(lb_资产分类名称);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(txt_名称);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(label1);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(label2);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(lb_备注);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(txt_金额);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(txt_备注);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(lb_资产分类ID);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(txt_资产分类ID);
-			((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(408, 221);
-			((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-			((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-			((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-			((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-			((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-			((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-			((Frame.FrmBaseFrame)this).panel_Main.TabIndex = 0;
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(txt_资产分类ID, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(lb_资产分类ID, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(panel_Bottom, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(txt_备注, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(txt_金额, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(lb_备注, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(label2, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(label1, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(txt_名称, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(lb_资产分类名称, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(cb_图片编号, 0);
-			((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(chk_停用, 0);
+			panel_Top.Size = new System.Drawing.Size(408, 40);
+			panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+			panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+			panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+			panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+			panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+			panel_Top.Style.GradientAngle = 90;
+			panel_Close.Location = new System.Drawing.Point(295, 0);
+			panel_Close.Size = new System.Drawing.Size(113, 40);
+			btn_Close.Size = new System.Drawing.Size(105, 26);
+			lb_Caption.Size = new System.Drawing.Size(408, 40);
+			lb_Caption.Text = "lb_Caption";
+			panel_Main.Controls.Add(chk_停用);
+			panel_Main.Controls.Add(cb_图片编号);
+			panel_Main.Controls.Add(lb_资产分类名称);
+			panel_Main.Controls.Add(txt_名称);
+			panel_Main.Controls.Add(label1);
+			panel_Main.Controls.Add(label2);
+			panel_Main.Controls.Add(lb_备注);
+			panel_Main.Controls.Add(txt_金额);
+			panel_Main.Controls.Add(txt_备注);
+			panel_Main.Controls.Add(lb_资产分类ID);
+			panel_Main.Controls.Add(txt_资产分类ID);
+			panel_Main.Size = new System.Drawing.Size(408, 221);
+			panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+			panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+			panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+			panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+			panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+			panel_Main.Style.GradientAngle = 90;
+			panel_Main.TabIndex = 0;
+			panel_Main.Controls.SetChildIndex(txt_资产分类ID, 0);
+			panel_Main.Controls.SetChildIndex(lb_资产分类ID, 0);
+			panel_Main.Controls.SetChildIndex(panel_Bottom, 0);
+			panel_Main.Controls.SetChildIndex(txt_备注, 0);
+			panel_Main.Controls.SetChildIndex(txt_金额, 0);
+			panel_Main.Controls.SetChildIndex(lb_备注, 0);
+			panel_Main.Controls.SetChildIndex(label2, 0);
+			panel_Main.Controls.SetChildIndex(label1, 0);
+			panel_Main.Controls.SetChildIndex(txt_名称, 0);
+			panel_Main.Controls.SetChildIndex(lb_资产分类名称, 0);
+			panel_Main.Controls.SetChildIndex(cb_图片编号, 0);
+			panel_Main.Controls.SetChildIndex(chk_停用, 0);
 			lb_Msg.AutoSize = true;
 			lb_Msg.Location = new System.Drawing.Point(14, 19);
 			lb_Msg.Name = "lb_Msg";
@@ -366,10 +366,10 @@ namespace Common
 			panel_Bottom.ResumeLayout(false);
 			panel_Bottom.PerformLayout();
 			panel_BottomBtn.ResumeLayout(false);
-			((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-			((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-			((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
-			((Frame.FrmBaseFrame)this).panel_Main.PerformLayout();
+			panel_Top.ResumeLayout(false);
+			panel_Close.ResumeLayout(false);
+			panel_Main.ResumeLayout(false);
+			panel_Main.PerformLayout();
 			ResumeLayout(false);
 		}
 		public FrmD_InputZiChan()
@@ -411,16 +411,16 @@ namespace Common
 			if(_strOperatorType.Trim() == "")
 			{
 				lb_Msg.Text = "请输入后保存";
-				((Frame.FrmBaseFrame)this).panel_Main.Enabled = false;
+				panel_Main.Enabled = false;
 				return;
 			}
 			
-			((Frame.FrmBaseFrame)this).lb_Caption.Text = _strOperatorType + _strObjectName + "";
+			lb_Caption.Text = _strOperatorType + _strObjectName + "";
 			// Editing needs an existing object to load from.
 			if(_strOperatorType == "修改" && _oFinance_ZiChan == null)
 			{
 				lb_Msg.Text = "只能修改已有的归属分类";
-				((Frame.FrmBaseFrame)this).panel_Main.Enabled = false;
+				panel_Main.Enabled = false;
 				return;
 			}
 			if(_oFinance_ZiChan != null)
@@ -478,8 +478,7 @@ namespace Common
 				return false;
 			}
 			
-			string[] s不允许 = strArray不允许;
-			foreach(string s in s不允许)
+			foreach(string s in strArray不允许)
 			{
 				if(str名称 == s)
 				{
@@ -510,7 +509,7 @@ namespace Common
 				// unparsable id becomes int.MinValue, so the lookup is kept inside the integer range.
 				strCond = strCond + " and 资产分类ID<>" + (int.TryParse(txt_资产分类ID.Text, out n资产分类ID) ? n资产分类ID.ToString() : int.MinValue.ToString());
 			}
-			Parameters.os_Finance_ZiChan os = (Parameters.os_Finance_ZiChan)Parameters.biz_Finance_ZiChan.Query_osByCond(strCond);
+			Parameters.os_Finance_ZiChan os = Parameters.biz_Finance_ZiChan.Query_osByCond(strCond);
 			if(os != null && os.objs != null && os.objs.Length > 0)
 			{
 				MessageBox.Show("该名称已存在，不能添加！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
