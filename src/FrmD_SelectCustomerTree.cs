@@ -45,18 +45,18 @@ namespace Common
     {
       // Codes match exactly after a comma split, so "A, B" leaves " B" unmatched; an empty list
       // ticks nothing.
-      string[] s1 = CustomerTreeNums.Split(',');
-      o_CustomerTree cr = null;
-      string ss = "";
+      string[] codes = CustomerTreeNums.Split(',');
+      o_CustomerTree oTree = null;
+      string code = "";
       bool RefBool = false;
       // Nodes without a tag, such as a root placeholder, are never ticked.
       if (tn.Tag != null)
       {
-        cr = (o_CustomerTree)tn.Tag;
-        for (int i = 0; i < s1.Length; i++)
+        oTree = (o_CustomerTree)tn.Tag;
+        for (int i = 0; i < codes.Length; i++)
         {
-          ss = s1[i];
-          if (ss == cr.分类编号)
+          code = codes[i];
+          if (code == oTree.分类编号)
           {
             RefBool = true;
             break;
@@ -110,7 +110,7 @@ namespace Common
           return;
         }
         _oCustomerTree = (o_CustomerTree)tree_Menu.SelectedNode.Tag;
-        _CustomerTreeName = (string)tree_Menu.getFullPathName(tree_Menu.SelectedNode);
+        _CustomerTreeName = tree_Menu.getFullPathName(tree_Menu.SelectedNode);
       }
       // With the event flag set the form stays open and Boiled fires instead of a dialog result;
       // the caller must close it.
