@@ -146,7 +146,7 @@ namespace Common
                 // duplicate; an unparsable ID falls back to int.MinValue so the check still runs.
                 strCond = strCond + " and 仓库ID <> " + (int.TryParse(txt_仓库ID.Text, out n仓库ID) ? n仓库ID : int.MinValue);
             }
-            os_Lib oLibs = (os_Lib)Parameters.biz_Lib.Query_osByCond(strCond);
+            os_Lib oLibs = Parameters.biz_Lib.Query_osByCond(strCond);
             if (oLibs != null && oLibs.objs != null && oLibs.objs.Length > 0)
             {
                 MessageBox.Show("仓库名称已存在！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -203,10 +203,10 @@ namespace Common
                 {
                     // Disabling is refused while the warehouse still has rows in the current-stock
                     // table; re-enabling or editing other fields skips this check.
-                    os_NowLib oq = (os_NowLib)biz_NowLib.Query_osByCond("仓库ID = " + _oLib.仓库ID);
-                    if (oq != null)
-                        if (oq.objs != null)
-                            if (oq.objs.Length != 0)
+                    os_NowLib oNowLibs = biz_NowLib.Query_osByCond("仓库ID = " + _oLib.仓库ID);
+                    if (oNowLibs != null)
+                        if (oNowLibs.objs != null)
+                            if (oNowLibs.objs.Length != 0)
                             {
                                 MessageBox.Show("仓库已进行出入库操作，不能进行修改操作！");
                                 return false;
