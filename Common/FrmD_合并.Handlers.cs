@@ -5,9 +5,9 @@ using Parameters;
 namespace Common
 {
     /// <summary>
-    /// FrmD_合并's handlers of its designer (FrmD___.Designer.cs): the current goods and its stock on the right,
+    /// FrmD_合并's handlers of its designer (FrmD_合并.Designer.cs): the current goods and its stock on the right,
     /// the larger unit to merge into on the left (a goods of the same name; its link and ratio preselected and
-    /// locked until "编辑"), the merge quantity below. OK (FrmD___.5.cs) carries the merge out.
+    /// locked until "编辑"), the merge quantity below. OK (FrmD_合并.cs) carries the merge out.
     /// </summary>
     public partial class FrmD_合并
     {
