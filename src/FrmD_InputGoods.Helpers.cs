@@ -7,9 +7,7 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using Frame;
 using Parameters;
-using BLL;
 using Common;
-using Tools;
 using THOK.Authority.DbHelper;
 namespace Common
 {
