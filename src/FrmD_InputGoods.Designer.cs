@@ -2,8 +2,6 @@ namespace Common
 {
     partial class FrmD_InputGoods
     {
-        // The first commit has no constructor, Load or state fields for this dialog; they are written here.
-
         /// <summary>
         /// 商品：修改/复制时由调用者给出，保存后为保存的商品（新增时写回商品ID）
         /// </summary>
