@@ -1,9 +1,5 @@
 using System.Linq;
-using System.Runtime.CompilerServices;
 using AxgrproLib;
-using obj = System.Object;
-using str = System.String;
-using bol = System.Boolean;
 using RightManage;
 using System;
 using System.ComponentModel;
@@ -22,15 +18,12 @@ namespace Common
         /// <summary>
         /// 拆分商品
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public FrmD_拆分()
 		{
 			InitializeComponent();
-			return;
 		}
         
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FrmD_拆分数量_Load(obj sender, System.EventArgs e)
+		private void FrmD_拆分数量_Load(object sender, System.EventArgs e)
 		{
 			// Without a current product nothing can be shown or saved, so loading stops after the
 			// message.
@@ -100,38 +93,27 @@ namespace Common
 			// Called explicitly so the child fields are refreshed even when setting SelectedValue
 			// above did not change the index.
 			refresh_下级商品信息();
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void btn_编辑下级商品_Click(obj sender, System.EventArgs e)
+		private void btn_编辑下级商品_Click(object sender, System.EventArgs e)
 		{
-			var _sender9=lb_说明_选择下级商品;
-			var _sender10=cb_选择下级商品;
-			{
-				txt_拆分比例.Enabled = true;
-				var _true8=true;
-				_sender10.Enabled = _true8;
-				_sender9.Enabled = _true8;
-			}
+			txt_拆分比例.Enabled = true;
+			cb_选择下级商品.Enabled = true;
+			lb_说明_选择下级商品.Enabled = true;
 			btn_编辑下级商品.Enabled = false;
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void FrmD_拆分_Shown(obj sender, System.EventArgs e)
+		private void FrmD_拆分_Shown(object sender, System.EventArgs e)
 		{
 			txt_拆分数量.Focus();
-			return;
 		}
 
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void refresh_下级商品信息()
 		{
 			int _SmallItemDefID;
 			// A selected value of 0 (or null) means "new product". Only then can unit, spec and
 			// price be edited, because they will be used to create it.
-			bol _Is新商品 = Convert.ToInt32(cb_选择下级商品.SelectedValue)==0;
+			bool _Is新商品 = Convert.ToInt32(cb_选择下级商品.SelectedValue)==0;
 			if(!_Is新商品)
 			{
 				_SmallItemDefID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
@@ -148,39 +130,28 @@ namespace Common
 					cb_单位_下级商品.Text = _oGoods_下级商品.rUnit;
 				} //若有查询到值
 			}
-			var _sender4=cb_单位_下级商品;
-			var _sender5=txt_规格_下级商品;
-			var _sender6=txt_售价_下级商品;
 			btn_编辑单位_下级商品.Enabled = _Is新商品;
-			_sender6.Enabled = _Is新商品;
-			_sender5.Enabled = _Is新商品;
-			_sender4.Enabled = _Is新商品;
-			return;
+			txt_售价_下级商品.Enabled = _Is新商品;
+			txt_规格_下级商品.Enabled = _Is新商品;
+			cb_单位_下级商品.Enabled = _Is新商品;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void cb_选择下级商品_SelectedIndexChanged(obj sender, System.EventArgs e)
+		private void cb_选择下级商品_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
 			refresh_下级商品信息();
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void txt_拆分数量_TextChanged(obj sender, System.EventArgs e)
+		private void txt_拆分数量_TextChanged(object sender, System.EventArgs e)
 		{
 			Do_计算拆后数量();
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void txt_拆分比例_TextChanged(obj sender, System.EventArgs e)
+		private void txt_拆分比例_TextChanged(object sender, System.EventArgs e)
 		{
 			lb_换算比例.Text = txt_拆分比例.Text;
 			Do_计算拆后数量();
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Do_计算拆后数量()
 		{
 			decimal _Val_拆分比例, _Val_拆分数量, _Val_拆后数量;
@@ -197,19 +168,17 @@ namespace Common
 					txt_拆后数量.Text = _Val_拆后数量.ToString("#0.##");
 				}
 			}
-			return;
 		}
 		
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		private str save_拆分比例()
+		private string save_拆分比例()
 		{
 			int _Int32_1;
 			o_Goods _obj_Goods_下级;
-			str _str_CodingCode;
+			string _str_CodingCode;
 			int _ErrorCode;
 			os_GoodsBili _os_GoodsBili;
 			o_GoodsBili _oGoodsBili, _oGoodsBili_新;
-			str _str_说明112;
+			string _str_说明112;
 			o_GoodsBili[] _oGoodsBilis_;
 			int _BigDefID, j;
 			_Int32_1 = Convert.ToInt32(cb_选择下级商品.SelectedValue);
@@ -225,7 +194,7 @@ namespace Common
 				_obj_Goods_下级.DefaultPrice = Frame.DataType.strToDecimal(txt_售价_下级商品.Text);
 				_obj_Goods_下级.rCategoryID = _oGoods_当前商品.rCategoryID;
 				_obj_Goods_下级.rExInt32 = _oGoods_当前商品.rExInt32;
-				_str_CodingCode = (str)CPublic.Var.get_拼音码(_oGoods_当前商品.rItemName);
+				_str_CodingCode = CPublic.Var.get_拼音码(_oGoods_当前商品.rItemName);
 				_obj_Goods_下级.rCodingCode = biz_Goods.get_新编码(_str_CodingCode);
 				_ErrorCode = 0;
 				// On success, Add puts the new ItemDefID into the ref argument, and that ID is
