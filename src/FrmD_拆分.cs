@@ -66,7 +66,7 @@ namespace Common
 
 			// Candidate children are products with the same name. The last item is preselected,
 			// and that also fires refresh_下级商品信息 through SelectedIndexChanged.
-			o_Goods[] _oGoods_多 = (o_Goods[])biz_Goods.get_ArrByItemName(_oGoods_当前商品.rItemName, _oGoods_当前商品.ItemDefID);
+			o_Goods[] _oGoods_多 = biz_Goods.get_ArrByItemName(_oGoods_当前商品.rItemName, _oGoods_当前商品.ItemDefID);
 			cb_选择下级商品.DataSource = _oGoods_多;
 			cb_选择下级商品.DisplayMember = "rItemName";
 			cb_选择下级商品.ValueMember = "ItemDefID";
@@ -77,7 +77,7 @@ namespace Common
 			}
             // If a link to a child already exists, its ratio and child are shown read-only. They
             // can be unlocked only through btn_编辑下级商品.
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.get_Obj("Select bi.*," +
+            _oGoodsBili_下级 = biz_GoodsBili.get_Obj("Select bi.*," +
 				"good.DefaultPrice,good.rUnit,LibItemDefID from GoodsAssembleBOM bi" +
 				" left join good_Goods good on good.ItemDefID=bi.SmallItemDefID" + 
                 " where bi.IsDelete=0 and bi.View_BigItemDefID="+_oGoods_当前商品.ItemDefID.ToString());
@@ -117,7 +117,7 @@ namespace Common
 			if(!_Is新商品)
 			{
 				_SmallItemDefID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-				_oGoods_下级商品 = (o_Goods)biz_Goods.get_ObjByID(_SmallItemDefID.ToString());
+				_oGoods_下级商品 = biz_Goods.get_ObjByID(_SmallItemDefID.ToString());
 				if(_oGoods_下级商品!=null)
 				{
 					lb_规格_下级商品.Text = _oGoods_下级商品.rItemNumber;
@@ -172,17 +172,17 @@ namespace Common
 		
 		private string save_拆分比例()
 		{
-			int _Int32_1;
+			int _SmallItemDefID;
 			o_Goods _obj_Goods_下级;
 			string _str_CodingCode;
-			int _ErrorCode;
+			int _NewItemDefID;
 			os_GoodsBili _os_GoodsBili;
 			o_GoodsBili _oGoodsBili, _oGoodsBili_新;
-			string _str_说明112;
+			string _str_Sql;
 			o_GoodsBili[] _oGoodsBilis_;
 			int _BigDefID, j;
-			_Int32_1 = Convert.ToInt32(cb_选择下级商品.SelectedValue);
-			_obj_Goods_下级 = (o_Goods)biz_Goods.get_ObjByID(_Int32_1.ToString());
+			_SmallItemDefID = Convert.ToInt32(cb_选择下级商品.SelectedValue);
+			_obj_Goods_下级 = biz_Goods.get_ObjByID(_SmallItemDefID.ToString());
 			// A missing product means "new". It inherits the parent's name, category and rExInt32,
 			// and gets a new code built from the name's pinyin initials.
 			if(_obj_Goods_下级 == null)
@@ -196,20 +196,20 @@ namespace Common
 				_obj_Goods_下级.rExInt32 = _oGoods_当前商品.rExInt32;
 				_str_CodingCode = CPublic.Var.get_拼音码(_oGoods_当前商品.rItemName);
 				_obj_Goods_下级.rCodingCode = biz_Goods.get_新编码(_str_CodingCode);
-				_ErrorCode = 0;
+				_NewItemDefID = 0;
 				// On success, Add puts the new ItemDefID into the ref argument, and that ID is
 				// copied onto the object.
-				if(biz_Goods.Add(_obj_Goods_下级, ref _ErrorCode)==false)
+				if(biz_Goods.Add(_obj_Goods_下级, ref _NewItemDefID)==false)
 				{
 					return "保存失败!";
 				}
-				_obj_Goods_下级.ItemDefID = _ErrorCode;
+				_obj_Goods_下级.ItemDefID = _NewItemDefID;
 			}
-			_str_说明112 = ("Select bi.*," +
+			_str_Sql = ("Select bi.*," +
 				"good.DefaultPrice,good.rUnit,LibItemDefID from GoodsAssembleBOM bi" +
 				" left join good_Goods good on good.ItemDefID=bi.SmallItemDefID" + 
                 " where bi.IsDelete=0 and bi.View_BigItemDefID="+_oGoods_当前商品.ItemDefID.ToString());
-			_os_GoodsBili =(os_GoodsBili)biz_GoodsBili.get_Objs(_str_说明112);
+			_os_GoodsBili =biz_GoodsBili.get_Objs(_str_Sql);
 			if(_os_GoodsBili != null)
 			{
 				_oGoodsBilis_ = _os_GoodsBili.objs;
