@@ -25,11 +25,9 @@ namespace Common
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing;
-			if (flag)
+			if (disposing)
 			{
-				bool flag2 = this.components != null;
-				if (flag2)
+				if (this.components != null)
 				{
 					this.components.Dispose();
 				}
@@ -132,42 +130,38 @@ namespace Common
 		}
 		private void btn_Ok_Click(object sender, EventArgs e)
 		{
-			o_Goods[] array = this.get要生成条码商品();
+			o_Goods[] goodsArr = this.get要生成条码商品();
 			// Null covers a range that matched no branch or a query that returned nothing.
-			bool flag = array == null || array.Length == 0;
-			if (flag)
+			if (goodsArr == null || goodsArr.Length == 0)
 			{
 				MessageBox.Show("没有可以生成条码的商品");
 				return;
 			}
-			int num = this.getStartNumber();
+			int number = this.getStartNumber();
 			// The last sequence number is checked against the rule's digit count before any code
 			// is assigned, so an overflow leaves every good unchanged. For example, a start of 5
 			// with 10 goods gives 14.
-			int num2 = num - 1 + array.Length;
-			bool flag2 = !Biz_Goods条码规则.is验证数字位数(num2, Biz_Goods条码规则.get_商品规则());
-			if (flag2)
+			int lastNumber = number - 1 + goodsArr.Length;
+			if (!Biz_Goods条码规则.is验证数字位数(lastNumber, Biz_Goods条码规则.get_商品规则()))
 			{
 				MessageBox.Show("生成的条码序号超出条码规则的数字位数");
 				return;
 			}
-			foreach (o_Goods goods in array)
+			foreach (o_Goods goods in goodsArr)
 			{
-				bool flag3 = global_Set.UseMultiCode == 1;
-				if (flag3)
+				if (global_Set.UseMultiCode == 1)
 				{
 					// With multi-code mode on, the generated code is wrapped in a leading and
 					// trailing "G".
-					goods.条码 = "G" + Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), num) + "G";
+					goods.条码 = "G" + Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), number) + "G";
 				}
 				else
 				{
-					goods.条码 = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), num);
+					goods.条码 = Biz_Goods条码规则.get_条码(Biz_Goods条码规则.get_商品规则(), number);
 				}
-				num++;
+				number++;
 			}
-			bool flag4 = !biz_Goods.modify条码ById(array);
-			if (flag4)
+			if (!biz_Goods.modify条码ById(goodsArr))
 			{
 				// Keeping DialogResult at None holds the dialog open after a failed save, so the
 				// user can retry.
@@ -176,47 +170,42 @@ namespace Common
 			}
 			else
 			{
-				MessageBox.Show(array.Length + "个商品条码生成成功");
+				MessageBox.Show(goodsArr.Length + "个商品条码生成成功");
 				base.DialogResult = DialogResult.OK;
 			}
 		}
 		private int getStartNumber()
 		{
-			int num = -1;
+			int number = -1;
 			// When every good is included, all codes are rewritten, so numbering restarts at 1
 			// instead of continuing today's sequence.
-			bool flag = this.cb_商品范围.SelectedItem.ToString() == "所有商品" && this.chk_条码.Checked;
-			if (flag)
+			if (this.cb_商品范围.SelectedItem.ToString() == "所有商品" && this.chk_条码.Checked)
 			{
-				num = 1;
+				number = 1;
 			}
-			bool flag2 = num == -1;
-			if (flag2)
+			if (number == -1)
 			{
-				num = 1;
+				number = 1;
 				string todaySqlWhere = Biz_Goods条码规则.getTodaySqlWhere(Biz_Goods条码规则.get_商品规则());
-				db_Goods item = new db_Goods();
-				DataSet dataSet = item.SelectByCond(todaySqlWhere);
-				bool flag3 = dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0;
-				if (flag3)
+				db_Goods db = new db_Goods();
+				DataSet dataSet = db.SelectByCond(todaySqlWhere);
+				if (dataSet != null && dataSet.Tables.Count > 0 && dataSet.Tables[0].Rows.Count > 0)
 				{
 					// Numbering continues one past the number in the first row that today's rule
 					// condition returns.
-					int num2 = Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(dataSet.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
-					num2++;
-					num = num2;
+					int lastNumber = Frame.DataType.strToInt(Biz_Goods条码规则.get_数字(dataSet.Tables[0].Rows[0]["条码"].ToString(), Biz_Goods条码规则.get_商品规则()));
+					lastNumber++;
+					number = lastNumber;
 				}
 			}
-			return num;
+			return number;
 		}
 		private o_Goods[] get要生成条码商品()
 		{
 			o_Goods[] objs = null;
-			bool flag = this.cb_商品范围.SelectedItem.ToString() == "当前显示";
-			if (flag)
+			if (this.cb_商品范围.SelectedItem.ToString() == "当前显示")
 			{
-				bool flag2 = this.chk_条码.Checked;
-				if (flag2)
+				if (this.chk_条码.Checked)
 				{
 					objs = this.list_goods.ToArray();
 				}
@@ -226,8 +215,7 @@ namespace Common
 					foreach (o_Goods goods in this.list_goods)
 					{
 						// A blank or "0" code counts as having no barcode.
-						bool flag3 = goods.条码.Trim() == "" || goods.条码.Trim() == "0";
-						if (flag3)
+						if (goods.条码.Trim() == "" || goods.条码.Trim() == "0")
 						{
 							list.Add(goods);
 						}
@@ -235,18 +223,15 @@ namespace Common
 					objs = list.ToArray();
 				}
 			}
-			bool flag4 = this.cb_商品范围.SelectedItem.ToString() == "所有商品";
-			if (flag4)
+			if (this.cb_商品范围.SelectedItem.ToString() == "所有商品")
 			{
-				string sql_4a = "";
-				bool flag5 = !this.chk_条码.Checked;
-				if (flag5)
+				string codeFilter = "";
+				if (!this.chk_条码.Checked)
 				{
-					sql_4a = "*";
+					codeFilter = "*";
 				}
-				os_Goods os_Goods = biz_Goods.QueryBy条码(sql_4a);
-				bool flag6 = os_Goods != null;
-				if (flag6)
+				os_Goods os_Goods = biz_Goods.QueryBy条码(codeFilter);
+				if (os_Goods != null)
 				{
 					objs = os_Goods.objs;
 				}
