@@ -198,22 +198,22 @@ namespace Common
             // 1 decimal place.
             string str_售价取整 = Frame.global_Set.str_售价取整单位;
             // Any unit not listed keeps 0, the same as 整元.
-            int int_插入的字符 = 0;
+            int int_小数位数 = 0;
             if (str_售价取整 == "整元")
             {
-                int_插入的字符 = 0;
+                int_小数位数 = 0;
             }
             else if (str_售价取整 == "角")
             {
-                int_插入的字符 = 1;
+                int_小数位数 = 1;
             }
             else if (str_售价取整 == "分")
             {
-                int_插入的字符 = 2;
+                int_小数位数 = 2;
             }
             else if (str_售价取整 == "十元")
             {
-                int_插入的字符 = -1;
+                int_小数位数 = -1;
             }
 
 
@@ -221,7 +221,7 @@ namespace Common
 
             // How the rounding is done follows the configured carry rule in 售价进位规则, not only the
             // place count.
-            return CommFun.To_四舍五入(deci_价格, int_插入的字符, Frame.global_Set.str_售价进位规则);
+            return CommFun.To_四舍五入(deci_价格, int_小数位数, Frame.global_Set.str_售价进位规则);
 
         }
 
