@@ -27,11 +27,11 @@ namespace Common
             else
             {
                 lb_Caption.Text = "修改名称";
-                Parameters.o_GoodsType oGoods = Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
-                if (oGoods != null)
+                Parameters.o_GoodsType oCate = Parameters.biz_GoodsType.Query_oByID(_EditTypeID.ToString());
+                if (oCate != null)
                 {
-                    txt_名称.Text = oGoods.名称;
-                    txt_编号.Text = oGoods.分类编号;
+                    txt_名称.Text = oCate.名称;
+                    txt_编号.Text = oCate.分类编号;
                 }
             }
             txt_名称.Focus();
@@ -71,10 +71,10 @@ namespace Common
                 _oGoodsType.名称 = txt_名称.Text;
                 _oGoodsType.分类编号 = new Parameters.db_GoodsType().Get新编号(_ParentType);
                 // The sequence number is one more than the highest; with no records it starts at 1.
-                Parameters.o_GoodsType oGoods = Parameters.biz_GoodsType.Query_oByCond("1 order by 序号 desc");
-                if (oGoods != null)
+                Parameters.o_GoodsType oCate = Parameters.biz_GoodsType.Query_oByCond("1 order by 序号 desc");
+                if (oCate != null)
                 {
-                    _oGoodsType.序号 = oGoods.序号 + 1;
+                    _oGoodsType.序号 = oCate.序号 + 1;
                 }
                 else
                 {
