@@ -24,9 +24,9 @@ namespace Common
             // Returns "" when the depth limit is hit or the item has no link row. Otherwise it
             // returns "上级商品ID=" plus the id of the first ancestor not flagged 是否大小货. Every
             // ancestor visited has its 商品品名 set to str_当前商品品名.
-            o_GoodsBili Set;
-            o_Goods Src;
-            string strCommnad;
+            o_GoodsBili oBili;
+            o_Goods oGoods;
+            string strCommand;
             int int_上级商品ID = 0;
 
             // int_递归循环次数 is a form field, not a parameter, so it keeps counting across calls until
@@ -40,27 +40,27 @@ namespace Common
 
             // The link row is found by child: the row whose 子类ID is this item names its parent in
             // 主类ID.
-            strCommnad = "select * from o_GoodsBili where 子类ID=" + int_下级商品ID.ToString();
-            Set = new o_GoodsBili().ZhipDBHelper.Get_Select_FMX_GoodsBili(strCommnad);
+            strCommand = "select * from o_GoodsBili where 子类ID=" + int_下级商品ID.ToString();
+            oBili = new o_GoodsBili().ZhipDBHelper.Get_Select_FMX_GoodsBili(strCommand);
 
             // With no link row the item has no parent, so the walk ends with "" instead of an id.
-            if (Set == null)
+            if (oBili == null)
                 return "";
 
             // Only the first matching row is followed, and any further rows for the same child are
             // ignored.
-            int_上级商品ID = Set.Rows[0].Value_主类ID;
-            Src = (Parameters.o_Goods)o_Goods.GetGoods(int_上级商品ID.ToString());
+            int_上级商品ID = oBili.Rows[0].Value_主类ID;
+            oGoods = o_Goods.GetGoods(int_上级商品ID.ToString());
             // The name is written before the flag test, so the last ancestor reached is renamed
             // along with the ones in between.
-            Src.Rows[0].Value_商品品名 = str_当前商品品名;
+            oGoods.Rows[0].Value_商品品名 = str_当前商品品名;
 
             // Only an ancestor flagged 是否大小货 passes the walk upward. An unflagged one ends the
             // chain, and its id is reported.
-            if (Src.Rows[0].Value_是否大小货)
-                return Do_递归更新_上级商品品名(Set.Rows[0].Value_主类ID, str_当前商品品名);//继续
+            if (oGoods.Rows[0].Value_是否大小货)
+                return Do_递归更新_上级商品品名(oBili.Rows[0].Value_主类ID, str_当前商品品名);//继续
             else
-                return "上级商品ID=" + Set.Rows[0].Value_主类ID.ToString();
+                return "上级商品ID=" + oBili.Rows[0].Value_主类ID.ToString();
         }
         #region 递归更新大小货商品下级 商品信息
         /// <summary>
@@ -86,9 +86,9 @@ namespace Common
         /// <returns></returns>
         private string Do_递归更新_下级商品品名(int int_下级商品ID, string str_当前商品品名)
         {
-            o_GoodsBili Set;
-            o_Goods Src;
-            string strCommnad;
+            o_GoodsBili oBili;
+            o_Goods oGoods;
+            string strCommand;
             int int_商品ID = 0;
 
             if (int_递归循环次数 > 10)
@@ -97,26 +97,26 @@ namespace Common
 
             // The row is selected by 主类ID equal to the given id (the item is the upper unit), and
             // the next item comes from that row's 商品ID column, the lower unit.
-            strCommnad = "select * from o_GoodsBili where 主类ID=" + int_下级商品ID.ToString();
-            Set = new o_GoodsBili().ZhipDBHelper.Get_Select_FMX_GoodsBili(strCommnad);
+            strCommand = "select * from o_GoodsBili where 主类ID=" + int_下级商品ID.ToString();
+            oBili = new o_GoodsBili().ZhipDBHelper.Get_Select_FMX_GoodsBili(strCommand);
 
             // With no link row the walk stops here and returns "".
-            if (Set == null)
+            if (oBili == null)
                 return "";
 
-            int_商品ID = Set.Rows[0].Value_商品ID;
-            Src = (Parameters.o_Goods)o_Goods.GetGoods(int_商品ID.ToString());
-            Src.Rows[0].Value_商品品名 = str_当前商品品名;
+            int_商品ID = oBili.Rows[0].Value_商品ID;
+            oGoods = o_Goods.GetGoods(int_商品ID.ToString());
+            oGoods.Rows[0].Value_商品品名 = str_当前商品品名;
 
             // The same 是否大小货 test decides whether to continue, applied to the item read from 商品ID
             // after it has been renamed.
-            if (Src.Rows[0].Value_是否大小货)
+            if (oGoods.Rows[0].Value_是否大小货)
             {
-                return Do_递归更新_下级商品品名(Set.Rows[0].Value_商品ID, str_当前商品品名);//继续
+                return Do_递归更新_下级商品品名(oBili.Rows[0].Value_商品ID, str_当前商品品名);//继续
             }
             else
             {
-                return "下级商品ID=" + Set.Rows[0].Value_商品ID.ToString();
+                return "下级商品ID=" + oBili.Rows[0].Value_商品ID.ToString();
             }
         }
         #endregion
