@@ -24,7 +24,7 @@ namespace Common
         /// Shows a message for the first empty field and returns true. Callers stop when it returns
         /// true.
         /// </summary>
-        private bool TextBoxValueIsNull2()
+        private bool TextBoxValueIsNull()
         {
             if (lb_品名_当前商品.Text.Trim().Length <= 0)
             {
@@ -105,7 +105,7 @@ namespace Common
             // The else branches report whichever one is missing.
             if ((atf.UserName != String.Empty) && (cb_选择上级商品.SelectedValue != null))
             {
-                if (TextBoxValueIsNull2())
+                if (TextBoxValueIsNull())
                     return;
 
                 decimal 商品数量 = DataType.decimal_from_obj(txt_数量_当前商品.Text.Trim());
@@ -129,15 +129,15 @@ namespace Common
                 // The ratio row is written before the merge, which converts at the goods' latest ratio.
                 if (_oGoodsBili == null || _oGoodsBili.上级ID != int_上级ID || _oGoodsBili.拆分比例 != DataType.strToDecimal(txt_拆分比例.Text))
                 {
-                    o_GoodsBili h = new o_GoodsBili();
-                    h.上级ID = int_上级ID;
-                    h.下级ID = _oGoods_当前商品.商品ID;
-                    h.拆分比例 = DataType.strToDecimal(txt_拆分比例.Text.Trim());
-                    h.信息备注 = "操作人:" + atf.UserName + "/" + "时间" + atf.Now;
-                    atf.DB.Insert_Simple("t_Goods_Bili", h, "ID", true);
+                    o_GoodsBili oGoodsBili = new o_GoodsBili();
+                    oGoodsBili.上级ID = int_上级ID;
+                    oGoodsBili.下级ID = _oGoods_当前商品.商品ID;
+                    oGoodsBili.拆分比例 = DataType.strToDecimal(txt_拆分比例.Text.Trim());
+                    oGoodsBili.信息备注 = "操作人:" + atf.UserName + "/" + "时间" + atf.Now;
+                    atf.DB.Insert_Simple("t_Goods_Bili", oGoodsBili, "ID", true);
                 }
-                int a = Convert.ToInt32(Parameters.KuCun.拆分合并加工.Do_商品合并(_oGoods_当前商品.商品ID, int_上级ID, DataType.strToDecimal(txt_合并数量.Text.Trim()), Parameters.FrmLogon_Flag.得到经手人ID(), Convert.ToInt32(cb_仓库_当前商品.SelectedValue), int_库存ID));
-                if (a == 0)
+                int int_目标商品ID = Convert.ToInt32(Parameters.KuCun.拆分合并加工.Do_商品合并(_oGoods_当前商品.商品ID, int_上级ID, DataType.strToDecimal(txt_合并数量.Text.Trim()), Parameters.FrmLogon_Flag.得到经手人ID(), Convert.ToInt32(cb_仓库_当前商品.SelectedValue), int_库存ID));
+                if (int_目标商品ID == 0)
                 {
                     MessageBox.Show(Frame.Database.base_db.dbFunction.sErrMsg);
                     return;
