@@ -87,26 +87,26 @@ namespace Common
         {
             if (lst_Main.SelectedIndex >= 0)
             {
-                string text = "," + lst_Main.SelectedItem.ToString() + ",";
-                string str2 = txt_Hide.Text.Trim();
+                string strCode = "," + lst_Main.SelectedItem.ToString() + ",";
+                string strHide = txt_Hide.Text.Trim();
 
-                if (str2.Length > 0)
+                if (strHide.Length > 0)
                 {
                     // Adds a leading comma so the first entry also matches ",code,". Replacing it
                     // with a single comma keeps the separators on both sides.
-                    if (str2.Substring(0, 1) != ",")
+                    if (strHide.Substring(0, 1) != ",")
                     {
-                        str2 = "," + str2;
+                        strHide = "," + strHide;
                     }
                 }
-                str2 = str2.Replace(text, ",");
+                strHide = strHide.Replace(strCode, ",");
                 // If only a lone comma remains, the list is empty, so the field is cleared rather
                 // than left as ",".
-                if (str2 == ",")
+                if (strHide == ",")
                 {
-                    str2 = "";
+                    strHide = "";
                 }
-                txt_Hide.Text = str2;
+                txt_Hide.Text = strHide;
                 lst_Main.Items.Remove(lst_Main.SelectedItem);
             }
             else
@@ -119,7 +119,7 @@ namespace Common
         private void txt_条码_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Enter (13) in the code box adds the code, the same as clicking the add button.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 btn_新增.PerformClick();
             }
