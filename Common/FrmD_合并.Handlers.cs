@@ -120,12 +120,12 @@ namespace Common
             {
                 return 0;
             }
-            FrmD_选择批次 aa = new FrmD_选择批次();
-            aa.nowLib = nowLib;
-            aa.goods = _oGoods_当前商品;
-            aa.int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            aa.deci_拆分数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
-            return aa.ShowDialog() == DialogResult.OK ? aa.int_库存ID : -1;
+            FrmD_选择批次 frm = new FrmD_选择批次();
+            frm.nowLib = nowLib;
+            frm.goods = _oGoods_当前商品;
+            frm.int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+            frm.deci_拆分数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
+            return frm.ShowDialog() == DialogResult.OK ? frm.int_库存ID : -1;
         }
 
         /// <summary>The larger goods' ID; a new one is saved first, with the current goods' name and category (0: not saved).</summary>

@@ -19,8 +19,8 @@ namespace Common
             o_GoodsBili oGB = (o_GoodsBili)hashtable_GoodsBili["GoodsBili_" + _oGoods_当前商品.int_商品ID.ToString()];
             if (oGB != null)
             {
-                int int_Index = oGB.int_商品ID;
-                o_Goods = (o_Goods)hashtable_Goods[int_Index.ToString()];
+                int int_上级商品ID = oGB.int_商品ID;
+                o_Goods = (o_Goods)hashtable_Goods[int_上级商品ID.ToString()];
             }
 
             // 转换的单位规格跟当前库存商品的单位规格一样
@@ -144,9 +144,9 @@ namespace Common
             o_GoodsBili[] oos_GoodsBili = os_GoodsBili.objs;
             // Every ratio entry of the chosen target must point back to the current product; a
             // single mismatch rejects the split.
-            foreach (o_GoodsBili aA in oos_GoodsBili)
+            foreach (o_GoodsBili oGoodsBili in oos_GoodsBili)
             {
-                if (aA.int_商品ID != _oGoods_当前商品.int_商品ID)
+                if (oGoodsBili.int_商品ID != _oGoods_当前商品.int_商品ID)
                 {
                     cb_选择下级商品.Focus();
                     return "原商品和拆分后的商品没有关系！";
@@ -196,20 +196,20 @@ namespace Common
             int int_原始库存型号ID = 0;
             if (chk_指定批次.Checked)
             {
-                FrmD_选择批次 aa = new FrmD_选择批次();
+                FrmD_选择批次 frm = new FrmD_选择批次();
                 if (nowLib != null)
                 {
-                    aa.nowLib = nowLib;
+                    frm.nowLib = nowLib;
                 }
-                aa.goods = _oGoods_当前商品;
-                aa.int_仓库ID = int_库存ID;
-                aa.deci_拆分数量 = deci_拆分数量;
+                frm.goods = _oGoods_当前商品;
+                frm.int_仓库ID = int_库存ID;
+                frm.deci_拆分数量 = deci_拆分数量;
                 // Cancelling the batch dialog abandons the whole split.
-                if (aa.ShowDialog() != DialogResult.OK)
+                if (frm.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                int_原始库存型号ID = aa.int_库存ID;
+                int_原始库存型号ID = frm.int_库存ID;
             }
 
             if (MessageBox.Show(str + "\r\n\r\n确定要拆分当前商品吗？", "", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
