@@ -192,14 +192,14 @@ namespace Common
         }
         private void ShowPicture()
         {
-            os_Picture _h = null;
+            os_Picture oPictures = null;
             if (_strOperatorType != "增加")
             {
-                _h = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
-                if (_h != null)
+                oPictures = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
+                if (oPictures != null)
                 {
                     // Only the first picture found for this product is shown.
-                    pic_商品.Image = ((o_Picture)_h.objs[0])._Image;                    
+                    pic_商品.Image = ((o_Picture)oPictures.objs[0])._Image;                    
                     _Is_新增or修改图片 = "修改";                    
                 }                                 
                 else 

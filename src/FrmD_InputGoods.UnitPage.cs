@@ -116,8 +116,8 @@ namespace Common
 
        void lb_关于售价_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            string a_string = "说明:\r\n商品各单位的售价和库存都是独立的管理,\r\n假设:箱、盒、袋,售价分别是:12、1.1、0.1，\r\n如果您今天预计最多只卖出600袋,\r\n请在'袋'所在标签库存输入框内输入600,\r\n这样您客户最多从我们这里拿600袋。\r\n想要知道:上级物料库存有多少,\r\n您可以仔细参考下面的{规格}和{换算说明}.\r\n\r\n祝您生意兴隆!";
-            Frame.OrgInfo.Show(a_string);
+            string str_说明 = "说明:\r\n商品各单位的售价和库存都是独立的管理,\r\n假设:箱、盒、袋,售价分别是:12、1.1、0.1，\r\n如果您今天预计最多只卖出600袋,\r\n请在'袋'所在标签库存输入框内输入600,\r\n这样您客户最多从我们这里拿600袋。\r\n想要知道:上级物料库存有多少,\r\n您可以仔细参考下面的{规格}和{换算说明}.\r\n\r\n祝您生意兴隆!";
+            Frame.OrgInfo.Show(str_说明);
         }
         /// <summary>
         /// Opening the multi-unit tab needs a product name and a type code first; if either is

@@ -12,7 +12,7 @@ namespace Common
         /// </summary>
         private bool is_通过单位规格检查()
         {
-            o_Goods o_Goods = null;
+            o_Goods oGoods_上级 = null;
 
             // Ratio entries are keyed by "GoodsBili_" plus the current product ID; a missing entry
             // skips the second comparison group below.
@@ -20,7 +20,7 @@ namespace Common
             if (oGB != null)
             {
                 int int_上级商品ID = oGB.int_商品ID;
-                o_Goods = (o_Goods)hashtable_Goods[int_上级商品ID.ToString()];
+                oGoods_上级 = (o_Goods)hashtable_Goods[int_上级商品ID.ToString()];
             }
 
             // 转换的单位规格跟当前库存商品的单位规格一样
@@ -46,17 +46,17 @@ namespace Common
             str = "";
             // With no linked product found, only the first comparison against the current product
             // applies.
-            if (o_Goods == null)
+            if (oGoods_上级 == null)
             {
                 return true;
             }
             // The linked product's spec is upper-cased without trimming, so stored trailing spaces
             // stop a match.
-            if (o_Goods.str_规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper() && lb_规格_下级商品.Text.Trim() != "")
+            if (oGoods_上级.str_规格.ToUpper() == lb_规格_下级商品.Text.Trim().ToUpper() && lb_规格_下级商品.Text.Trim() != "")
             {
                 str = str + "拆分后的规格与原规格相同！\r\n";
             }
-            if (o_Goods.str_单位名称.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper() && lb_单位_下级商品.Text.Trim() != "")
+            if (oGoods_上级.str_单位名称.ToUpper() == lb_单位_下级商品.Text.Trim().ToUpper() && lb_单位_下级商品.Text.Trim() != "")
             {
                 str = str + "拆分后的单位与原单位相同！\r\n";
             }
