@@ -195,11 +195,11 @@ namespace Common
             os_Picture oPictures = null;
             if (_strOperatorType != "增加")
             {
-                oPictures = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
+                oPictures = db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
                 if (oPictures != null)
                 {
                     // Only the first picture found for this product is shown.
-                    pic_商品.Image = ((o_Picture)oPictures.objs[0])._Image;                    
+                    pic_商品.Image = oPictures.objs[0]._Image;                    
                     _Is_新增or修改图片 = "修改";                    
                 }                                 
                 else 
@@ -225,13 +225,13 @@ namespace Common
             // goods number.
             if (_Is_新增or修改图片 == "修改")
             {
-                oPictures = (os_Picture)db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
+                oPictures = db_Picture.get_图片_ByGoodsNumber("料品", _oGoods._Number.ToString());
                 if (oPictures == null)
                 {
                     MessageForm.Show("提取错误！");
                     return false;
                 }                
-                oPicture = (o_Picture)oPictures.objs[0];
+                oPicture = oPictures.objs[0];
                 oPicture._Image = (Bitmap)pic_商品.Image;
                 oPicture._sContentType = _sPicType;
                 if (db_Picture.UpDate(oPicture))

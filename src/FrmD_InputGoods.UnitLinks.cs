@@ -110,7 +110,7 @@ namespace Common
             int int_计量单位ID = 0;
             int int_主商品ID = 0;
 
-            o上级商品 = (o_Goods)biz_Goods.GetM_By主键(int_上级商品ID.ToString());
+            o上级商品 = biz_Goods.GetM_By主键(int_上级商品ID.ToString());
 
             // When the chosen ID matches no stored product, a new upper unit is created, copying
             // name, pinyin code, origin and categories from the current product and taking unit,
@@ -142,7 +142,7 @@ namespace Common
             }
 
             // 商品比例表
-            _oGoodsBili_上级 = (o_GoodsBili)biz_GoodsBili.GetM_ByWhere("商品ID=" + _oGoods.ID);
+            _oGoodsBili_上级 = biz_GoodsBili.GetM_ByWhere("商品ID=" + _oGoods.ID);
 
             if (_oGoodsBili_上级 != null)
             {
@@ -187,7 +187,7 @@ namespace Common
             int int_计量单位ID = 0;
             int int_主商品ID = 0;
 
-            o下级商品_new = (o_Goods)biz_Goods.GetM_By主键(int_下级商品ID.ToString());
+            o下级商品_new = biz_Goods.GetM_By主键(int_下级商品ID.ToString());
 
             if ((o下级商品_new == null))
             {       // ------------------- 新增 -----------------
@@ -214,7 +214,7 @@ namespace Common
             }
 
             // 商品比例表
-            _oGoodsBili_下级 = (o_GoodsBili)biz_GoodsBili.GetM_ByWhere("主商品ID=" + _oGoods.ID);
+            _oGoodsBili_下级 = biz_GoodsBili.GetM_ByWhere("主商品ID=" + _oGoods.ID);
 
             if (_oGoodsBili_下级 != null)
             {
@@ -271,7 +271,7 @@ namespace Common
             o_Goods[] om_上级Goods = null;
             o_Goods[] om = null;
 
-            om_上级Goods = (o_Goods[])biz_Goods.Get多单位商品(str_品名, int_商品ID);
+            om_上级Goods = biz_Goods.Get多单位商品(str_品名, int_商品ID);
 
             // The combo box binds to a new array rather than the array the lookup returned.
             om = new o_Goods[om_上级Goods.Length];
@@ -305,7 +305,7 @@ namespace Common
             o_Goods[] om_下级Goods = null;
             o_Goods[] om = null;
 
-            om_下级Goods = (o_Goods[])biz_Goods.Get多单位商品(str_品名, int_商品ID);
+            om_下级Goods = biz_Goods.Get多单位商品(str_品名, int_商品ID);
 
             om = new o_Goods[om_下级Goods.Length];
 

@@ -31,7 +31,7 @@ namespace Common
             if (oGoods == null) return;
 
             // 查找上级辅助数量
-            this._oGoodsBili_上级 = (o_GoodsBili)SQLDocuments.Get辅助数量("下级物品ID=" + this._oGoods._int物品ID);
+            this._oGoodsBili_上级 = SQLDocuments.Get辅助数量("下级物品ID=" + this._oGoods._int物品ID);
             if (this._oGoodsBili_上级 != null)
             {
                 this.chk_设置上级商品.Checked = true;
@@ -41,7 +41,7 @@ namespace Common
                 this.cb_选择上级商品.SelectedValue = this._oGoodsBili_上级.NUM上级物品ID;
 
                 int int_上级物品ID = this._oGoodsBili_上级.NUM上级物品ID;
-                o_Goods oT_上级商品 = (o_Goods)SQLDocuments.Get物品(int_上级物品ID.ToString());
+                o_Goods oT_上级商品 = SQLDocuments.Get物品(int_上级物品ID.ToString());
                 if (oT_上级商品 != null)
                 {
                     this.lb_规格_上级商品.Text = oT_上级商品._str规格;
@@ -59,7 +59,7 @@ namespace Common
             }
 
             // 查找下级辅助数量
-            this._oGoodsBili_下级 = (o_GoodsBili)SQLDocuments.Get辅助数量("上级物品ID=" + oGoods._int物品ID);
+            this._oGoodsBili_下级 = SQLDocuments.Get辅助数量("上级物品ID=" + oGoods._int物品ID);
             if (this._oGoodsBili_下级 != null)
             {
                 this.chk_设置下级商品.Checked = true;
@@ -67,7 +67,7 @@ namespace Common
                 this.cb_选择下级商品.SelectedValue = this._oGoodsBili_下级.NUM下级物品ID;
 
                 int int_下级物品ID = this._oGoodsBili_下级.NUM下级物品ID;
-                o_Goods oT_下级商品 = (o_Goods)SQLDocuments.Get物品(int_下级物品ID.ToString());
+                o_Goods oT_下级商品 = SQLDocuments.Get物品(int_下级物品ID.ToString());
                 if (oT_下级商品 != null)
                 {
                     this.lb_规格_下级商品.Text = oT_下级商品._str规格;
@@ -115,7 +115,7 @@ namespace Common
                 if (int_上级物品ID > 0)
                 {
                     // 所选上级商品已有的下级商品必须是当前物品
-                    os_GoodsBili os_上级商品 = (os_GoodsBili)SQLDocuments.Get辅助数量列表("上级物品ID=" + int_上级物品ID.ToString());
+                    os_GoodsBili os_上级商品 = SQLDocuments.Get辅助数量列表("上级物品ID=" + int_上级物品ID.ToString());
                     if (os_上级商品 != null)
                     {
                         // In these two modes the item is new (it has no ID yet), so any link already
@@ -165,7 +165,7 @@ namespace Common
                 if (int_下级物品ID > 0)
                 {
                     // 所选下级商品已有的上级商品必须是当前物品
-                    os_GoodsBili os_下级商品 = (os_GoodsBili)SQLDocuments.Get辅助数量列表("下级物品ID=" + int_下级物品ID.ToString());
+                    os_GoodsBili os_下级商品 = SQLDocuments.Get辅助数量列表("下级物品ID=" + int_下级物品ID.ToString());
                     if (os_下级商品 != null)
                     {
                         // Same rule as for the upper item. In these modes, any existing link to

@@ -50,7 +50,7 @@ namespace Common
                         // Each nonempty code is looked up on its own; for example "A,,B" checks A
                         // and B and skips the empty entry. Disabled products count as duplicates
                         // here, while the single-code branch excludes them.
-                        Parameters.o_Goods goods = (Parameters.o_Goods)Parameters.biz_Goods.GetModel("条码='" + SqlText(code) + "'" + exclude);
+                        Parameters.o_Goods goods = Parameters.biz_Goods.GetModel("条码='" + SqlText(code) + "'" + exclude);
                         if (goods != null)
                         {
                             existCodes = existCodes + code + ",";
@@ -67,7 +67,7 @@ namespace Common
                         where = where + " and ID_商品<>" + _oGoods.ID_商品;
                     }
                     where = where + " and 已停用=0";
-                    Parameters.o_Goods goods = (Parameters.o_Goods)Parameters.biz_Goods.GetModel(where);
+                    Parameters.o_Goods goods = Parameters.biz_Goods.GetModel(where);
                     if (goods != null)
                     {
                         existCodes = txt_条码.Text.Trim();
@@ -93,7 +93,7 @@ namespace Common
             {
                 sameWhere = sameWhere + " and ID_商品<>" + _oGoods.ID_商品;
             }
-            Parameters.o_Goods sameGoods = (Parameters.o_Goods)Parameters.biz_Goods.GetModel(sameWhere);
+            Parameters.o_Goods sameGoods = Parameters.biz_Goods.GetModel(sameWhere);
             if (sameGoods != null)
             {
                 // This duplicate is a warning only; only Cancel stops the save.
@@ -233,21 +233,21 @@ namespace Common
                 {
                     string idWhere = "ID_商品=" + _oGoods.ID_商品;
 
-                    Parameters.os_NowLib nowLibs = (Parameters.os_NowLib)Parameters.biz_NowLib.GetList(idWhere);
+                    Parameters.os_NowLib nowLibs = Parameters.biz_NowLib.GetList(idWhere);
                     if (nowLibs != null && nowLibs.objs != null && nowLibs.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有库存记录，不能更改不计算库存设置");
                         return false;
                     }
 
-                    Parameters.os_Zhang_Out outs = (Parameters.os_Zhang_Out)Parameters.biz_Zhang_Out.GetList("ID_商品=" + _oGoods.ID_商品);
+                    Parameters.os_Zhang_Out outs = Parameters.biz_Zhang_Out.GetList("ID_商品=" + _oGoods.ID_商品);
                     if (outs != null && outs.objs != null && outs.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有出库记录，不能更改不计算库存设置");
                         return false;
                     }
 
-                    Parameters.os_Zhang_In ins = (Parameters.os_Zhang_In)Parameters.biz_Zhang_In.GetList("ID_商品=" + _oGoods.ID_商品);
+                    Parameters.os_Zhang_In ins = Parameters.biz_Zhang_In.GetList("ID_商品=" + _oGoods.ID_商品);
                     if (ins != null && ins.objs != null && ins.objs.Length > 0)
                     {
                         MessageBox.Show("该商品已有入库记录，不能更改不计算库存设置");
