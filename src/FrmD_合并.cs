@@ -67,8 +67,8 @@ namespace Common
             // An out parameter must be assigned on every path. Every branch below overwrites this
             // 0.
             pid = 0;
-            o_GoodsBili k = (o_GoodsBili)biz_GoodsBili.Query_oByCond("下级ID=" + bid);
-            if (k == null)
+            o_GoodsBili oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + bid);
+            if (oGoodsBili == null)
             {
 
                 pid = bid;
@@ -76,22 +76,22 @@ namespace Common
             else
             {
 
-                Junge(k.上级ID, out pid);
+                Junge(oGoodsBili.上级ID, out pid);
             }
         }
 
         public static void Junge2(int bid, out int pid)
         {
             pid = 0;
-            o_GoodsBili k = (o_GoodsBili)biz_GoodsBili.Query_oByCond("下级ID=" + bid);
-            if (k == null)
+            o_GoodsBili oGoodsBili = biz_GoodsBili.Query_oByCond("下级ID=" + bid);
+            if (oGoodsBili == null)
             {
                 pid = bid;
             }
             else
             {
 
-                Junge2(k.上级ID, out pid);
+                Junge2(oGoodsBili.上级ID, out pid);
             }
         }
         private void chempty_CheckedChanged(object sender, EventArgs e)
