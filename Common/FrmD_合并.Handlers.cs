@@ -81,7 +81,7 @@ namespace Common
                 lb_单位_上级商品.Text = cb_单位_上级商品.Text = _oGoods_上级商品.单位;
                 lb_售价_上级商品.Text = txt_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString("#0.##");
             }
-            txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = cb_单位_上级商品.Enabled = btn_编辑单位_下级商品.Enabled = id == 0;
+            txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = cb_单位_上级商品.Enabled = btn_编辑单位_上级商品.Enabled = id == 0;
         }
 
         private void cb_单位_上级商品_SelectedIndexChanged(object sender, EventArgs e)

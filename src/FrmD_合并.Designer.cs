@@ -52,7 +52,7 @@ namespace Common
             this.lb_说明_选择上级商品 = new System.Windows.Forms.Label();
             this.cb_单位_上级商品 = new Common.MyComboBox();
             this.cb_选择上级商品 = new Common.MyComboBox();
-            this.btn_编辑单位_下级商品 = new Common.btn_SmallDoc();
+            this.btn_编辑单位_上级商品 = new Common.btn_SmallDoc();
             this.lb_当前商品_单位 = new System.Windows.Forms.Label();
             this.labelX1 = new DevComponents.DotNetBar.LabelX();
             this.btn_编辑上级商品 = new DevComponents.DotNetBar.ButtonX();
@@ -600,7 +600,7 @@ namespace Common
             this.groupPanel_上级商品.Controls.Add(this.txt_规格_上级商品);
             this.groupPanel_上级商品.Controls.Add(this.lb_单位_上级商品);
             this.groupPanel_上级商品.Controls.Add(this.lb_规格_上级商品);
-            this.groupPanel_上级商品.Controls.Add(this.btn_编辑单位_下级商品);
+            this.groupPanel_上级商品.Controls.Add(this.btn_编辑单位_上级商品);
             this.groupPanel_上级商品.Controls.Add(this.label24);
             this.groupPanel_上级商品.Controls.Add(this.label22);
             this.groupPanel_上级商品.Controls.Add(this.label23);
@@ -647,13 +647,13 @@ namespace Common
             this.cb_选择上级商品.TabIndex = 152;
             this.cb_选择上级商品.SelectedIndexChanged += new System.EventHandler(this.cb_选择上级商品_SelectedIndexChanged);
             // 
-            // btn_编辑单位_下级商品
+            // btn_编辑单位_上级商品
             // 
-            this.btn_编辑单位_下级商品.BackColor = System.Drawing.Color.Transparent;
-            this.btn_编辑单位_下级商品.Location = new System.Drawing.Point(169, 75);
-            this.btn_编辑单位_下级商品.Name = "btn_编辑单位_下级商品";
-            this.btn_编辑单位_下级商品.Size = new System.Drawing.Size(28, 25);
-            this.btn_编辑单位_下级商品.TabIndex = 173;
+            this.btn_编辑单位_上级商品.BackColor = System.Drawing.Color.Transparent;
+            this.btn_编辑单位_上级商品.Location = new System.Drawing.Point(169, 75);
+            this.btn_编辑单位_上级商品.Name = "btn_编辑单位_上级商品";
+            this.btn_编辑单位_上级商品.Size = new System.Drawing.Size(28, 25);
+            this.btn_编辑单位_上级商品.TabIndex = 173;
             // 
             // btn_编辑上级商品
             // 
@@ -723,7 +723,7 @@ namespace Common
         private System.Windows.Forms.Label label14;
         private Frame.MyControls.LableLine txt_合并后数量;
         private System.Windows.Forms.Label lb_合并后数量说明;
-        private btn_SmallDoc btn_编辑单位_下级商品;
+        private btn_SmallDoc btn_编辑单位_上级商品;
         private DevComponents.DotNetBar.LabelX labelX1;
         private DevComponents.DotNetBar.PanelEx panel_设置转换规则;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel_当前商品;
