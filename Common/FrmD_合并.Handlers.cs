@@ -5,9 +5,9 @@ using Parameters;
 namespace Common
 {
     /// <summary>
-    /// FrmD_合并's handlers of its designer (FrmD___.Designer.cs): the current goods and its stock on the right,
+    /// FrmD_合并's handlers of its designer (FrmD_合并.Designer.cs): the current goods and its stock on the right,
     /// the larger unit to merge into on the left (a goods of the same name; its link and ratio preselected and
-    /// locked until "编辑"), the merge quantity below. OK (FrmD___.5.cs) carries the merge out.
+    /// locked until "编辑"), the merge quantity below. OK (FrmD_合并.cs) carries the merge out.
     /// </summary>
     public partial class FrmD_合并
     {
@@ -81,7 +81,7 @@ namespace Common
                 lb_单位_上级商品.Text = cb_单位_上级商品.Text = _oGoods_上级商品.单位;
                 lb_售价_上级商品.Text = txt_售价_上级商品.Text = _oGoods_上级商品.零售价.ToString("#0.##");
             }
-            txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = cb_单位_上级商品.Enabled = btn_编辑单位_下级商品.Enabled = id == 0;
+            txt_规格_上级商品.Enabled = txt_售价_上级商品.Enabled = cb_单位_上级商品.Enabled = btn_编辑单位_上级商品.Enabled = id == 0;
         }
 
         private void cb_单位_上级商品_SelectedIndexChanged(object sender, EventArgs e)
@@ -120,12 +120,12 @@ namespace Common
             {
                 return 0;
             }
-            FrmD_选择批次 aa = new FrmD_选择批次();
-            aa.nowLib = nowLib;
-            aa.goods = _oGoods_当前商品;
-            aa.int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
-            aa.deci_拆分数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
-            return aa.ShowDialog() == DialogResult.OK ? aa.int_库存ID : -1;
+            FrmD_选择批次 frm = new FrmD_选择批次();
+            frm.nowLib = nowLib;
+            frm.goods = _oGoods_当前商品;
+            frm.int_仓库ID = Convert.ToInt32(cb_仓库_当前商品.SelectedValue);
+            frm.deci_拆分数量 = Frame.DataType.strToDecimal(txt_合并数量.Text);
+            return frm.ShowDialog() == DialogResult.OK ? frm.int_库存ID : -1;
         }
 
         /// <summary>The larger goods' ID; a new one is saved first, with the current goods' name and category (0: not saved).</summary>
