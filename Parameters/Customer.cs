@@ -23,6 +23,8 @@ namespace Parameters
         public int column顾客ID { get => 顾客ID; set => 顾客ID = value; }
         public int li_顾客Id => 顾客ID;
         public int column顾客类型 { get => 顾客类型ID; set => 顾客类型ID = value; }
+        /// <summary>The customer's type (its 顾客类型ID), as FrmD_InputCustomer's type list selects it.</summary>
+        public int 分类索引 => 顾客类型ID;
         public int column默认业务员 { get => 默认业务员ID; set => 默认业务员ID = value; }
         public int column默认付款方式 { get => 默认资产分类ID; set => 默认资产分类ID = value; }
         public int column是否允许欠款 { get => 是否允许欠款; set => 是否允许欠款 = value; }

@@ -23,6 +23,15 @@ namespace Parameters
         public int 商品ID { get => 下级ID; set => 下级ID = value; }
         public decimal 比例 { get => 拆分比例; set => 拆分比例 = value; }
 
+        // The names the split dialog (FrmD_拆分) uses for unit-link columns (view GoodsAssembleBOM).
+        public int View_BigItemDefID { get => 上级ID; set => 上级ID = value; }
+        public int SmallItemDefID { get => 下级ID; set => 下级ID = value; }
+        /// <summary>The goods a link shows as the larger unit's other unit: its smaller unit.</summary>
+        public int Show_BigDefID => 下级ID;
+        public decimal SpecificationRatio { get => 拆分比例; set => 拆分比例 = value; }
+        /// <summary>The goods at the other end of a link to a larger unit: that larger unit.</summary>
+        public int int_商品ID => 上级ID;
+
         /// <summary>Reads links by SQL text (ZhipDBHelper.Get_Select_FMX_GoodsBili).</summary>
         public ZhipDBHelper ZhipDBHelper => new ZhipDBHelper();
 
@@ -65,6 +74,19 @@ namespace Parameters
         public static bool Delete(string 上级ID, string 下级ID)
         {
             return base_db.dbFunction.ExecuteSQL("delete from t_Goods_Bili where 上级ID=@p0 and 下级ID=@p1", 上级ID, 下级ID) > 0;
+        }
+
+        /// <summary>The first link a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null.</summary>
+        public static o_GoodsBili get_Obj(string sql)
+        {
+            return Query_osBySql(sql).objs.FirstOrDefault();
+        }
+
+        /// <summary>The links a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null when none.</summary>
+        public static os_GoodsBili get_Objs(string sql)
+        {
+            os_GoodsBili os = Query_osBySql(sql);
+            return os.objs.Length == 0 ? null : os;
         }
     }
 }

@@ -43,6 +43,12 @@ namespace Parameters
             return Sum("数量-虚拟数量", 商品ID, 仓库ID);
         }
 
+        /// <summary>The goods' stock quantity over all warehouses.</summary>
+        public decimal GetQuantity(string 商品ID)
+        {
+            return get_在库数量(Frame.DataType.strToInt(商品ID), 0);
+        }
+
         /// <summary>The goods' cost price weighted by the quantity of its stock lines (0 without stock).</summary>
         public decimal 获得每种商品的加权成本价(string 商品ID)
         {

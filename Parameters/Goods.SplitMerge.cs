@@ -1,5 +1,4 @@
 using System.Data;
-using System.Linq;
 using Frame.Database;
 
 namespace Parameters
@@ -54,34 +53,6 @@ namespace Parameters
                 }
             }
             return 前缀 + (n + 1).ToString("000");
-        }
-    }
-
-    /// <summary>The names the split dialog (FrmD_拆分) uses for unit-link columns (view GoodsAssembleBOM).</summary>
-    public partial class o_GoodsBili
-    {
-        public int View_BigItemDefID { get => 上级ID; set => 上级ID = value; }
-        public int SmallItemDefID { get => 下级ID; set => 下级ID = value; }
-        /// <summary>The goods a link shows as the larger unit's other unit: its smaller unit.</summary>
-        public int Show_BigDefID => 下级ID;
-        public decimal SpecificationRatio { get => 拆分比例; set => 拆分比例 = value; }
-        /// <summary>The goods at the other end of a link to a larger unit: that larger unit.</summary>
-        public int int_商品ID => 上级ID;
-    }
-
-    public partial class biz_GoodsBili
-    {
-        /// <summary>The first link a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null.</summary>
-        public static o_GoodsBili get_Obj(string sql)
-        {
-            return Query_osBySql(sql).objs.FirstOrDefault();
-        }
-
-        /// <summary>The links a query on view GoodsAssembleBOM (its t_Goods_Bili columns) returns, or null when none.</summary>
-        public static os_GoodsBili get_Objs(string sql)
-        {
-            os_GoodsBili os = Query_osBySql(sql);
-            return os.objs.Length == 0 ? null : os;
         }
     }
 }
