@@ -54,6 +54,12 @@ namespace Frame
         public static string Is_启用副单位 = "";
         public static string type_商品选择模式 = "";
 
+        // The goods barcode rule (Biz_Goods条码规则): prefix, today's date in this format, then a sequence
+        // number of this many digits, e.g. "" + "yyMMdd" + 4 digits gives 2412150001.
+        public static string str_条码前缀 = "";
+        public static string str_条码日期格式 = "yyMMdd";
+        public static int i_条码数字位数 = 4;
+
         // Prices.
         public static string is_售价方案 = "";
         public static string str_售价取整单位 = "";
