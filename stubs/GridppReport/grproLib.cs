@@ -1,6 +1,8 @@
 // Stands in for Grid++Report's report engine (COM library grproLib), which can't be had. No rendering engine:
 // the report holds the template it loads, the parameters and records it is given, and writes what it would
-// print as text (Print appends it to PrintedText and LastPrinted).
+// print as text (Print appends it to PrintedText and LastPrinted). The caller fills the detail records one by one
+// (Recordset.Append, then Report.FieldByName(name).Value = ..., then Recordset.Post); any field name is accepted.
+// Generate prints the template's columns (or every field when the template names none).
 //
 // Template file (plain UTF-8 text, one item a line, "#" starts a comment):
 //   StaticBox <name>=<text>      a text box of the report
@@ -28,10 +30,15 @@ namespace grproLib
         public IGRSubReport AsSubReport { get; internal set; }
     }
 
-    public partial class IGRColumn
+    public class IGRColumnTitleCell { public string Text { get; set; } = ""; }
+
+    public class IGRColumn
     {
+        IGRColumnTitleCell _titleCell;
         public string Name { get; internal set; }
         public bool Visible { get; set; } = true;
+        /// <summary>The column's header; its text is the column name until set.</summary>
+        public IGRColumnTitleCell TitleCell => _titleCell ?? (_titleCell = new IGRColumnTitleCell { Text = Name });
     }
 
     public class IGRParameter
@@ -50,19 +57,38 @@ namespace grproLib
     public class IGRPrinter { public string PrinterName { get; set; } = ""; }
 
     /// <summary>A record field; the records hold field values by field name.</summary>
-    public partial class IGRField { }
-
-    public partial class IGRRecordset
+    public class IGRField
     {
+        internal IGRRecordset Recordset;
+        public string Name { get; internal set; }
+        /// <summary>The field's value in the record being appended.</summary>
+        public object Value
+        {
+            get => Recordset.Current != null && Recordset.Current.TryGetValue(Name, out var v) ? v : null;
+            set { if (Recordset.Current != null) Recordset.Current[Name] = value; }
+        }
+    }
+
+    public class IGRRecordset
+    {
+        internal Dictionary<string, object> Current;
         public string ConnectionString { get; set; } = "";
         public string QuerySQL { get; set; } = "";
         /// <summary>The records given to the report, each a field name → value map.</summary>
         public List<Dictionary<string, object>> Records { get; } = new List<Dictionary<string, object>>();
+        /// <summary>Starts a new record.</summary>
+        public void Append() { Current = new Dictionary<string, object>(); }
+        /// <summary>Adds the record started by Append to the records.</summary>
+        public void Post()
+        {
+            if (Current != null) Records.Add(Current);
+            Current = null;
+        }
     }
 
     public class IGRDetailGrid { public IGRRecordset Recordset { get; } = new IGRRecordset(); }
 
-    public abstract partial class GridppReport : IGridppReport
+    public abstract class GridppReport : IGridppReport
     {
         readonly List<IGRControl> _controls = new List<IGRControl>();
         readonly List<IGRColumn> _columns = new List<IGRColumn>();
@@ -85,6 +111,8 @@ namespace grproLib
         public IGRControl ControlByName(string name) => _controls.FirstOrDefault(c => c.Name == name);
         public IGRColumn ColumnByName(string name) => _columns.FirstOrDefault(c => c.Name == name);
         public IGRParameter ParameterByName(string name) => Parameters.Items.FirstOrDefault(p => p.Name == name);
+        /// <summary>The detail field of that name.</summary>
+        public IGRField FieldByName(string name) => new IGRField { Name = name, Recordset = DetailGrid.Recordset };
 
         public void Clear()
         {
