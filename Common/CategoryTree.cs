@@ -32,7 +32,7 @@ namespace Common
             FieldInfo f = typeof(T).GetField(name);
             if (f == null)
             {
-                throw new ArgumentException(typeof(T).Name + " has no column " + name, "field");
+                throw new ArgumentException(typeof(T).Name + " has no column " + name, nameof(name));
             }
             return f.GetValue(t);
         }

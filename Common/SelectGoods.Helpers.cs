@@ -21,10 +21,7 @@ namespace Common
             return biz_Goods.Query_oByID(商品ID);
         }
     }
-}
 
-namespace Common
-{
     /// <summary>Program-wide values.</summary>
     public static class gloVar
     {

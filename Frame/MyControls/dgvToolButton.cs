@@ -34,9 +34,8 @@ namespace Frame.MyControls
                 {
                     continue;
                 }
-                DataGridViewColumn col = column;
-                ToolStripMenuItem item = new ToolStripMenuItem(col.HeaderText) { Checked = col.Visible, CheckOnClick = true };
-                item.CheckedChanged += (s, e) => col.Visible = item.Checked;
+                ToolStripMenuItem item = new ToolStripMenuItem(column.HeaderText) { Checked = column.Visible, CheckOnClick = true };
+                item.CheckedChanged += (s, e) => column.Visible = item.Checked;
                 button._menu.Items.Add(item);
             }
         }
