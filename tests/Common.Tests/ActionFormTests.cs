@@ -54,7 +54,6 @@ namespace Common.Tests
                 Assert.True(frm.Width < startWidth / 4, "shrinks on the way");
             }
         }
-    
 
         [Fact]
         public void The_inspection_circles_over_the_stock_target_and_ends()
@@ -97,10 +96,9 @@ namespace Common.Tests
                 Assert.True(marker.IsDisposed, "closes once the slide is over");
             }
         }
-    
 
         [Fact]
-        public void The_shrinking_frame_runs_to_a_point_level_with_the_main_form()
+        public void The_shrinking_frame_animation_runs_through_without_throwing()
         {
             Frame.global_Set.is启用动画线 = true;
             Frame.global_Set.MainFormContent = new Rectangle(100, 100, 600, 400);

@@ -5,14 +5,14 @@ using Frame;
 using Frame.Tools;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {
     public class CustomersTests
     {
-        /// <summary>The customer's type, salesman and account.</summary>
-        private static int[] Lists(o_Customer c)
+        /// <summary>What the customer's three lists hold: its type, salesman and account.</summary>
+        private static int[] ListChoices(o_Customer c)
         {
             return new[] { c.顾客类型ID, c.默认业务员ID, c.默认资产分类ID };
         }
@@ -25,7 +25,7 @@ namespace Common.Tests
             o_Employee salesman = new o_Employee { 姓名 = Unique("业务员"), 销售管理权 = 1 };
             o_Finance_ZiChan account = new o_Finance_ZiChan { 名称 = Unique("账户") };
             Assert.True(biz_CustomerType.Add(type) && biz_Employee.Add(salesman) && biz_Finance_ZiChan.Add(account));
-            int[] lists = { type.顾客类型ID, salesman.员工ID, account.资产分类ID };
+            int[] choices = { type.顾客类型ID, salesman.员工ID, account.资产分类ID };
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Insert })
             {
                 frm.Show();
@@ -48,7 +48,7 @@ namespace Common.Tests
             o_Customer saved = biz_Customer.Query_oByCond("顾客名称='" + name + "'");
             Assert.Equal(30m, saved.期初应收额);
             Assert.Equal("参考售价2", saved.选定价格);
-            Assert.Equal(lists, Lists(saved));
+            Assert.Equal(choices, ListChoices(saved));
             Assert.Equal(new[] { "A01", "B02" }, biz_CustomerAppend.GetList("顾客ID=" + saved.顾客ID).objs.Select(o => o.信息).OrderBy(s => s));
 
             string renamed = Unique("改名");
@@ -64,7 +64,7 @@ namespace Common.Tests
             saved = biz_Customer.Query_oByID(saved.顾客ID.ToString());
             Assert.Equal(renamed, saved.顾客名称);
             Assert.Equal(30m, saved.期初应收额);
-            Assert.Equal(lists, Lists(saved));
+            Assert.Equal(choices, ListChoices(saved));
 
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Copy, _oCustomer = saved })
             {
@@ -73,7 +73,7 @@ namespace Common.Tests
                 Assert.Equal(new[] { "已存在同名顾客，是否继续复制" }, Ui.Run(() => frm.btn_Ok.PerformClick()));
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
             }
-            Assert.All(biz_Customer.GetList("顾客名称='" + renamed + "'").objs, c => Assert.Equal(lists, Lists(c)));
+            Assert.All(biz_Customer.GetList("顾客名称='" + renamed + "'").objs, c => Assert.Equal(choices, ListChoices(c)));
             Assert.Equal(2, biz_Customer.GetList("顾客名称='" + renamed + "'").objs.Length);
 
             using (FrmD_InputCustomer frm = new FrmD_InputCustomer { _strOperatorType = g.OperationType.Search, _oCustomer = saved })

@@ -64,6 +64,7 @@ namespace Common.Tests
                     password = global_Set.sPassword, sIniDataBase = first });
             }
         }
+
         [Fact]
         public void 帐套_that_cannot_connect_asks_for_the_password_and_refuses_a_wrong_one()
         {

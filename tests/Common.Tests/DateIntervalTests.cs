@@ -54,7 +54,7 @@ namespace Common.Tests
         [Fact]
         public void A_ticket_paid_today_is_listed_and_picked_in_the_paid_mode()
         {
-            string 票号 = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string 票号 = TestData.Unique("P");
             Frame.Database.base_db.dbFunction.ExecuteSQL("insert into piao_out (票号, 票类型, 票状态, piao_date) values (@p0, '零售票', '已收款', @p1)", 票号, DateTime.Now);
             using (FrmD_ChoosePiaoOut frm = new FrmD_ChoosePiaoOut(true) { _strPiaoState = "已收款" })
             {

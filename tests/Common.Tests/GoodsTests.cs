@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Frame.Database;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {
@@ -47,6 +47,7 @@ namespace Common.Tests
                 Assert.Equal(top.分类编号, frm._GoodTypeNums);
             }
         }
+
         [Fact]
         public void TypeTree_refuses_a_new_category_with_a_name_already_used()
         {
@@ -63,7 +64,7 @@ namespace Common.Tests
             Assert.Single(biz_GoodsType.Query_osByCond("名称='" + used.名称 + "'").objs);
         }
 
-            [Fact]
+        [Fact]
         public void TypeTree_adds_renames_and_deletes_categories_as_the_database_holds_them()
         {
             string name = Unique("类");

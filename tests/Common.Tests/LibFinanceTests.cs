@@ -5,7 +5,7 @@ using DevComponents.Editors;
 using Frame;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {
@@ -84,7 +84,8 @@ namespace Common.Tests
             Assert.Equal("广发", shown);
             Assert.Equal("光大广发", biz_Finance_ZiChan.Query_oByID(saved.资产分类ID.ToString()).图片编号);
         }
-            [Fact]
+
+        [Fact]
         public void Prices_round_by_the_set_unit_and_the_seeded_business_categories_are_found()
         {
             global_Set.str_售价进位规则 = "四舍五入";

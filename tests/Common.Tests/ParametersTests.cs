@@ -1,6 +1,7 @@
 using System;
 using Parameters;
 using Xunit;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {
@@ -9,7 +10,7 @@ namespace Common.Tests
         [Fact]
         public void Add_writes_the_new_id_back_and_the_row_reads_back()
         {
-            o_Employee o = new o_Employee { 姓名 = "测试员工" + Guid.NewGuid().ToString("N").Substring(0, 8), 提成比例 = 0.05m };
+            o_Employee o = new o_Employee { 姓名 = Unique("测试员工"), 提成比例 = 0.05m };
             int id = 0;
             Assert.True(biz_Employee.Add(o, ref id));
             Assert.True(id > 0);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {

@@ -182,7 +182,6 @@ namespace Common.Tests
             query.MagicQuery查询事件 += delegate { where = query.getWhere(); };
             using (Host(grid, query, table))
             {
-
                 // 日期 等于 from the cell's menu, the user types the date; a refused date cancels, so the test ends
                 grid.RightClick(0, 0);
                 var said = Ui.Run(() => grid.ContextMenuStrip.Items["本列查询等于"].PerformClick(), dlg =>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Frame;
 using Parameters;
 using Xunit;
-using static Common.Tests.StockTestData;
+using static Common.Tests.TestData;
 
 namespace Common.Tests
 {
@@ -13,7 +13,7 @@ namespace Common.Tests
     {
         private static string Code()
         {
-            return "X" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpper();
+            return Unique("X").ToUpper();
         }
 
         private static o_GoodsType 分类()

@@ -4,8 +4,8 @@ using Parameters;
 
 namespace Common.Tests
 {
-    /// <summary>Goods, warehouses and stock lines for the stock tests.</summary>
-    internal static class StockTestData
+    /// <summary>What the tests create: unique names, goods, warehouses and stock lines.</summary>
+    internal static class TestData
     {
         /// <summary>The name followed by six random characters, so that each run's records are its own.</summary>
         public static string Unique(string name)
