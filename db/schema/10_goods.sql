@@ -10,7 +10,7 @@ CREATE TABLE t_GoodsType (
   编号 VARCHAR(50) AS (分类编号) VIRTUAL
 );
 
--- Goods, by category 分类编号 (the columns the category jobs use).
+-- Goods, by category 分类编号 (their other columns: 11_goods_items.sql, 35_goods_selection.sql).
 CREATE TABLE t_Goods (
   商品ID INT AUTO_INCREMENT PRIMARY KEY,
   品名 VARCHAR(100) NOT NULL,
