@@ -1,5 +1,5 @@
 // Stands in for DevComponents DotNetBar (its style and colour types), which no registry serves.
-// Written from the callers in src/: the designers set these as plain properties; nothing here draws.
+// The designers in src/ set these as plain properties; nothing here draws.
 using System.Drawing;
 
 namespace DevComponents.DotNetBar

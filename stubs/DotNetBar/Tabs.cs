@@ -128,11 +128,10 @@ namespace DevComponents.DotNetBar
             foreach (var t in Tabs)
             {
                 if (!t.Visible) continue;
-                var tab = t;
                 var b = new Button { Text = t.Text, AutoSize = true, Margin = new Padding(0), Height = _strip.Height,
                     FlatStyle = t == _selected ? FlatStyle.Standard : FlatStyle.Flat };
                 if (t == _selected && SelectedTabFont != null) b.Font = SelectedTabFont;
-                b.Click += (s, e) => SelectedTab = tab;
+                b.Click += (s, e) => SelectedTab = t;
                 _strip.Controls.Add(b);
             }
             _strip.ResumeLayout();
