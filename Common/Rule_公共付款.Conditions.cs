@@ -4,31 +4,11 @@ using Parameters;
 namespace Common
 {
     /// <summary>
-    /// The names FrmD_SelectGoodsX reads the rule under, and the list conditions the rule gives: what a
-    /// goods and stock list shows follows the flags InitRule sets.
+    /// What FrmD_SelectGoodsX reads from the rule besides its flags: the customer for last deal prices,
+    /// the cost right, and the list conditions that follow the flags InitRule sets.
     /// </summary>
     public partial class Rule_公共付款
     {
-        public void set_CommonLib_ID(int int_仓库ID_)
-        {
-            set_仓库ID(int_仓库ID_);
-        }
-
-        public void set_顾客Id(int int_顾客ID_)
-        {
-            set_顾客ID(int_顾客ID_);
-        }
-
-        /// <summary>The warehouse the bill is limited to (InitRule may replace the caller's by the chain's).</summary>
-        public int biz_限制 => int_仓库ID;
-
-        public int CustomerID => int_顾客ID;
-
-        public bool Is_允许批量添加 => isShow_批量添加按钮;
-
-        /// <summary>A goods may be picked without a stock batch.</summary>
-        public bool Is无需库位 => is_允许无库存选择;
-
         /// <summary>The customer whose last deal prices are shown (0: none are shown).</summary>
         public int is_会员模式 => isShow_顾客购买历史价 ? int_顾客ID : 0;
 

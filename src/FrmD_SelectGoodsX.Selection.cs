@@ -98,7 +98,7 @@ namespace Common
 
             if (dgv_NowLib.CurrentRow != null)
                 _oNowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
-            else if (_rule.Is无需库位 || _oGoods.f_商品类型 != 0)
+            else if (_rule.is_允许无库存选择 || _oGoods.f_商品类型 != 0)
                 _oNowLib = null;
             else
             {
@@ -169,7 +169,7 @@ namespace Common
                     _nowLib = (o_NowLib)Get_库位(_libID.ToString());
             }
 
-            if (!_rule.Is无需库位 && _nowLib == null && _goods.f_商品类型 < 1)
+            if (!_rule.is_允许无库存选择 && _nowLib == null && _goods.f_商品类型 < 1)
             {
                 MessageBox.Show(DecryptString(42592));
                 return;
@@ -187,7 +187,7 @@ namespace Common
             frm._oNowLib = _nowLib;
             //传输商品折扣
             frm.dec_折扣 = dec_折扣;
-            frm._sCustomerID = _rule.CustomerID.ToString();
+            frm._sCustomerID = _rule.int_顾客ID.ToString();
             frm._IsHave_低于进价销售权 = _IsHave_低于进价销售权;//权限
             frm._IsHave_修改销售价权 = _IsHave_修改销售价权;
 

@@ -132,10 +132,10 @@ namespace Common
         {
             // Requires set_窗口功能类型 to have been called first, because _rule is only created there
             // and this line dereferences it.
-            this._rule.set_CommonLib_ID(int_仓库ID);
-            if (this._rule.biz_限制 > 0)
+            this._rule.set_仓库ID(int_仓库ID);
+            if (this._rule.int_仓库ID > 0)
             {
-                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.biz_限制.ToString());
+                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
             }
         }
 
@@ -145,7 +145,7 @@ namespace Common
         /// <param name="int_顾客ID"></param>
         public void set_顾客ID(int int_顾客ID)
         {
-            _rule.set_顾客Id(int_顾客ID);
+            _rule.set_顾客ID(int_顾客ID);
         }
 
         /// <summary>
@@ -172,12 +172,12 @@ namespace Common
 
             // When a business limit warehouse is required but cannot be loaded, setup stops, so
             // the dialog never runs with a limit set and no warehouse object.
-            if (this._rule.biz_限制 > 0)
+            if (this._rule.int_仓库ID > 0)
             {
-                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.biz_限制.ToString());
+                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
                 if (this._oLib == null)
                 {
-                    DevComponents.DotNetBar.MessageBoxEx.Show("未找到业务限制仓库：" + this._rule.biz_限制.ToString());
+                    DevComponents.DotNetBar.MessageBoxEx.Show("未找到业务限制仓库：" + this._rule.int_仓库ID.ToString());
                     return;
                 }
             }
@@ -247,7 +247,7 @@ namespace Common
             // Batch adding is offered only when a column type is set, a main grid is attached and
             // the rule allows it; otherwise the box is also unchecked, so a hidden box never
             // leaves batch mode on.
-            if (_strType.Trim() != "" && this._dgv_Main != null && _rule.Is_允许批量添加)
+            if (_strType.Trim() != "" && this._dgv_Main != null && _rule.isShow_批量添加按钮)
             {
                 chk_批量添加商品.Visible = true;
             }
