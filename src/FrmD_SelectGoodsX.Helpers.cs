@@ -5,7 +5,7 @@ using Parameters;
 
 namespace Common
 {
-    /// <summary>The members FrmD_SelectGoodsX's pieces call that none of them defines.</summary>
+    /// <summary>FrmD_SelectGoodsX's small helpers: focus, messages, the picture window, server date, hidden strings, goods and stock lookups, settings.</summary>
     public partial class FrmD_SelectGoodsX
     {
         /// <summary>Gives the keyboard back to this window (after another window was shown).</summary>
@@ -34,7 +34,7 @@ namespace Common
             return Convert.ToDateTime(base_db.dbFunction.ExecuteScalar("select now()"));
         }
 
-        /// <summary>The program's hidden strings: the string table stand-in (decodes nothing).</summary>
+        /// <summary>The program's hidden string of that id, from the string table.</summary>
         private string DecryptString(int id)
         {
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);

@@ -5,7 +5,7 @@ using Parameters;
 
 namespace Common
 {
-    /// <summary>The fields and helpers FrmD_批量添加商品's pieces use that none of them defines.</summary>
+    /// <summary>FrmD_批量添加商品's fields, its quantity-text helpers and Dispose.</summary>
     public partial class FrmD_批量添加商品
     {
         private IContainer components = null;
