@@ -15,16 +15,16 @@ namespace Common
         /// </summary>
         private void Add_新行(DataGridViewRow row, o_Goods oGoods, string str_原料或产品, o_NowLib oNowLib, decimal deci_原料数量)
         {
-            decimal int_库存;
+            decimal deci_库存;
             string str_批号 = "";
             o_Lib o_批号 = null;
             if (oNowLib != null)
             {
-                 int_库存 =oNowLib.deci_SmallCount;
+                 deci_库存 =oNowLib.deci_SmallCount;
             }
             else
             {
-                int_库存 =0;
+                deci_库存 =0;
             }
             if (str_原料或产品 == "剩余数量")
             {
@@ -70,7 +70,7 @@ namespace Common
                     }
                     else
                     {
-                        row.Cells["dgvtx_" + str_原料或产品 + "库存数量"].Value = int_库存;
+                        row.Cells["dgvtx_" + str_原料或产品 + "库存数量"].Value = deci_库存;
                     }
                     // Both dates default to today as text in GlobalInfo.dateFormat. The cell
                     // format is set to the same pattern so display and stored text agree.
@@ -206,7 +206,7 @@ namespace Common
         {
             decimal deci_数量;
 
-            Boolean BOO_原料 = false;
+            Boolean is_数量非零 = false;
 
             // Nothing changes unless at least one of the three quantity boxes matches
             // str_MatchQuantity. The transfer box is trimmed before matching; the other two are
@@ -219,7 +219,7 @@ namespace Common
                 }
             }
 
-            // BOO_原料 is true only when the converted small-unit quantity for this operation is
+            // is_数量非零 is true only when the converted small-unit quantity for this operation is
             // non-zero. A zero quantity takes the branch below that rewrites the text with a
             // leading minus.
             if (_strType == en_操作类型.采购入库 || _strType == en_操作类型.销售退货 || _strType == en_操作类型.生产入库)
@@ -227,7 +227,7 @@ namespace Common
                 deci_数量 = 数量转换_大转小(txt_数量_入库.decQuantity);
                 if (deci_数量 != 0)
                 {
-                    BOO_原料 = true;
+                    is_数量非零 = true;
                 }
 
             }
@@ -236,7 +236,7 @@ namespace Common
                 deci_数量 = 数量转换_大转小(txt_数量_出库.decQuantity);
                 if (deci_数量 != 0)
                 {
-                    BOO_原料 = true;
+                    is_数量非零 = true;
                 }
 
             }
@@ -245,7 +245,7 @@ namespace Common
                 deci_数量 = 数量转换_大转小(txt_数量_入库.decQuantity);
                 if (deci_数量 != 0)
                 {
-                    BOO_原料 = true;
+                    is_数量非零 = true;
                 }
 
             }
@@ -254,7 +254,7 @@ namespace Common
                 deci_数量 = 数量转换_大转小(txt_数量_出库.decQuantity);
                 if (deci_数量 != 0)
                 {
-                    BOO_原料 = true;
+                    is_数量非零 = true;
                 }
 
             }
@@ -263,7 +263,7 @@ namespace Common
                 deci_数量 = 数量转换_大转小(txt_数量_调库.decQuantity);
                 if (deci_数量 != 0)
                 {
-                    BOO_原料 = true;
+                    is_数量非零 = true;
                 }
 
             }
@@ -276,7 +276,7 @@ namespace Common
             //采购入库、报溢
             if (_strType == en_操作类型.采购入库 || _strType == en_操作类型.报溢)
             {
-                if (BOO_原料 == false)
+                if (is_数量非零 == false)
                 {
                     deci_数量 = 数量转换_大转小(txt_数量_入库.decQuantity);
                     // Assigning Text raises this box's TextChanged event, which calls this method
@@ -293,7 +293,7 @@ namespace Common
             if (_strType == en_操作类型.采购退货 || _strType == en_操作类型.报损)
             {
 
-                if (BOO_原料 == false)
+                if (is_数量非零 == false)
                 {
                     deci_数量 = 数量转换_大转小(txt_数量_出库.decQuantity);
                     txt_数量_出库.Text = "-" + deci_数量.ToString(GlobalInfo.String0);
@@ -303,7 +303,7 @@ namespace Common
             //销售出库
             if (_strType == en_操作类型.销售出库)
             {
-                if (BOO_原料 == false)
+                if (is_数量非零 == false)
                 {
                     deci_数量 = 数量转换_大转小(txt_数量_出库.decQuantity);
                     txt_数量_出库.Text = "-" + deci_数量.ToString(GlobalInfo.String0);
@@ -314,7 +314,7 @@ namespace Common
             //销售退货
             if (_strType == en_操作类型.销售退货)
             {
-                if (BOO_原料 == false)
+                if (is_数量非零 == false)
                 {
                     deci_数量 = 数量转换_大转小(txt_数量_入库.decQuantity);
                     txt_数量_入库.Text = "-" + deci_数量.ToString(GlobalInfo.String0);
@@ -324,7 +324,7 @@ namespace Common
             //调拨单
             if (_strType == en_操作类型.调库)
             {
-                if (BOO_原料 == false)
+                if (is_数量非零 == false)
                 {
                     deci_数量 = 数量转换_大转小(txt_数量_调库.decQuantity);
                     // A transfer keeps its value only in the out box. The in and transfer boxes
@@ -466,8 +466,8 @@ namespace Common
         /// <param name="dgv_Main"></param>
         private void Clear_空行(ref DataGridView dgv_Main)
         {
-            int int_该行批量值;
-            string str_批号列名 = "";
+            int int_行号;
+            string str_商品ID列名 = "";
             // Rows are removed only when _IS清空商品ID为空 is set; otherwise the grid stays as it is.
             if (_IS清空商品ID为空 == false)
             {
@@ -475,31 +475,31 @@ namespace Common
             }
             // The loop runs from the last row to the first, so removing a row does not shift rows
             // not yet visited.
-            int_该行批量值 = dgv_Main.RowCount - 1;
+            int_行号 = dgv_Main.RowCount - 1;
 
-            while (int_该行批量值 >= 0)
+            while (int_行号 >= 0)
             {
                 // The uncommitted new row cannot be removed, so it is skipped.
-                if (dgv_Main.Rows[int_该行批量值].IsNewRow == false)
+                if (dgv_Main.Rows[int_行号].IsNewRow == false)
                 {
                     // The goods ID column of the grid in use: 加工模板 rows, 序号 rows or fld_ rows.
                     if (_strType == en_操作类型.加工模板)
                     {
-                        str_批号列名 = "dgvtx_原料ID";
+                        str_商品ID列名 = "dgvtx_原料ID";
                     }
                     else
                     {
-                        str_批号列名 = dgv_Main.Columns.Contains("序号") ? "序号" : "fld_i商品编号";
+                        str_商品ID列名 = dgv_Main.Columns.Contains("序号") ? "序号" : "fld_i商品编号";
                     }
 
                     // An empty goods ID cell (null, DBNull or text that is not a number) counts as 0,
                     // so such rows are removed, as are values below 1.
-                    if (DataType.int_from_obj(dgv_Main.Rows[int_该行批量值].Cells[str_批号列名].Value) < 1)
+                    if (DataType.int_from_obj(dgv_Main.Rows[int_行号].Cells[str_商品ID列名].Value) < 1)
                     {
-                        dgv_Main.Rows.Remove(dgv_Main.Rows[int_该行批量值]);
+                        dgv_Main.Rows.Remove(dgv_Main.Rows[int_行号]);
                     }
                 }
-                int_该行批量值--;
+                int_行号--;
             }
         }
 

@@ -69,7 +69,7 @@ namespace Common
         /// <summary>
         /// 新增 采购报损报溢行
         /// </summary>
-        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib)
+        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string str_批号, o_NowLib oNowlib)
         {
             // A null goods object adds no row at all, so the caller gets no error and no blank
             // line.
@@ -99,7 +99,7 @@ namespace Common
                 _row.Cells["规格"].Value = oGoods.str规格;
                 _row.Cells["价格"].Value = deci_进价;
                 _row.Cells["数量"].Value = deci_数量;
-                _row.Cells["批号"].Value = deci_批号;
+                _row.Cells["批号"].Value = str_批号;
                 _row.Cells["批准文号"].Value = oGoods.str国药准字;
                 _row.Cells["进价"].Value = oGoods.dec_进价;
                 _row.Cells["卖价"].Value = oGoods.dec_零售价;
