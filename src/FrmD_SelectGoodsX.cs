@@ -135,7 +135,7 @@ namespace Common
             this._rule.set_仓库ID(int_仓库ID);
             if (this._rule.int_仓库ID > 0)
             {
-                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
+                this._oLib = Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
             }
         }
 
@@ -174,7 +174,7 @@ namespace Common
             // the dialog never runs with a limit set and no warehouse object.
             if (this._rule.int_仓库ID > 0)
             {
-                this._oLib = (Parameters.o_Lib)Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
+                this._oLib = Common.BLL_业务限制.get_oLib(this._rule.int_仓库ID.ToString());
                 if (this._oLib == null)
                 {
                     DevComponents.DotNetBar.MessageBoxEx.Show("未找到业务限制仓库：" + this._rule.int_仓库ID.ToString());
@@ -184,7 +184,7 @@ namespace Common
 
             rb_按编码.Text = "按编码";
             // The query kind saved by FrmD_设置查询方式 replaces the default radio text, e.g. "文物查询".
-            string str_查询方式 = (string)CommonFunction.GetSetValue(Frame.CommonString.CommonDbSet.ds_Goods,
+            string str_查询方式 = CommonFunction.GetSetValue(Frame.CommonString.CommonDbSet.ds_Goods,
                         Frame.CommonString.CommonDbSet.tbl_Goods, "查询种类", "");
             if (str_查询方式 != "")
             {

@@ -424,7 +424,7 @@ namespace Common
                 {
                     // Blank lines are ignored, and spaces around each number are trimmed before it
                     // is compared with stock.
-                    string str_line = txt_批量选择序列号.Lines[int_line].ToString().Trim();
+                    string str_line = txt_批量选择序列号.Lines[int_line].Trim();
                     if (str_line == "") continue;
                     _str_序列号s = _str_序列号s + "," + str_line;
                 }
@@ -469,7 +469,7 @@ namespace Common
                 //不存在库存的序列号
                 for (int int_line = 0; int_line < txt_批量选择序列号.Lines.Length; int_line++)
                 {
-                    string str_line = txt_批量选择序列号.Lines[int_line].ToString().Trim();
+                    string str_line = txt_批量选择序列号.Lines[int_line].Trim();
                     if (str_line == "") continue;
                     // Stock is checked only against the grid rows. These already exclude the
                     // hidden numbers and, under cost accounting, other purchase prices. If loading
@@ -558,9 +558,9 @@ namespace Common
                 int int_2 = int_1 + 1;
                 for (; int_2 < str_allAry.Length; int_2++)
                 {
-                    if (str_allAry[int_1].ToString() == str_allAry[int_2].ToString())
+                    if (str_allAry[int_1] == str_allAry[int_2])
                     {
-                        str_temp = "," + str_allAry[int_1].ToString();
+                        str_temp = "," + str_allAry[int_1];
                     }
                 }
             }

@@ -28,7 +28,7 @@ namespace Common
                 || _strType == en_操作类型.报损
                 || _strType == en_操作类型.报溢)
             {
-                Add_NewRow_采购_报损报溢(ref this._dgv_Main, _oGoods, DataConvert.DataConvert.GetDecimal(txt_进价_入库.Text), DataConvert.DataConvert.GetDecimal(txt_数量_入库.Text), this.txt_批号_入库.Text.ToString(), _oNowLib);
+                Add_NewRow_采购_报损报溢(ref this._dgv_Main, _oGoods, DataConvert.DataConvert.GetDecimal(txt_进价_入库.Text), DataConvert.DataConvert.GetDecimal(txt_数量_入库.Text), this.txt_批号_入库.Text, _oNowLib);
             }
             //销售出库 销售退货
             else if (_strType == en_操作类型.销售出库

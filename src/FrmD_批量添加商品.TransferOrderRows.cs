@@ -44,7 +44,7 @@ namespace Common
             // Rows.Add() appends before the uncommitted new row that AllowUserToAddRows keeps
             // last, so the filled row sits at Count - 2; with that option off this would pick the
             // wrong row.
-            dgvr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            dgvr = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             // The goods type cell is filled only if the grid has that column; if the type lookup
             // returns nothing, the cell stays empty.
@@ -106,7 +106,7 @@ namespace Common
 
             dgv_Main.Rows.Add();
 
-            dgvr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            dgvr = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
@@ -161,7 +161,7 @@ namespace Common
 
             dgv_Main.Rows.Add();
 
-            dgvr = (DataGridViewRow)dgv_Main.Rows[dgv_Main.Rows.Count - 2];
+            dgvr = dgv_Main.Rows[dgv_Main.Rows.Count - 2];
 
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
@@ -236,7 +236,7 @@ namespace Common
             // which count back from the end of the grid.
             NewRowFirstIndex = dgv_Main.Rows.Add();
 
-            dgvr = (DataGridViewRow)dgv_Main.Rows[NewRowFirstIndex];
+            dgvr = dgv_Main.Rows[NewRowFirstIndex];
 
             Add_新行(dgvr, oGoods, "原料", oNowLib, deci_原料数量);
         }

@@ -233,9 +233,9 @@ namespace Common
 
             // Assigning Text to a DropDownList combo only selects a matching item; a stored string
             // not in the list leaves Text empty, which the next check falls back to index 0.
-            string s1 = (string)CommonX.LoadReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询种类", "文物查询");
+            string str_查询种类 = CommonX.LoadReg(CommonString.CommonDbSet.ds_Goods, CommonString.CommonDbSet.tbl_Goods, "查询种类", "文物查询");
 
-            cb_查询方式.Text = s1;
+            cb_查询方式.Text = str_查询种类;
 
             if (cb_查询方式.Text == "") 
             {
@@ -283,7 +283,7 @@ namespace Common
             
                 // The barcode checkbox is only shown for recovered-item searches; it stays hidden
                 // otherwise but keeps its checked state, which is still saved.
-                if ((this.cb_查询方式.Text == "回收文物查询") ? true : false)
+                if (this.cb_查询方式.Text == "回收文物查询")
                 {
                     this.chk_启用条码包含功能.Visible = true;
 
