@@ -11,7 +11,7 @@ namespace Common
     {
         private void set_窗体焦点控件(String NowControl)
         {
-            Boolean IsNull = false;
+            Boolean is_商品列表有焦点 = false;
 
             _sNowControl = NowControl;
 
@@ -57,8 +57,8 @@ namespace Common
 
             // The code box is only enabled while the goods grid holds the border, so typing a code
             // only works when the goods list has focus.
-            IsNull = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
-            txt_编码.Enabled = IsNull;
+            is_商品列表有焦点 = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
+            txt_编码.Enabled = is_商品列表有焦点;
         }
         private void ShowHistoryPrice()
         {
@@ -83,7 +83,7 @@ namespace Common
             }
         }
 
-        private String setCurrentValue_Good(String CellName)
+        private String getCurrentValue_Good(String CellName)
         {
             String value;
 
@@ -101,7 +101,7 @@ namespace Common
             return value;
         }
 
-        private String setCurrentValue_Lib(String CellName)
+        private String getCurrentValue_Lib(String CellName)
         {
             String value;
 

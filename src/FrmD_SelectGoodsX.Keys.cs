@@ -84,7 +84,7 @@ namespace Common
 
                         // The toggle always queries the difference, even when it hides the panel;
                         // a zero difference leaves the label empty rather than showing 0.
-                        decimal 差价 = setCurrentValue_Lib(gloVar.Glo_str数据库类型).SearchBJ();
+                        decimal 差价 = getCurrentValue_Lib(gloVar.Glo_str数据库类型).SearchBJ();
 
                         this.lb_进价.Text = "";
 

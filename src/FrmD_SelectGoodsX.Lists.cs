@@ -128,7 +128,7 @@ namespace Common
             else
             {
                 dgv_Goods.DataSource = null;
-                setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+                getCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
                 return;
             }
 
@@ -145,7 +145,7 @@ namespace Common
             }
             _商品ID = 0;
 
-            setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+            getCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
         }
 
 
@@ -154,7 +154,7 @@ namespace Common
         {
             int i;
             string _sNowLib;                //查询用库位条件.
-            string _Num;                    //原选中库位
+            string _s原库存ID;                    //原选中库位
             System.Data.DataSet _dataSet;   //对象.
             string _sSql_Condition;                   //条件
 
@@ -184,9 +184,9 @@ namespace Common
                 return;
             }
 
-            _Num = "";
+            _s原库存ID = "";
             if (dgv_NowLib.CurrentRow != null)
-                _Num = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
+                _s原库存ID = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
 
             dgv_NowLib.DataSource = _dataSet.Tables[0];
 
@@ -194,11 +194,11 @@ namespace Common
             set_设置选中行(dgv_NowLib);
             dgv_NowLib.MultiSelect = true;
 
-            if (_Num != "")
+            if (_s原库存ID != "")
             {
                 for (i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == _Num)
+                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == _s原库存ID)
                         dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["数量"];
                 }
             }
@@ -206,29 +206,29 @@ namespace Common
 
         private void set_设置选中行(DataGridView dgv_NowLib)
         {
-            bool bi_低_Enable=false;
-            int i, _num;
-            decimal ida_术次数;
+            bool is_有库存行=false;
+            int i, int_选中行;
+            decimal deci_数量;
             //dgv_Nowlib有值时，选定第一个有库存的行，没有则选定第一行。
-            _num = 0;
+            int_选中行 = 0;
             if (dgv_NowLib.FirstDisplayedCell == null) return;
             if (dgv_NowLib.Rows.Count <= 0) return;
 
             for (i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                ida_术次数 = Frame.DataType.decimal_from_obj(dgv_NowLib.Rows[i].Cells["数量"].Value);
-                if (ida_术次数 == 0) continue;
+                deci_数量 = Frame.DataType.decimal_from_obj(dgv_NowLib.Rows[i].Cells["数量"].Value);
+                if (deci_数量 == 0) continue;
 
                 dgv_NowLib.Rows[i].Selected = true;
-                bi_低_Enable = true;
-                _num = i;
+                is_有库存行 = true;
+                int_选中行 = i;
                 break;
             }
 
-            if (bi_低_Enable == false)
+            if (is_有库存行 == false)
                 dgv_NowLib.Rows[0].Selected = true;
 
-            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[_num].Cells["数量"];
+            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[int_选中行].Cells["数量"];
         }
     }
 }

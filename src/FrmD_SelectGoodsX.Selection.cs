@@ -39,7 +39,7 @@ namespace Common
             else
                 _price_销售价 = _oGoods.零售价;
                 
-            decimal _price_进价 = Frame.DataType.strToDecimal(setCurrentValue_Lib(进价.Name));
+            decimal _price_进价 = Frame.DataType.strToDecimal(getCurrentValue_Lib(进价.Name));
 
             if (check_修改销售价权(_price_进价, _price_销售价))
                 return true;
@@ -316,7 +316,7 @@ namespace Common
         /// <summary>根据选中仓库刷新进价</summary>
         private void dgv_NowLib_SelectionChanged(object sender, EventArgs e)
         {
-            decimal _price_进价 = Frame.DataType.strToDecimal(setCurrentValue_Lib(进价.Name));
+            decimal _price_进价 = Frame.DataType.strToDecimal(getCurrentValue_Lib(进价.Name));
             if (_price_进价 <= 0)
                 lb_进价.Text = "";
             else

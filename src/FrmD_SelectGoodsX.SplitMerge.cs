@@ -135,15 +135,15 @@ namespace Common
                 s商品库 = "商品库ID=" + _oLib.LibId.ToString();
             }
             
-            decimal d = 0;
+            decimal d新入数量 = 0;
             if (dgv_Goods.RowCount < 1)
             {
                 return;
             }
-            db_Piao_In d新入数量 = new db_Piao_In();
-            d = d新入数量.获得_规定时限内进货量(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString(), s门店库, s商品库);
+            db_Piao_In db_进货 = new db_Piao_In();
+            d新入数量 = db_进货.获得_规定时限内进货量(dgv_Goods.CurrentRow.Cells["商品ID"].Value.ToString(), s门店库, s商品库);
             // The quantity is shown with two decimals, for example 12.5 is shown as 12.50.
-            DFrame.ShowMessage( d.ToString("#0.00"));
+            DFrame.ShowMessage( d新入数量.ToString("#0.00"));
         }
 
         private void 刷新商品分类树ToolStripMenuItem_Click(object sender, EventArgs e)
