@@ -25,11 +25,11 @@ namespace Common
             string _sSql;
             string _sText;             //编码中的单引号已转义
 
-            string[] shuzu;            //只放付录的条件部分
+            string[] str_条件Ary;            //只放付录的条件部分
 
-            shuzu = new string[6];
-            shuzu[0] = "";             
-            shuzu[1] = " where 1=1";
+            str_条件Ary = new string[6];
+            str_条件Ary[0] = "";             
+            str_条件Ary[1] = " where 1=1";
             _sText = txt_编码.Text.Replace("'", "''");
 
             if (rb_按分类树.Checked)    //根据分类来查
@@ -37,43 +37,43 @@ namespace Common
                 _sSql = base.db_where_str_单表_公用(Tree_Goods.SelectedNode);
                 if (_sSql != null)
                     _sSql = " and " + _sSql;
-                shuzu[2] = _sSql;
+                str_条件Ary[2] = _sSql;
             }
 
-            //名称条件与编码条件任一符合即可：括号在 shuzu[3] 中打开，在 shuzu[4] 中关闭
+            //名称条件与编码条件任一符合即可：括号在 str_条件Ary[3] 中打开，在 str_条件Ary[4] 中关闭
             if (Frame.global_Set.is_启用条码包含功能)
             {
-                shuzu[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%'";
+                str_条件Ary[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%'";
             }
             else
-                shuzu[3] = " and (y.goods_name like '%" + _sText + "%'";
+                str_条件Ary[3] = " and (y.goods_name like '%" + _sText + "%'";
 
             if (Frame.global_Set.UseMultiCode == 1)
             {
-                shuzu[4] = " or g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                str_条件Ary[4] = " or g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
             }
             else
-                shuzu[4] = " or g.Goods_Code like '%" + _sText + "%')";
+                str_条件Ary[4] = " or g.Goods_Code like '%" + _sText + "%')";
 
             if (rb_按编码.Checked)
             {
-                shuzu[3] = shuzu[4] = "";  //按编码只用编码条件，不再同时要求名称和编码都含有
+                str_条件Ary[3] = str_条件Ary[4] = "";  //按编码只用编码条件，不再同时要求名称和编码都含有
                 if (rb_按编码.Text == "库存码")
                 {
-                    shuzu[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                    str_条件Ary[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
                 }
                 else if (rb_按编码.Text == "商品编码")
                 {
-                    shuzu[5] = " and Goods_Primary ='" + _sText + "'";
+                    str_条件Ary[5] = " and Goods_Primary ='" + _sText + "'";
                 }
                 else
-                    shuzu[5] = " and g.Goods_MnemonicsCode ='" + _sText + "'";   
+                    str_条件Ary[5] = " and g.Goods_MnemonicsCode ='" + _sText + "'";   
             }
 
             _sSql = null;
             for (int i = 0; i < 6; i++)
             {
-                _sSql += shuzu[i];
+                _sSql += str_条件Ary[i];
             }
             return _sSql;
         }
