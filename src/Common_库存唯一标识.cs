@@ -90,7 +90,7 @@ namespace Common
         public static string Check_检查超库存数量ok(string strGoodsID, string strLibID, string str批号, string str_供应商ID, decimal decPrice, decimal d填写数量)
         {
             string result = "";
-            string _str_Msg = "";
+            string str_条件 = "";
             if (strGoodsID == "" || strLibID == "")
             {
                 return "商品或仓库信息不完整！";
@@ -115,34 +115,34 @@ namespace Common
 
             // This text is the condition passed to QueryShuLiang_ByCond. Its parts follow the same
             // settings as the duplicate check, so the quantity lookup is keyed the same way.
-            _str_Msg = "商品ID=" + strGoodsID + " AND 仓库ID=" + strLibID;  //规格及产品库存中显示的数量。
+            str_条件 = "商品ID=" + strGoodsID + " AND 仓库ID=" + strLibID;  //规格及产品库存中显示的数量。
 
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.规格成本.ToString())    //规格的时候是精确到规格和价格,而商品则是到品名就可以。
             {
-                _str_Msg = _str_Msg + " AND 进价=" + decPrice.ToString();
+                str_条件 = str_条件 + " AND 进价=" + decPrice.ToString();
             }
 
             if (Frame.global_Set.Is_启用库存区分供应商)
             {
-                _str_Msg = _str_Msg + " AND 供应商ID=" + str_供应商ID;
+                str_条件 = str_条件 + " AND 供应商ID=" + str_供应商ID;
             }
 
             if (!string.IsNullOrEmpty(str批号))
             {
-                _str_Msg = _str_Msg + " AND 批号='" + str批号.Replace("'", "''") + "'";
+                str_条件 = str_条件 + " AND 批号='" + str批号.Replace("'", "''") + "'";
             }
             else
             {
-                _str_Msg = _str_Msg + " AND 批号=''";
+                str_条件 = str_条件 + " AND 批号=''";
             }
 
-            decimal decTemp = Parameters.biz_NowLib.QueryShuLiang_ByCond(_str_Msg);
+            decimal dec_库存数量 = Parameters.biz_NowLib.QueryShuLiang_ByCond(str_条件);
 
             // Stock exactly equal to the entered quantity passes. Only a strictly smaller stock is
             // reported.
-            if (decTemp < d填写数量)
+            if (dec_库存数量 < d填写数量)
             {
-                result = obj.品名 + ",规格:" + obj.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + decTemp.ToString("0.00") + ",库存不足！";
+                result = obj.品名 + ",规格:" + obj.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + dec_库存数量.ToString("0.00") + ",库存不足！";
                 return result;
             }
             else
