@@ -302,13 +302,7 @@ namespace Common
             dgv_Main.AutoGenerateColumns = false;
             dgv_Main.DataSource = null;
 
-            string[] str_Ary = new string[5];
-            str_Ary[0] = "商品ID=";
-            str_Ary[1] = _int_商品ID.ToString();
-            str_Ary[2] = " AND 仓库ID=";
-            str_Ary[3] = _int_仓库ID.ToString();
-            str_Ary[4] = " AND 出库日期 IS NULL";
-            string str_searchstr = string.Concat(str_Ary);
+            string str_searchstr = "商品ID=" + _int_商品ID.ToString() + " AND 仓库ID=" + _int_仓库ID.ToString() + " AND 出库日期 IS NULL";
 
             //如果为成本核算，装载的序列号，必须是同一进价
             if (global_Set.str_成本核算 == Type_成本核算.entry.ToString())
@@ -323,12 +317,12 @@ namespace Common
             // pasted number is rejected as not in stock.
             if (os_serial == null) return;
 
-            List<Parameters.o_NowLib_serial> Os_serial = new List<Parameters.o_NowLib_serial>();
+            List<Parameters.o_NowLib_serial> list_serial = new List<Parameters.o_NowLib_serial>();
             Parameters.o_NowLib_serial[] objs = os_serial.objs;
             for (int int_index = 0; int_index < objs.Length; int_index++)
             {
                 Parameters.o_NowLib_serial obj_serial = objs[int_index];
-                bool bool_col = true;
+                bool is_显示 = true;
 
                 // Empty pieces are skipped because the excluded list may carry leading or trailing
                 // commas, as in ",A1,".
@@ -340,15 +334,15 @@ namespace Common
                     if (str_temp == "") continue;
                     if (str_temp == obj_serial.序列号)
                     {
-                        bool_col = false;
+                        is_显示 = false;
                         break;
                     }
                 }
 
-                if (bool_col) Os_serial.Add(obj_serial);
+                if (is_显示) list_serial.Add(obj_serial);
             }
 
-            dgv_Main.DataSource = Os_serial;
+            dgv_Main.DataSource = list_serial;
 
             for (int int_s = 0; int_s < dgv_Main.Rows.Count; int_s++)
             {
@@ -370,16 +364,13 @@ namespace Common
         /// </summary>
         private bool Is_选中序列号(string str_序列号)
         {
-            string str_serialnum;
             if (_str_序列号s.Trim(',') == "") return false;
 
             string[] strAry = _str_序列号s.Trim(',').Split(',');
 
             foreach (string str_temp in strAry)
             {
-                str_serialnum = str_temp;
-
-                if (str_序列号 == str_serialnum)
+                if (str_序列号 == str_temp)
                     return true;
             }
             return false;
