@@ -44,10 +44,8 @@ namespace Common
             {
                 for (int i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    // This local shadows the int_库存ID field, so preselecting a row leaves the
-                    // returned field untouched.
-                    int int_库存ID = Frame.DataType.strToInt(dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString());
-                    if (int_库存ID == nowLib.库存ID)
+                    int int_行库存ID = Frame.DataType.strToInt(dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString());
+                    if (int_行库存ID == nowLib.库存ID)
                     {
                         // Cells are looked up by column Name, and the designer field 数量 is named
                         // "可用数量", so this key must match that Name, not the field name.
@@ -64,10 +62,10 @@ namespace Common
             {
                 return;
             }
-            decimal deci = Frame.DataType.strToDecimal((dgv_NowLib.CurrentRow.Cells["可用数量"].Value).ToString());
+            decimal deci_可用数量 = Frame.DataType.strToDecimal(dgv_NowLib.CurrentRow.Cells["可用数量"].Value.ToString());
             if (!global_Set.Allow产生负库存)
             {
-                if (deci <= 0)
+                if (deci_可用数量 <= 0)
                 {
                     MessageBox.Show("该批次没有可用的库存！");
                     // Resetting to None keeps the dialog open, so the user can pick another batch.
@@ -76,10 +74,9 @@ namespace Common
                 }
                 // For example, with 3 available and deci_拆分数量 at 5, the batch is refused and the
                 // message quotes 3 in the goods unit.
-                if (deci < deci_拆分数量)
+                if (deci_可用数量 < deci_拆分数量)
                 {
-                    string x_msg = "系统设置不允许产生负的库存，剔除库存的可用最大库存为:" + deci.ToString() + goods.单位;
-                    MessageBox.Show(x_msg);
+                    MessageBox.Show("系统设置不允许产生负的库存，剔除库存的可用最大库存为:" + deci_可用数量.ToString() + goods.单位);
                     DialogResult = DialogResult.None;
                     return;
                 }
