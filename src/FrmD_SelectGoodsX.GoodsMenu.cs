@@ -70,7 +70,7 @@ namespace Common
                 // The request is a JSON string with both values as strings, e.g. goods 1024 in
                 // mode 2 gives {"GoodsID":"1024","MemberMode":"2"}.
                 string sJson = "{\"GoodsID\":\"" + sGoodsID + "\",\"MemberMode\":\"" + _rule.is_会员模式.ToString() + "\"}";
-                Parameters.o_HistoryPrice o_HistoryPrice = (Parameters.o_HistoryPrice)biz_LanShouSales.GetLastOrderPriceHistoryByGoods(sJson);
+                Parameters.o_HistoryPrice o_HistoryPrice = biz_LanShouSales.GetLastOrderPriceHistoryByGoods(sJson);
                 // A null result leaves the text empty. The price keeps up to 2 decimals and the
                 // discount up to 6, so 12.5 shows as 12.5, not 12.50.
                 txt_历史价.Text = o_HistoryPrice == null ? "" : $"上次成交价：{o_HistoryPrice.Order_Price.ToString("0.##")}；上次成交折扣：{o_HistoryPrice.Order_Percent.ToString("0.######")}";
@@ -171,7 +171,7 @@ namespace Common
             GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
-            o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
+            o_Goods = biz_Goods.GetGoodsInfo_ByID(GoodsID);
 
 
             if (o_Goods == null)
@@ -187,7 +187,7 @@ namespace Common
             FrmDialog._oGoods = o_Goods;
             FrmDialog._strOperatorType = InputStyle.CopyAdd.ToString();
             FrmDialog._GoodsTypeNumber = o_Goods._GoodsTypeNumber;
-            o_GoodsType = (Parameters.o_GoodsType)biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
+            o_GoodsType = biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
 
             // When the type number finds no type, the dialog gets no type name.
             if (o_GoodsType != null)
@@ -224,7 +224,7 @@ namespace Common
             GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
-            o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
+            o_Goods = biz_Goods.GetGoodsInfo_ByID(GoodsID);
 
             if (o_Goods == null)
             {
@@ -236,7 +236,7 @@ namespace Common
             FrmDialog._oGoods = o_Goods;
             FrmDialog._strOperatorType = InputStyle.Update.ToString();
             FrmDialog._GoodsTypeNumber = o_Goods._GoodsTypeNumber;
-            o_GoodsType = (Parameters.o_GoodsType)biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
+            o_GoodsType = biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
 
             if (o_GoodsType != null)
             {

@@ -40,12 +40,12 @@ namespace Common
             return btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(id);
         }
 
-        private object Get_商品(string 商品ID)
+        private o_Goods Get_商品(string 商品ID)
         {
             return biz_Goods.Query_oByID(商品ID);
         }
 
-        private object Get_库位(string 库存ID)
+        private o_NowLib Get_库位(string 库存ID)
         {
             return biz_NowLib.Query_oByID(库存ID);
         }

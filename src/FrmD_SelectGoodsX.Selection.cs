@@ -26,7 +26,7 @@ namespace Common
             if (dgv_Goods.CurrentRow.Cells[商品ID.Name].Value == null)
                 return false;
 
-            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
+            _oGoods = Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
             if (_oGoods == null)
             {
                 MessageBox.Show(DecryptString(42508), DecryptString(2512), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -94,10 +94,10 @@ namespace Common
             if (check_检查价格() == false)
                 return;
 
-            _oGoods = (o_Goods)Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
+            _oGoods = Get_商品(dgv_Goods.CurrentRow.Cells[商品ID.Name].Value.ToString());
 
             if (dgv_NowLib.CurrentRow != null)
-                _oNowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
+                _oNowLib = Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             else if (_rule.is_允许无库存选择 || _oGoods.f_商品类型 != 0)
                 _oNowLib = null;
             else
@@ -157,7 +157,7 @@ namespace Common
             if (_goodsID < 1)
                 return;
 
-            o_Goods _goods = (o_Goods)Get_商品(_goodsID.ToString());
+            o_Goods _goods = Get_商品(_goodsID.ToString());
             if (_goods == null)
                 return;
 
@@ -166,7 +166,7 @@ namespace Common
             {
                 int _libID = Convert.ToInt32(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value);
                 if (_libID > 0)
-                    _nowLib = (o_NowLib)Get_库位(_libID.ToString());
+                    _nowLib = Get_库位(_libID.ToString());
             }
 
             if (!_rule.is_允许无库存选择 && _nowLib == null && _goods.f_商品类型 < 1)

@@ -46,9 +46,9 @@ namespace Common
             o_NowLib nowLib=null;
             if (dgv_NowLib.CurrentRow != null)
             {
-                nowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
+                nowLib = Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             }
-            o_Goods g = (o_Goods)global.Get_oGoods(i商品ID.ToString());
+            o_Goods g = global.Get_oGoods(i商品ID.ToString());
             if (g == null)
             {
                 DFrame.ShowMessage("商品【" + i商品ID.ToString() + "】不存在");
@@ -103,9 +103,9 @@ namespace Common
             o_NowLib nowLib = null;
             if (dgv_NowLib.CurrentRow != null)
             {
-                nowLib = (o_NowLib)Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
+                nowLib = Get_库位(dgv_NowLib.CurrentRow.Cells[库存ID.Name].Value.ToString());
             }
-            o_Goods g = (o_Goods)global.Get_oGoods(i商品ID.ToString());
+            o_Goods g = global.Get_oGoods(i商品ID.ToString());
             if (g == null)
             {
                 DFrame.ShowMessage("商品【" + i商品ID.ToString() + "】不存在");

@@ -86,7 +86,7 @@ namespace Common
             {
                 // Single quotes in the class name are doubled so the value stays inside the SQL
                 // literal; a null class is looked up as an empty string.
-                o_GoodsType goodsType = (o_GoodsType)DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
+                o_GoodsType goodsType = DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
                 //获取大类父级
                 if (goodsType != null && goodsType.imgType != null && dgv_Main.Columns.Contains("通用名称"))
                 {
@@ -156,7 +156,7 @@ namespace Common
 
                 // The lookup always uses record ID 0, whatever stock location is chosen.
                 int int_lib_RecordID = 0;
-                o_Lib oLib = (o_Lib)DbHelper.GetLib(int_lib_RecordID.ToString());
+                o_Lib oLib = DbHelper.GetLib(int_lib_RecordID.ToString());
                 // The gift flag can zero the price only when that record is missing or is named
                 // 全部库; any other record keeps the entered price.
                 if (oLib != null && oLib.str库名 != "全部库")
@@ -189,7 +189,7 @@ namespace Common
                 _row.Cells[ "有效期" ].Value = oNowLib.dt_effectDate == DateTime.MinValue ? string.Empty : oNowLib.dt_effectDate.ToString( "yyyy-MM-dd" );
 
 
-                o_GoodsType goodsType = (o_GoodsType)DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
+                o_GoodsType goodsType = DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
                 //获取大类父级
                 if (goodsType != null && goodsType.imgType != null && dgv_Main.Columns.Contains("通用名称"))
                 {

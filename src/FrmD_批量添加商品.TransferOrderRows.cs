@@ -51,7 +51,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
+                    db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {
@@ -111,7 +111,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
+                    db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {
@@ -166,7 +166,7 @@ namespace Common
             if (dgv_Main.Columns.Contains("fld_sz商品类型"))
             {
                 Parameters.o_GoodsType oGoodsType =
-                    (Parameters.o_GoodsType)db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
+                    db_GoodsType.GetObject("i商品类型编号=" + oGoods.i所属商品类型);
 
                 if (oGoodsType != null)
                 {
