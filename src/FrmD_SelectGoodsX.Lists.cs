@@ -86,13 +86,11 @@ namespace Common
         {
             if (_Is_允许刷新Dgv数据 == false) return;//防止赋值出发SelectionChanged方法
 
-            bool b_赋初始值;
             string str_商品属性条件;   //条件.
             string str_商品数量条件;   //条件.
             string str_零库存控制 = Rule_公共付款.Get_零库存控制();
             System.Data.DataSet dataSet;
                    
-            b_赋初始值 = (panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine);
 
             Parameters.db_NowLib _Db_Nowlib = new db_NowLib();
 
