@@ -89,19 +89,18 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Check_检查超库存数量ok(string strGoodsID, string strLibID, string str批号, string str_供应商ID, decimal decPrice, decimal d填写数量)
         {
-            string result = "";
             string str_条件 = "";
             if (strGoodsID == "" || strLibID == "")
             {
                 return "商品或仓库信息不完整！";
             }
-            o_Goods obj = biz_Goods.Query_oByID(strGoodsID);
-            if (obj == null)
+            o_Goods oGoods = biz_Goods.Query_oByID(strGoodsID);
+            if (oGoods == null)
             {
                 return "商品或仓库信息不完整！";
             }
             // Goods flagged to skip stock counting always pass, whatever quantity is entered.
-            if (obj.不计算库存 == 1)
+            if (oGoods.不计算库存 == 1)
             {
                 return "";
             }
@@ -142,8 +141,7 @@ namespace Common
             // reported.
             if (dec_库存数量 < d填写数量)
             {
-                result = obj.品名 + ",规格:" + obj.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + dec_库存数量.ToString("0.00") + ",库存不足！";
-                return result;
+                return oGoods.品名 + ",规格:" + oGoods.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + dec_库存数量.ToString("0.00") + ",库存不足！";
             }
             else
             {

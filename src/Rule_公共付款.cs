@@ -63,10 +63,10 @@ namespace Common
 		/// </summary>
 		public string InitRule(int int_顾客ID_, int int_仓库ID_)
 		{
-			string text = check_输入的参数();
-			if (!text.Equals(string.Empty))
+			string str_限制提示 = check_输入的参数();
+			if (!str_限制提示.Equals(string.Empty))
 			{
-				return text;
+				return str_限制提示;
 			}
 			if (_thisType == enum_选择商品类型.商品资料)
 			{
