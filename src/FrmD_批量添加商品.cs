@@ -71,19 +71,19 @@ namespace Common
                 MessageBox.Show("●商品");
                 return false;
             }
-            // Each failed field appends one line to str and takes focus, so the last failing box
-            // keeps the focus. A non-empty str blocks the dialog.
-            string str = "";
+            // Each failed field appends one line to str_问题 and takes focus, so the last failing box
+            // keeps the focus. A non-empty str_问题 blocks the dialog.
+            string str_问题 = "";
             if ((this._strType == en_操作类型.采购入库) || (this._strType == en_操作类型.采购退货) || (this._strType == en_操作类型.报溢) || (this._strType == en_操作类型.报损))
             {
                 if (this.txt_进价_入库.Text.Trim() == "")
                 {
-                    str = str + "●成本价\r\n";
+                    str_问题 = str_问题 + "●成本价\r\n";
                     this.txt_进价_入库.Focus();
                 }
                 if (this.txt_数量_入库.Text.Trim() == "")
                 {
-                    str = str + "●数量\r\n";
+                    str_问题 = str_问题 + "●数量\r\n";
                     this.txt_数量_入库.Focus();
                 }
             }
@@ -91,12 +91,12 @@ namespace Common
             {
                 if ((this.txt_单价_出库.Text.Trim() == "") && !this.rb_赠品销售.Checked)
                 {
-                    str = str + "●价格\r\n";
+                    str_问题 = str_问题 + "●价格\r\n";
                     this.txt_单价_出库.Focus();
                 }
                 if (this.txt_数量_出库.Text.Trim() == "")
                 {
-                    str = str + "●数量\r\n";
+                    str_问题 = str_问题 + "●数量\r\n";
                     this.txt_数量_出库.Focus();
                 }
                 // The below-cost check runs only when the operator lacks the right to sell below
@@ -104,14 +104,14 @@ namespace Common
                 // Example: a lib price of 5.00 and a typed 4.50 adds "低于进价".
                 if ((!this._IsHave_低于进价销售权 && (this._oNowLib != null)) && (!this.rb_赠品销售.Checked && (this.txt_单价_出库.Text.Trim() != "")) && (this._oNowLib.dec_PriceInLib > Convert.ToDecimal(this.txt_单价_出库.Text)))
                 {
-                    str = str + "●低于进价\r\n";
+                    str_问题 = str_问题 + "●低于进价\r\n";
                     this.txt_单价_出库.Focus();
                 }
                 // Negative stock is only checked for non-batch goods. This reads _oNowLib.Qty
                 // without a null check, so the lib record must be set for a sale.
                 if ((strType == en_操作类型.销售出库) && !Frame.global_Set.Allow产生负库存 && (this._oGoods.i_IsBatch < 1) && (this.txt_数量_出库.Text.Trim() != "") && (this._oNowLib.Qty < Convert.ToDecimal(this.txt_数量_出库.Text)))
                 {
-                    str = str + "●数量" + Convert.ToDecimal(this.txt_数量_出库.Text).ToString("0.00") + "大于库存数" + this._oNowLib.Qty.ToString("0.00") + "\r\n";
+                    str_问题 = str_问题 + "●数量" + Convert.ToDecimal(this.txt_数量_出库.Text).ToString("0.00") + "大于库存数" + this._oNowLib.Qty.ToString("0.00") + "\r\n";
                     this.txt_数量_出库.Focus();
                 }
             }
@@ -119,13 +119,13 @@ namespace Common
             {
                 if (this.txt_数量_调库.Text.Trim() == "")
                 {
-                    str = str + "●数量\r\n";
+                    str_问题 = str_问题 + "●数量\r\n";
                     this.txt_数量_调库.Focus();
                 }
             }
-            if (str != "")
+            if (str_问题 != "")
             {
-                MessageBox.Show("以下数据存在问题：\r\n" + str);
+                MessageBox.Show("以下数据存在问题：\r\n" + str_问题);
                 return false;
             }
             return true;
@@ -133,10 +133,10 @@ namespace Common
 
         private void do_初始化窗口显示()
         {
-            decimal num = 0;
-            string str = "";
-            string str2 = "";
-            decimal num2 = 0;
+            decimal deci_售价 = 0;
+            string str_商品ID = "";
+            string str_订单商品ID = "";
+            decimal deci_订单售价 = 0;
             if ((this._strType == en_操作类型.采购入库) || (this._strType == en_操作类型.采购退货) || (this._strType == en_操作类型.报溢) || (this._strType == en_操作类型.报损))
             {
                 // Returns, losses and gains reuse the existing stock batch and its stock price. A
@@ -180,22 +180,22 @@ namespace Common
             {
                 this.tabItem_销售出库.IsSelected = true;
                 this.rb_赠品销售.Visible = this.rb_正常销售.Visible = this._IsHave_赠品销售权;
-                str = (this._oGoods != null) ? this._oGoods.i_ID.ToString() : "";
-                num = 0;
+                str_商品ID = (this._oGoods != null) ? this._oGoods.i_ID.ToString() : "";
+                deci_售价 = 0;
                 // The customer-specific price is used only when both a customer and goods ID are
                 // known. Otherwise the goods' list out-price applies.
-                if ((this._sCustomerID != "") && (str != ""))
+                if ((this._sCustomerID != "") && (str_商品ID != ""))
                 {
-                    num = BLL_Customer.get_PriceForGoods01(this._sCustomerID, str);
+                    deci_售价 = BLL_Customer.get_PriceForGoods01(this._sCustomerID, str_商品ID);
                 }
                 else if (this._oGoods != null)
                 {
-                    num = this._oGoods.dec_OutPrice;
+                    deci_售价 = this._oGoods.dec_OutPrice;
                 }
                 // A non-positive customer or list price becomes "0". Otherwise the price is
                 // rounded to two places and parsed back, so 12.345 shows as "12.35" (or "12.3"
                 // style trailing zeros dropped by decimal.ToString).
-                this.txt_单价_出库.Text = Convert.ToDecimal((num > 0) ? num.ToString("0.00") : "0").ToString();
+                this.txt_单价_出库.Text = Convert.ToDecimal((deci_售价 > 0) ? deci_售价.ToString("0.00") : "0").ToString();
                 if (!this._IsHave_修改销售价权)
                 {
                     this.txt_单价_出库.ReadOnly = true;
@@ -218,20 +218,20 @@ namespace Common
                 }
                 if (this._strType == en_操作类型.销售订单)
                 {
-                    str2 = (this._oGoods != null) ? this._oGoods.i_ID.ToString() : "";
-                    num2 = 0;
-                    if ((this._sCustomerID != "") && (str2 != ""))
+                    str_订单商品ID = (this._oGoods != null) ? this._oGoods.i_ID.ToString() : "";
+                    deci_订单售价 = 0;
+                    if ((this._sCustomerID != "") && (str_订单商品ID != ""))
                     {
-                        num2 = BLL_Customer.get_PriceForGoods01(this._sCustomerID, str2);
+                        deci_订单售价 = BLL_Customer.get_PriceForGoods01(this._sCustomerID, str_订单商品ID);
                     }
                     else if (this._oGoods != null)
                     {
-                        num2 = this._oGoods.dec_OutPrice;
+                        deci_订单售价 = this._oGoods.dec_OutPrice;
                     }
                     // For sales orders, a non-positive price leaves both boxes empty rather than
                     // "0".
-                    this.txt_单价_出库.Text = (num2 > 0) ? num2.ToString("0.00") : "";
-                    this.txt_价格_订单.Text = (num2 > 0) ? num2.ToString("0.00") : "";
+                    this.txt_单价_出库.Text = (deci_订单售价 > 0) ? deci_订单售价.ToString("0.00") : "";
+                    this.txt_价格_订单.Text = (deci_订单售价 > 0) ? deci_订单售价.ToString("0.00") : "";
                 }
                 this.tabItem_订单.IsSelected = true;
                 this.txt_数量_订单.Select();
