@@ -31,7 +31,7 @@ namespace Common
                 {
                     continue;
                 }
-                string str = "";
+                string str_行号 = "";
                 // Pairwise scan over the rows after i, so n rows cost about n²/2 comparisons. Row
                 // numbers in the message are 1-based.
                 for (int j = i + 1; j < dgv.RowCount; j++)       //从i+1行开始循环比较
@@ -61,15 +61,15 @@ namespace Common
                                 // Pairs are appended flat. If rows 1, 3 and 5 match, the i=0 pass
                                 // yields "1,3,1,5" and the i=2 pass yields "3,5", so one group can
                                 // appear on several message lines.
-                                str = str + "," + (i + 1).ToString() + "," + (j + 1).ToString();
+                                str_行号 = str_行号 + "," + (i + 1).ToString() + "," + (j + 1).ToString();
                             }
                         }
                     }
                 }
-                if (str != "")
+                if (str_行号 != "")
                 {
                     // Substring(1) drops the leading comma added with each pair.
-                    msg = msg + "\r\n有重复的批号记录,行号:" + str.Substring(1) + ";";
+                    msg = msg + "\r\n有重复的批号记录,行号:" + str_行号.Substring(1) + ";";
                 }
             }
             // An empty string means no duplicates were found.

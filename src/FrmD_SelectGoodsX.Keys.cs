@@ -50,14 +50,14 @@ namespace Common
                     // label text, including 最近, resets to 本地.
                     this.rb_按编码.Checked = true;
 
-                    string str = "本地";
+                    string str_来源 = "本地";
 
                     if (this.rb_按编码.Text == "本地")
-                        str = "在线";
+                        str_来源 = "在线";
                     else if (this.rb_按编码.Text == "在线")
-                        str = "最近";
+                        str_来源 = "最近";
 
-                    this.rb_按编码.Text = str;
+                    this.rb_按编码.Text = str_来源;
 
                     // The goods list is reloaded because the label change selects a different
                     // source.
