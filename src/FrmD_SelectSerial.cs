@@ -302,13 +302,7 @@ namespace Common
             dgv_Main.AutoGenerateColumns = false;
             dgv_Main.DataSource = null;
 
-            string[] str_Ary = new string[5];
-            str_Ary[0] = "商品ID=";
-            str_Ary[1] = _int_商品ID.ToString();
-            str_Ary[2] = " AND 仓库ID=";
-            str_Ary[3] = _int_仓库ID.ToString();
-            str_Ary[4] = " AND 出库日期 IS NULL";
-            string str_searchstr = string.Concat(str_Ary);
+            string str_searchstr = "商品ID=" + _int_商品ID.ToString() + " AND 仓库ID=" + _int_仓库ID.ToString() + " AND 出库日期 IS NULL";
 
             //如果为成本核算，装载的序列号，必须是同一进价
             if (global_Set.str_成本核算 == Type_成本核算.entry.ToString())
@@ -323,12 +317,12 @@ namespace Common
             // pasted number is rejected as not in stock.
             if (os_serial == null) return;
 
-            List<Parameters.o_NowLib_serial> Os_serial = new List<Parameters.o_NowLib_serial>();
+            List<Parameters.o_NowLib_serial> list_serial = new List<Parameters.o_NowLib_serial>();
             Parameters.o_NowLib_serial[] objs = os_serial.objs;
             for (int int_index = 0; int_index < objs.Length; int_index++)
             {
                 Parameters.o_NowLib_serial obj_serial = objs[int_index];
-                bool bool_col = true;
+                bool is_显示 = true;
 
                 // Empty pieces are skipped because the excluded list may carry leading or trailing
                 // commas, as in ",A1,".
@@ -340,15 +334,15 @@ namespace Common
                     if (str_temp == "") continue;
                     if (str_temp == obj_serial.序列号)
                     {
-                        bool_col = false;
+                        is_显示 = false;
                         break;
                     }
                 }
 
-                if (bool_col) Os_serial.Add(obj_serial);
+                if (is_显示) list_serial.Add(obj_serial);
             }
 
-            dgv_Main.DataSource = Os_serial;
+            dgv_Main.DataSource = list_serial;
 
             for (int int_s = 0; int_s < dgv_Main.Rows.Count; int_s++)
             {
@@ -370,16 +364,13 @@ namespace Common
         /// </summary>
         private bool Is_选中序列号(string str_序列号)
         {
-            string str_serialnum;
             if (_str_序列号s.Trim(',') == "") return false;
 
             string[] strAry = _str_序列号s.Trim(',').Split(',');
 
             foreach (string str_temp in strAry)
             {
-                str_serialnum = str_temp;
-
-                if (str_序列号 == str_serialnum)
+                if (str_序列号 == str_temp)
                     return true;
             }
             return false;
@@ -424,7 +415,7 @@ namespace Common
                 {
                     // Blank lines are ignored, and spaces around each number are trimmed before it
                     // is compared with stock.
-                    string str_line = txt_批量选择序列号.Lines[int_line].ToString().Trim();
+                    string str_line = txt_批量选择序列号.Lines[int_line].Trim();
                     if (str_line == "") continue;
                     _str_序列号s = _str_序列号s + "," + str_line;
                 }
@@ -469,7 +460,7 @@ namespace Common
                 //不存在库存的序列号
                 for (int int_line = 0; int_line < txt_批量选择序列号.Lines.Length; int_line++)
                 {
-                    string str_line = txt_批量选择序列号.Lines[int_line].ToString().Trim();
+                    string str_line = txt_批量选择序列号.Lines[int_line].Trim();
                     if (str_line == "") continue;
                     // Stock is checked only against the grid rows. These already exclude the
                     // hidden numbers and, under cost accounting, other purchase prices. If loading
@@ -558,9 +549,9 @@ namespace Common
                 int int_2 = int_1 + 1;
                 for (; int_2 < str_allAry.Length; int_2++)
                 {
-                    if (str_allAry[int_1].ToString() == str_allAry[int_2].ToString())
+                    if (str_allAry[int_1] == str_allAry[int_2])
                     {
-                        str_temp = "," + str_allAry[int_1].ToString();
+                        str_temp = "," + str_allAry[int_1];
                     }
                 }
             }

@@ -11,7 +11,7 @@ namespace Common
     {
         private void set_窗体焦点控件(String NowControl)
         {
-            Boolean IsNull = false;
+            Boolean is_商品列表有焦点 = false;
 
             _sNowControl = NowControl;
 
@@ -57,8 +57,8 @@ namespace Common
 
             // The code box is only enabled while the goods grid holds the border, so typing a code
             // only works when the goods list has focus.
-            IsNull = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
-            txt_编码.Enabled = IsNull;
+            is_商品列表有焦点 = panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine;
+            txt_编码.Enabled = is_商品列表有焦点;
         }
         private void ShowHistoryPrice()
         {
@@ -70,7 +70,7 @@ namespace Common
                 // The request is a JSON string with both values as strings, e.g. goods 1024 in
                 // mode 2 gives {"GoodsID":"1024","MemberMode":"2"}.
                 string sJson = "{\"GoodsID\":\"" + sGoodsID + "\",\"MemberMode\":\"" + _rule.is_会员模式.ToString() + "\"}";
-                Parameters.o_HistoryPrice o_HistoryPrice = (Parameters.o_HistoryPrice)biz_LanShouSales.GetLastOrderPriceHistoryByGoods(sJson);
+                Parameters.o_HistoryPrice o_HistoryPrice = biz_LanShouSales.GetLastOrderPriceHistoryByGoods(sJson);
                 // A null result leaves the text empty. The price keeps up to 2 decimals and the
                 // discount up to 6, so 12.5 shows as 12.5, not 12.50.
                 txt_历史价.Text = o_HistoryPrice == null ? "" : $"上次成交价：{o_HistoryPrice.Order_Price.ToString("0.##")}；上次成交折扣：{o_HistoryPrice.Order_Percent.ToString("0.######")}";
@@ -83,7 +83,7 @@ namespace Common
             }
         }
 
-        private String setCurrentValue_Good(String CellName)
+        private String getCurrentValue_Good(String CellName)
         {
             String value;
 
@@ -101,7 +101,7 @@ namespace Common
             return value;
         }
 
-        private String setCurrentValue_Lib(String CellName)
+        private String getCurrentValue_Lib(String CellName)
         {
             String value;
 
@@ -171,7 +171,7 @@ namespace Common
             GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
-            o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
+            o_Goods = biz_Goods.GetGoodsInfo_ByID(GoodsID);
 
 
             if (o_Goods == null)
@@ -187,7 +187,7 @@ namespace Common
             FrmDialog._oGoods = o_Goods;
             FrmDialog._strOperatorType = InputStyle.CopyAdd.ToString();
             FrmDialog._GoodsTypeNumber = o_Goods._GoodsTypeNumber;
-            o_GoodsType = (Parameters.o_GoodsType)biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
+            o_GoodsType = biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
 
             // When the type number finds no type, the dialog gets no type name.
             if (o_GoodsType != null)
@@ -224,7 +224,7 @@ namespace Common
             GoodsID = this.dgv_Goods.SelectedRows[0].Cells["商品ID"].Value.ToString();
             _商品ID = Convert.ToInt32(GoodsID);
 
-            o_Goods = (Parameters.o_Goods)biz_Goods.GetGoodsInfo_ByID(GoodsID);
+            o_Goods = biz_Goods.GetGoodsInfo_ByID(GoodsID);
 
             if (o_Goods == null)
             {
@@ -236,7 +236,7 @@ namespace Common
             FrmDialog._oGoods = o_Goods;
             FrmDialog._strOperatorType = InputStyle.Update.ToString();
             FrmDialog._GoodsTypeNumber = o_Goods._GoodsTypeNumber;
-            o_GoodsType = (Parameters.o_GoodsType)biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
+            o_GoodsType = biz_Goods.get_GoodsTypeInfoByNumber(o_Goods._GoodsTypeNumber);
 
             if (o_GoodsType != null)
             {

@@ -25,11 +25,11 @@ namespace Common
             string _sSql;
             string _sText;             //编码中的单引号已转义
 
-            string[] shuzu;            //只放付录的条件部分
+            string[] str_条件Ary;            //只放付录的条件部分
 
-            shuzu = new string[6];
-            shuzu[0] = "";             
-            shuzu[1] = " where 1=1";
+            str_条件Ary = new string[6];
+            str_条件Ary[0] = "";             
+            str_条件Ary[1] = " where 1=1";
             _sText = txt_编码.Text.Replace("'", "''");
 
             if (rb_按分类树.Checked)    //根据分类来查
@@ -37,43 +37,43 @@ namespace Common
                 _sSql = base.db_where_str_单表_公用(Tree_Goods.SelectedNode);
                 if (_sSql != null)
                     _sSql = " and " + _sSql;
-                shuzu[2] = _sSql;
+                str_条件Ary[2] = _sSql;
             }
 
-            //名称条件与编码条件任一符合即可：括号在 shuzu[3] 中打开，在 shuzu[4] 中关闭
+            //名称条件与编码条件任一符合即可：括号在 str_条件Ary[3] 中打开，在 str_条件Ary[4] 中关闭
             if (Frame.global_Set.is_启用条码包含功能)
             {
-                shuzu[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%'";
+                str_条件Ary[3] = " and (y.goods_name like '%" + _sText + "%' or g.Goods_BarCode like '%" + _sText + "%'";
             }
             else
-                shuzu[3] = " and (y.goods_name like '%" + _sText + "%'";
+                str_条件Ary[3] = " and (y.goods_name like '%" + _sText + "%'";
 
             if (Frame.global_Set.UseMultiCode == 1)
             {
-                shuzu[4] = " or g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                str_条件Ary[4] = " or g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
             }
             else
-                shuzu[4] = " or g.Goods_Code like '%" + _sText + "%')";
+                str_条件Ary[4] = " or g.Goods_Code like '%" + _sText + "%')";
 
             if (rb_按编码.Checked)
             {
-                shuzu[3] = shuzu[4] = "";  //按编码只用编码条件，不再同时要求名称和编码都含有
+                str_条件Ary[3] = str_条件Ary[4] = "";  //按编码只用编码条件，不再同时要求名称和编码都含有
                 if (rb_按编码.Text == "库存码")
                 {
-                    shuzu[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
+                    str_条件Ary[5] = " and (g.Goods_Code ='" + _sText + "' or g.MultiCode='" + _sText + "')";
                 }
                 else if (rb_按编码.Text == "商品编码")
                 {
-                    shuzu[5] = " and Goods_Primary ='" + _sText + "'";
+                    str_条件Ary[5] = " and Goods_Primary ='" + _sText + "'";
                 }
                 else
-                    shuzu[5] = " and g.Goods_MnemonicsCode ='" + _sText + "'";   
+                    str_条件Ary[5] = " and g.Goods_MnemonicsCode ='" + _sText + "'";   
             }
 
             _sSql = null;
             for (int i = 0; i < 6; i++)
             {
-                _sSql += shuzu[i];
+                _sSql += str_条件Ary[i];
             }
             return _sSql;
         }
@@ -86,13 +86,11 @@ namespace Common
         {
             if (_Is_允许刷新Dgv数据 == false) return;//防止赋值出发SelectionChanged方法
 
-            bool b_赋初始值;
             string str_商品属性条件;   //条件.
             string str_商品数量条件;   //条件.
             string str_零库存控制 = Rule_公共付款.Get_零库存控制();
             System.Data.DataSet dataSet;
                    
-            b_赋初始值 = (panel_Goods.Style.Border == DevComponents.DotNetBar.eBorderType.SingleLine);
 
             Parameters.db_NowLib _Db_Nowlib = new db_NowLib();
 
@@ -128,7 +126,7 @@ namespace Common
             else
             {
                 dgv_Goods.DataSource = null;
-                setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+                getCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
                 return;
             }
 
@@ -145,7 +143,7 @@ namespace Common
             }
             _商品ID = 0;
 
-            setCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
+            getCurrentValue_Lib(enum_添加商品类型.分类保存.ToString());
         }
 
 
@@ -154,7 +152,7 @@ namespace Common
         {
             int i;
             string _sNowLib;                //查询用库位条件.
-            string _Num;                    //原选中库位
+            string _s原库存ID;                    //原选中库位
             System.Data.DataSet _dataSet;   //对象.
             string _sSql_Condition;                   //条件
 
@@ -184,9 +182,9 @@ namespace Common
                 return;
             }
 
-            _Num = "";
+            _s原库存ID = "";
             if (dgv_NowLib.CurrentRow != null)
-                _Num = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
+                _s原库存ID = dgv_NowLib.CurrentRow.Cells["库存ID"].Value.ToString();
 
             dgv_NowLib.DataSource = _dataSet.Tables[0];
 
@@ -194,11 +192,11 @@ namespace Common
             set_设置选中行(dgv_NowLib);
             dgv_NowLib.MultiSelect = true;
 
-            if (_Num != "")
+            if (_s原库存ID != "")
             {
                 for (i = 0; i < dgv_NowLib.Rows.Count; i++)
                 {
-                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == _Num)
+                    if (dgv_NowLib.Rows[i].Cells["库存ID"].Value.ToString() == _s原库存ID)
                         dgv_NowLib.CurrentCell = dgv_NowLib.Rows[i].Cells["数量"];
                 }
             }
@@ -206,29 +204,29 @@ namespace Common
 
         private void set_设置选中行(DataGridView dgv_NowLib)
         {
-            bool bi_低_Enable=false;
-            int i, _num;
-            decimal ida_术次数;
+            bool is_有库存行=false;
+            int i, int_选中行;
+            decimal deci_数量;
             //dgv_Nowlib有值时，选定第一个有库存的行，没有则选定第一行。
-            _num = 0;
+            int_选中行 = 0;
             if (dgv_NowLib.FirstDisplayedCell == null) return;
             if (dgv_NowLib.Rows.Count <= 0) return;
 
             for (i = 0; i < dgv_NowLib.Rows.Count; i++)
             {
-                ida_术次数 = Frame.DataType.decimal_from_obj(dgv_NowLib.Rows[i].Cells["数量"].Value);
-                if (ida_术次数 == 0) continue;
+                deci_数量 = Frame.DataType.decimal_from_obj(dgv_NowLib.Rows[i].Cells["数量"].Value);
+                if (deci_数量 == 0) continue;
 
                 dgv_NowLib.Rows[i].Selected = true;
-                bi_低_Enable = true;
-                _num = i;
+                is_有库存行 = true;
+                int_选中行 = i;
                 break;
             }
 
-            if (bi_低_Enable == false)
+            if (is_有库存行 == false)
                 dgv_NowLib.Rows[0].Selected = true;
 
-            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[_num].Cells["数量"];
+            this.dgv_NowLib.CurrentCell = this.dgv_NowLib.Rows[int_选中行].Cells["数量"];
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Common
                 {
                     continue;
                 }
-                string str = "";
+                string str_行号 = "";
                 // Pairwise scan over the rows after i, so n rows cost about n²/2 comparisons. Row
                 // numbers in the message are 1-based.
                 for (int j = i + 1; j < dgv.RowCount; j++)       //从i+1行开始循环比较
@@ -61,15 +61,15 @@ namespace Common
                                 // Pairs are appended flat. If rows 1, 3 and 5 match, the i=0 pass
                                 // yields "1,3,1,5" and the i=2 pass yields "3,5", so one group can
                                 // appear on several message lines.
-                                str = str + "," + (i + 1).ToString() + "," + (j + 1).ToString();
+                                str_行号 = str_行号 + "," + (i + 1).ToString() + "," + (j + 1).ToString();
                             }
                         }
                     }
                 }
-                if (str != "")
+                if (str_行号 != "")
                 {
                     // Substring(1) drops the leading comma added with each pair.
-                    msg = msg + "\r\n有重复的批号记录,行号:" + str.Substring(1) + ";";
+                    msg = msg + "\r\n有重复的批号记录,行号:" + str_行号.Substring(1) + ";";
                 }
             }
             // An empty string means no duplicates were found.
@@ -89,19 +89,18 @@ namespace Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Check_检查超库存数量ok(string strGoodsID, string strLibID, string str批号, string str_供应商ID, decimal decPrice, decimal d填写数量)
         {
-            string result = "";
-            string _str_Msg = "";
+            string str_条件 = "";
             if (strGoodsID == "" || strLibID == "")
             {
                 return "商品或仓库信息不完整！";
             }
-            o_Goods obj = biz_Goods.Query_oByID(strGoodsID);
-            if (obj == null)
+            o_Goods oGoods = biz_Goods.Query_oByID(strGoodsID);
+            if (oGoods == null)
             {
                 return "商品或仓库信息不完整！";
             }
             // Goods flagged to skip stock counting always pass, whatever quantity is entered.
-            if (obj.不计算库存 == 1)
+            if (oGoods.不计算库存 == 1)
             {
                 return "";
             }
@@ -115,35 +114,34 @@ namespace Common
 
             // This text is the condition passed to QueryShuLiang_ByCond. Its parts follow the same
             // settings as the duplicate check, so the quantity lookup is keyed the same way.
-            _str_Msg = "商品ID=" + strGoodsID + " AND 仓库ID=" + strLibID;  //规格及产品库存中显示的数量。
+            str_条件 = "商品ID=" + strGoodsID + " AND 仓库ID=" + strLibID;  //规格及产品库存中显示的数量。
 
             if (Frame.global_Set.str_成本核算 == Frame.Type_成本核算.规格成本.ToString())    //规格的时候是精确到规格和价格,而商品则是到品名就可以。
             {
-                _str_Msg = _str_Msg + " AND 进价=" + decPrice.ToString();
+                str_条件 = str_条件 + " AND 进价=" + decPrice.ToString();
             }
 
             if (Frame.global_Set.Is_启用库存区分供应商)
             {
-                _str_Msg = _str_Msg + " AND 供应商ID=" + str_供应商ID;
+                str_条件 = str_条件 + " AND 供应商ID=" + str_供应商ID;
             }
 
             if (!string.IsNullOrEmpty(str批号))
             {
-                _str_Msg = _str_Msg + " AND 批号='" + str批号.Replace("'", "''") + "'";
+                str_条件 = str_条件 + " AND 批号='" + str批号.Replace("'", "''") + "'";
             }
             else
             {
-                _str_Msg = _str_Msg + " AND 批号=''";
+                str_条件 = str_条件 + " AND 批号=''";
             }
 
-            decimal decTemp = Parameters.biz_NowLib.QueryShuLiang_ByCond(_str_Msg);
+            decimal dec_库存数量 = Parameters.biz_NowLib.QueryShuLiang_ByCond(str_条件);
 
             // Stock exactly equal to the entered quantity passes. Only a strictly smaller stock is
             // reported.
-            if (decTemp < d填写数量)
+            if (dec_库存数量 < d填写数量)
             {
-                result = obj.品名 + ",规格:" + obj.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + decTemp.ToString("0.00") + ",库存不足！";
-                return result;
+                return oGoods.品名 + ",规格:" + oGoods.规格 + ",填写数量:" + d填写数量.ToString("0.00") + ",库存数量:" + dec_库存数量.ToString("0.00") + ",库存不足！";
             }
             else
             {

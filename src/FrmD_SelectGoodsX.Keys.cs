@@ -50,14 +50,14 @@ namespace Common
                     // label text, including 最近, resets to 本地.
                     this.rb_按编码.Checked = true;
 
-                    string str = "本地";
+                    string str_来源 = "本地";
 
                     if (this.rb_按编码.Text == "本地")
-                        str = "在线";
+                        str_来源 = "在线";
                     else if (this.rb_按编码.Text == "在线")
-                        str = "最近";
+                        str_来源 = "最近";
 
-                    this.rb_按编码.Text = str;
+                    this.rb_按编码.Text = str_来源;
 
                     // The goods list is reloaded because the label change selects a different
                     // source.
@@ -84,7 +84,7 @@ namespace Common
 
                         // The toggle always queries the difference, even when it hides the panel;
                         // a zero difference leaves the label empty rather than showing 0.
-                        decimal 差价 = setCurrentValue_Lib(gloVar.Glo_str数据库类型).SearchBJ();
+                        decimal 差价 = getCurrentValue_Lib(gloVar.Glo_str数据库类型).SearchBJ();
 
                         this.lb_进价.Text = "";
 

@@ -28,7 +28,7 @@ namespace Common
                 || _strType == en_操作类型.报损
                 || _strType == en_操作类型.报溢)
             {
-                Add_NewRow_采购_报损报溢(ref this._dgv_Main, _oGoods, DataConvert.DataConvert.GetDecimal(txt_进价_入库.Text), DataConvert.DataConvert.GetDecimal(txt_数量_入库.Text), this.txt_批号_入库.Text.ToString(), _oNowLib);
+                Add_NewRow_采购_报损报溢(ref this._dgv_Main, _oGoods, DataConvert.DataConvert.GetDecimal(txt_进价_入库.Text), DataConvert.DataConvert.GetDecimal(txt_数量_入库.Text), this.txt_批号_入库.Text, _oNowLib);
             }
             //销售出库 销售退货
             else if (_strType == en_操作类型.销售出库
@@ -69,7 +69,7 @@ namespace Common
         /// <summary>
         /// 新增 采购报损报溢行
         /// </summary>
-        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string deci_批号, o_NowLib oNowlib)
+        private void Add_NewRow_采购_报损报溢(ref DataGridView dgv_Main, o_Goods oGoods, decimal deci_进价, decimal deci_数量, string str_批号, o_NowLib oNowlib)
         {
             // A null goods object adds no row at all, so the caller gets no error and no blank
             // line.
@@ -86,7 +86,7 @@ namespace Common
             {
                 // Single quotes in the class name are doubled so the value stays inside the SQL
                 // literal; a null class is looked up as an empty string.
-                o_GoodsType goodsType = (o_GoodsType)DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
+                o_GoodsType goodsType = DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
                 //获取大类父级
                 if (goodsType != null && goodsType.imgType != null && dgv_Main.Columns.Contains("通用名称"))
                 {
@@ -99,7 +99,7 @@ namespace Common
                 _row.Cells["规格"].Value = oGoods.str规格;
                 _row.Cells["价格"].Value = deci_进价;
                 _row.Cells["数量"].Value = deci_数量;
-                _row.Cells["批号"].Value = deci_批号;
+                _row.Cells["批号"].Value = str_批号;
                 _row.Cells["批准文号"].Value = oGoods.str国药准字;
                 _row.Cells["进价"].Value = oGoods.dec_进价;
                 _row.Cells["卖价"].Value = oGoods.dec_零售价;
@@ -156,7 +156,7 @@ namespace Common
 
                 // The lookup always uses record ID 0, whatever stock location is chosen.
                 int int_lib_RecordID = 0;
-                o_Lib oLib = (o_Lib)DbHelper.GetLib(int_lib_RecordID.ToString());
+                o_Lib oLib = DbHelper.GetLib(int_lib_RecordID.ToString());
                 // The gift flag can zero the price only when that record is missing or is named
                 // 全部库; any other record keeps the entered price.
                 if (oLib != null && oLib.str库名 != "全部库")
@@ -189,7 +189,7 @@ namespace Common
                 _row.Cells[ "有效期" ].Value = oNowLib.dt_effectDate == DateTime.MinValue ? string.Empty : oNowLib.dt_effectDate.ToString( "yyyy-MM-dd" );
 
 
-                o_GoodsType goodsType = (o_GoodsType)DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
+                o_GoodsType goodsType = DbHelper.QueryObject("select * from dt_GoodsType where str大类 = '" + (oGoods.strGoodsType_大类 ?? string.Empty).Replace("'", "''") + "'");
                 //获取大类父级
                 if (goodsType != null && goodsType.imgType != null && dgv_Main.Columns.Contains("通用名称"))
                 {
