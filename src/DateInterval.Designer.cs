@@ -130,7 +130,7 @@ namespace Common
             this.dtp_To.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.dtp_To.ButtonDropDown.Visible = true;
             this.dtp_To.CustomFormat = "yyyy-MM-dd";
-            this.dtp_To.Font = new System.Drawing.Font("FontName", 10F);
+            this.dtp_To.Font = new System.Drawing.Font("宋体", 10F);
             this.dtp_To.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dtp_To.Location = new System.Drawing.Point(150, 0);
             this.dtp_To.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
@@ -165,7 +165,7 @@ namespace Common
             this.dtp_From.ButtonDropDown.Shortcut = DevComponents.DotNetBar.eShortcut.AltDown;
             this.dtp_From.ButtonDropDown.Visible = true;
             this.dtp_From.CustomFormat = "yyyy-MM-dd";
-            this.dtp_From.Font = new System.Drawing.Font("FontName", 10F);
+            this.dtp_From.Font = new System.Drawing.Font("宋体", 10F);
             this.dtp_From.Format = DevComponents.Editors.eDateTimePickerFormat.Custom;
             this.dtp_From.Location = new System.Drawing.Point(0, 0);
             this.dtp_From.MonthCalendar.AnnuallyMarkedDates = new System.DateTime[0];
@@ -215,7 +215,7 @@ namespace Common
             this.Controls.Add(this.dtp_To);
             this.Controls.Add(this.btn_Menu);
             this.Controls.Add(this.lb_至);
-            this.Font = new System.Drawing.Font("FontName", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.MaximumSize = new System.Drawing.Size(320, 23);
             this.MinimumSize = new System.Drawing.Size(320, 23);
             this.Name = "DateInterval";

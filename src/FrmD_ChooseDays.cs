@@ -115,13 +115,13 @@ namespace Common
             this.monthCalendarAdv_日期.ContainerControlProcessDialogKey = true;
             this.monthCalendarAdv_日期.DisplayMonth = new DateTime(2010, 6, 1, 0, 0, 0, 0);
             this.monthCalendarAdv_日期.Dock = DockStyle.Fill;
-            this.monthCalendarAdv_日期.Font = new Font("FontName", 9F);
+            this.monthCalendarAdv_日期.Font = new Font("宋体", 9F);
             this.monthCalendarAdv_日期.Location = new Point(0, 0);
             this.monthCalendarAdv_日期.MarkedDates = new DateTime[0];
             this.monthCalendarAdv_日期.MaxSelectionCount = 365;
             this.monthCalendarAdv_日期.MonthlyMarkedDates = new DateTime[0];
             this.monthCalendarAdv_日期.MultiSelect = true;
-            this.monthCalendarAdv_日期.Name = "CalendarName";
+            this.monthCalendarAdv_日期.Name = "monthCalendarAdv_日期";
             this.monthCalendarAdv_日期.NavigationBackgroundStyle.BackColor2SchemePart = eColorSchemePart.BarBackground2;
             this.monthCalendarAdv_日期.NavigationBackgroundStyle.BackColorGradientAngle = 90;
             this.monthCalendarAdv_日期.NavigationBackgroundStyle.BackColorSchemePart = eColorSchemePart.BarBackground;
@@ -137,7 +137,7 @@ namespace Common
             // 
             this.labelX1.BackgroundStyle.Class = "";
             this.labelX1.Location = new Point(12, 9);
-            this.labelX1.Name = "LabelName";
+            this.labelX1.Name = "labelX1";
             this.labelX1.Size = new Size(242, 23);
             this.labelX1.TabIndex = 6;
             this.labelX1.Text = "LabelText";
@@ -145,7 +145,7 @@ namespace Common
             // FrmD_ChooseDays
             // 
             this.ClientSize = new Size(534, 353);
-            this.Name = "FormName";
+            this.Name = "FrmD_ChooseDays";
             this.Text = "Caption";
             this.Load += new EventHandler(this.FrmD_ChooseDays_Load);
             this.panel_Bottom.ResumeLayout(false);
