@@ -35,8 +35,8 @@ namespace Common
         {
             // Both out-values are reset first, so when no data set comes back the recomputed
             // quantity and value are reported as zero and compared as such.
-            deci_统计数量 = new decimal(0);
-            deci_统计金额 = new decimal(0);
+            deci_统计数量 = 0;
+            deci_统计金额 = 0;
 
             DataSet ds = new Parameters.db_Goods().Select_单品进销(str_商品ID);
             if (ds != null)
@@ -48,7 +48,7 @@ namespace Common
 
             // In the first cost mode only the quantity is compared; the stored value is never
             // checked and the value out-parameter stays zero.
-            if (global_Set.str_成本核算 == ((Frame.Type_成本核算)1).ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.规格成本.ToString())
             {
                 if (deci_统计数量 != deci_库存数量)
                 {
@@ -60,7 +60,7 @@ namespace Common
 
             // In the second cost mode both quantity and value must match. Any other mode setting
             // falls through and reports a match.
-            if (global_Set.str_成本核算 == ((Frame.Type_成本核算)2).ToString())
+            if (global_Set.str_成本核算 == Frame.Type_成本核算.entry.ToString())
             {
                 if (ds != null)
                 {
@@ -69,7 +69,7 @@ namespace Common
 
                 // Computed before the quantity test so the value out-parameter is filled even when
                 // the quantity mismatch returns early.
-                decimal temp = Math.Abs(deci_统计金额 - deci_库存金额);
+                decimal deci_金额差 = Math.Abs(deci_统计金额 - deci_库存金额);
 
                 if (deci_统计数量 != deci_库存数量)
                 {
@@ -78,7 +78,7 @@ namespace Common
 
                 // Values may differ by up to 0.3 before the check fails, so stored 100.00 against
                 // a recomputed 100.25 still passes, while 100.31 fails.
-                if (temp > Frame.DataType.strToDecimal("0.3"))
+                if (deci_金额差 > Frame.DataType.strToDecimal("0.3"))
                 {
                     return false;
                 }
