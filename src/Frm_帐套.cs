@@ -184,13 +184,11 @@ namespace Common
 
         private bool Check_Connect()
         {
-            bool IsTrue;
             // The shared connection is closed first so IniConnect reopens it against whatever
             // database _conMsg now names.
             Frame.Database.base_db.dbFunction.DbConnect1.Close();
 
-            IsTrue = Frame.Database.base_db.dbFunction.IniConnect(_conMsg);
-            if (IsTrue == true) return true;
+            if (Frame.Database.base_db.dbFunction.IniConnect(_conMsg)) return true;
             else MessageBox.Show("数据库连接错误：" + Frame.Database.base_db.dbFunction.sErrMsg);
 
             // With an Access database, no location prompt or manager is offered; the failure
@@ -201,8 +199,7 @@ namespace Common
             }
 
             Frame.Database.FrmD_InputPath FLocation1 = new Frame.Database.FrmD_InputPath();
-            string str_InputType = "have";
-            FLocation1._InputType = str_InputType;
+            FLocation1._InputType = "have";
 
             if (FLocation1.ShowDialog() == DialogResult.Cancel) return false;
 
@@ -230,7 +227,7 @@ namespace Common
                 return;
             }
             // Reads the cell by column name, so renaming the column breaks this lookup.
-            strValue = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString(); ;
+            strValue = dgv_账套.CurrentRow.Cells["帐套名称"].Value.ToString();
 
             // The choice is saved locally before connecting, so it persists even if the connection
             // or server settings fail.
