@@ -200,24 +200,24 @@ namespace Common
         //用逗号分隔的字符串
         public static void PlayAction(string ActionType, string ShowText, string ActionTypes, string ShowTexts) 
         {
-            string[] tmp1, tmp2;
-            List<string> lst1, lst2;
+            string[] arr_ActionType, arr_ShowText;
+            List<string> lst_ActionType, lst_ShowText;
             // The lists are split on the full-width comma '，', not on the ASCII comma.
-            tmp1 = ActionTypes.Split('，');
-            tmp2 = ShowTexts.Split('，');
-            if (tmp1.Length < 1) return;
-            if(tmp2.Length < 1) return;
-            lst1 = new List<string>();
-            lst2 = new List<string>();
+            arr_ActionType = ActionTypes.Split('，');
+            arr_ShowText = ShowTexts.Split('，');
+            if (arr_ActionType.Length < 1) return;
+            if(arr_ShowText.Length < 1) return;
+            lst_ActionType = new List<string>();
+            lst_ShowText = new List<string>();
 
-            for (int i = 0; i < tmp1.Length; i++)
+            for (int i = 0; i < arr_ActionType.Length; i++)
             {
-                // If ShowTexts has fewer items than ActionTypes, indexing tmp2 throws. The whole
+                // If ShowTexts has fewer items than ActionTypes, indexing arr_ShowText throws. The whole
                 // call is then dropped and nothing is played.
                 try
                 {
-                    lst1.Add(tmp1[i]);                   
-                    lst2.Add(tmp2[i]);
+                    lst_ActionType.Add(arr_ActionType[i]);                   
+                    lst_ShowText.Add(arr_ShowText[i]);
                 }
                 catch
                 {
@@ -226,7 +226,7 @@ namespace Common
                 
             }
 
-            PlayAction(ActionType, ShowText, lst1, lst2);
+            PlayAction(ActionType, ShowText, lst_ActionType, lst_ShowText);
         }
 
         public static void PlayAction(string ActionType, string ShowText, List<string> lst_ActionType, List<string> lst_ShowText)
@@ -436,13 +436,7 @@ namespace Common
                     int ID_goods = oG.objs[i].商品ID;
                     if (Parameters.biz_Goods.QueryGoods_Used(ID_goods.ToString()))
                     {
-                        string[] sReason = new string[5];
-                        sReason[0] = "商品：";
-                        sReason[1] = oG.objs[i].品名;
-                        sReason[2] = "(";
-                        sReason[3] = oG.objs[i].规格;
-                        sReason[4] = ") \r\n当前已被使用或已存在单据记录，不能删除！";
-                        System.Windows.Forms.MessageBox.Show(string.Concat(sReason));
+                        System.Windows.Forms.MessageBox.Show("商品：" + oG.objs[i].品名 + "(" + oG.objs[i].规格 + ") \r\n当前已被使用或已存在单据记录，不能删除！");
                         return false;
                     }
                 }
@@ -497,7 +491,7 @@ namespace Common
             dtb.Columns.Add("商品货号");
             dtb.Columns.Add("生产厂名");
             dtb.Columns.Add("商品品名");
-            dtb.Columns.Add("零售价", Type.GetType("System.Decimal"));
+            dtb.Columns.Add("零售价", typeof(decimal));
             dtb.Columns.Add("商品规格");
             dtb.Columns.Add("备注");
             dtb.Columns.Add("打印数量");
@@ -686,7 +680,7 @@ namespace Common
             _keyWords = keyWords;
         }
 
-        private static void dgv_RowPostPaint(object sender, object e)
+        private static void dgv_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             DevComponents.DotNetBar.Controls.DataGridViewX dgv;
             Brush brush;
@@ -704,7 +698,7 @@ namespace Common
             // Rows other than the current one get a white background. The current row uses a
             // highlight colour that depends on whether the grid is selected.
             brush = Brushes.White;
-            if (((DataGridViewRowPostPaintEventArgs)e).RowIndex == dgv.CurrentRow.Index)
+            if (e.RowIndex == dgv.CurrentRow.Index)
             {
                 if (_is_当前Ggv是否选中)
                 {
@@ -718,15 +712,15 @@ namespace Common
 
             // Only the 商品货号 cell is repainted. The cell is filled, then its text is redrawn in
             // segments so the keyword part can be coloured red.
-            Rectangle rect = dgv.GetCellDisplayRectangle(dgv.Columns["商品货号"].Index, ((DataGridViewRowPostPaintEventArgs)e).RowIndex, false);
+            Rectangle rect = dgv.GetCellDisplayRectangle(dgv.Columns["商品货号"].Index, e.RowIndex, false);
             rect.Height -= 3;
             rect.Width -= 2;
-            ((DataGridViewRowPostPaintEventArgs)e).Graphics.FillRectangle(brush, rect);
+            e.Graphics.FillRectangle(brush, rect);
             if (brush != Brushes.White)
                 brush.Dispose();
             rect.X += 1;
             rect.Y += 4;
-            string str_Value = dgv.Rows[((DataGridViewRowPostPaintEventArgs)e).RowIndex].Cells["商品货号"].Value.ToString();
+            string str_Value = dgv.Rows[e.RowIndex].Cells["商品货号"].Value.ToString();
             str_Value = str_Value.Replace("\r\n", "");//过滤换行符
 
             Draw_DgvCell关键字变色(str_Value, 0, rect, _wordFont, e);
@@ -734,9 +728,8 @@ namespace Common
         }
 
 
-        private static void Draw_DgvCell关键字变色(object str_Value, int startLength, Rectangle rect, object font, object e)
+        private static void Draw_DgvCell关键字变色(string sValue, int startLength, Rectangle rect, Font font, DataGridViewRowPostPaintEventArgs e)
         {
-            string sValue = (string)str_Value;
             if (string.Compare(sValue.Trim(), "") == 0)
             {
                 return;
@@ -747,10 +740,10 @@ namespace Common
             }
 
             // 按拼音首字母查找关键字位置
-            int bbb = Frame.My_数据转换.ShuRuMa(sValue).ToUpper().IndexOf(_keyWords.ToUpper());
-            if (bbb > -1)
+            int keyIndex = Frame.My_数据转换.ShuRuMa(sValue).ToUpper().IndexOf(_keyWords.ToUpper());
+            if (keyIndex > -1)
             {
-                string BeforeStr = sValue.Substring(0, bbb);
+                string BeforeStr = sValue.Substring(0, keyIndex);
                 if (BeforeStr != "")
                 {
                     Draw_DgvCellString(Color.Black, startLength, BeforeStr, rect, font, e);
@@ -758,14 +751,14 @@ namespace Common
                     startLength += WordsCount(BeforeStr) * _wordLength;
                 }
 
-                string AfterStr = sValue.Substring(bbb, _keyWords.Length);
+                string AfterStr = sValue.Substring(keyIndex, _keyWords.Length);
                 if (AfterStr != "")
                 {
                     Draw_DgvCellString(Color.Red, startLength, AfterStr, rect, font, e);
                     startLength += WordsCount(AfterStr) * _wordLength;
                 }
 
-                int nextStart = bbb + _keyWords.Length;
+                int nextStart = keyIndex + _keyWords.Length;
                 // Recurse on the text after this match, so later occurrences are highlighted too.
                 if (sValue.Length >= nextStart)
                 {
@@ -782,26 +775,26 @@ namespace Common
              
         }
 
-        private static void Draw_DgvCellString(Color color, int startLength, object str_Value, Rectangle rect, object font, object e)
+        private static void Draw_DgvCellString(Color color, int startLength, string str_Value, Rectangle rect, Font font, DataGridViewRowPostPaintEventArgs e)
         {
             rect.X += startLength;
             rect.Width -= startLength;
             rect.Height -= _wordLength;
             using (SolidBrush brush = new SolidBrush(color))
-                ((DataGridViewRowPostPaintEventArgs)e).Graphics.DrawString(str_Value.ToString(), (Font)font, brush, (RectangleF)rect);
+                e.Graphics.DrawString(str_Value, font, brush, (RectangleF)rect);
         }
 
         /// <summary>
         /// Counts display width units: 2 for a character that takes two bytes in GB2312, and 1
         /// otherwise.
         /// </summary>
-        private static int WordsCount(object words)
+        private static int WordsCount(string words)
         {
             int count = 0;
             string word;
-            for (int i = 0; i < words.ToString().Length; i++)
+            for (int i = 0; i < words.Length; i++)
             {
-                word = words.ToString().Substring(i, 1);
+                word = words.Substring(i, 1);
                 byte[] bytes = System.Text.Encoding.GetEncoding("GB2312").GetBytes(word);
                 if (bytes.Length == 2)
                 {
