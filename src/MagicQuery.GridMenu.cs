@@ -54,7 +54,7 @@ namespace Common
                 return;
             // The operator is the menu text after the first space, without the trailing "……". For
             // example, "查询本列 大于……" gives "大于" and "查询本列 开头是……" gives "开头".
-            string str_name = (string)((ToolStripMenuItem)sender).Text;
+            string str_name = ((ToolStripMenuItem)sender).Text;
             int i = _Frm_新条件._iDgv当前行;
             int j = _Frm_新条件._iDgv当前列;
             //提示文本中带有标记的列不能作为查询条件
@@ -116,7 +116,7 @@ namespace Common
                 return;
             // The column info is built fresh from the grid column, not taken from the refresh
             // menu.
-            columnMsg myColMsg = this.getColumnMsg((System.Windows.Forms.DataGridViewColumn)dgv_Using.Columns[j]);
+            columnMsg myColMsg = this.getColumnMsg(dgv_Using.Columns[j]);
             Add_新条件(myColMsg);
         }
 

@@ -309,7 +309,7 @@ namespace Common
 					continue;
 
 				//重新获取这一列的信息
-				temp_columnMsg = getColumnMsg((System.Windows.Forms.DataGridViewColumn)dgv_Using.Columns[i]);
+				temp_columnMsg = getColumnMsg(dgv_Using.Columns[i]);
 				//提示文本中带有标记的列不能作为查询条件
 				if (dgv_Using.Columns[i].ToolTipText.Contains("MagicQuery_Hide"))
 					continue;
@@ -317,7 +317,7 @@ namespace Common
 				//列没有数据类型时，根据格式进行推断
 				if (temp_columnMsg.data_Type == null)
 				{
-					temp_dgvCellStyle = (System.Windows.Forms.DataGridViewCellStyle)dgv_Using.Columns[i].DefaultCellStyle;
+					temp_dgvCellStyle = dgv_Using.Columns[i].DefaultCellStyle;
 					if (temp_dgvCellStyle != null)
 					{
 						if (temp_dgvCellStyle.Format.Contains("yyyy年M月d日") || temp_dgvCellStyle.Format.Contains("HH:mm:ss") || temp_dgvCellStyle.Format.Contains("yyyy-MM-dd HH:mm:ss") || temp_dgvCellStyle.Format.Contains("yyyy-MM-dd"))
@@ -380,7 +380,7 @@ namespace Common
 		/// <returns></returns>
 		private string fun_检查值转换表(string columnName, string oldVal)
 		{
-			string sql = "";
+			string newVal = "";
 			//从值转换表找到对应值
 			if (_ColumnValChange.Count < 1)
 				return oldVal;
@@ -392,13 +392,13 @@ namespace Common
 				//列名|旧值|新值
 				cmpColumnName = s.Split('|')[0];
 				cmpString = s.Split('|')[1];
-				sql = s.Split('|')[2];
+				newVal = s.Split('|')[2];
 
 				if (columnName == cmpColumnName)
 				{
 					if (oldVal == cmpString)
 					{
-						return sql;
+						return newVal;
 					}
 
 				}
@@ -549,14 +549,14 @@ namespace Common
 
 			columnMsg temp_columnMsg = new columnMsg();
 
-			temp_columnMsg.db_name = (string)dgvCol.DataPropertyName;//数据库中真实字段的名称
-			temp_columnMsg.data_Type = (System.Type)dgvCol.ValueType;
+			temp_columnMsg.db_name = dgvCol.DataPropertyName;//数据库中真实字段的名称
+			temp_columnMsg.data_Type = dgvCol.ValueType;
 			// The tooltip serves as the SQL alias, and as the HAVING marker when it starts with
 			// "fh".
-			temp_columnMsg.other_name = (string)dgvCol.ToolTipText;
-			temp_columnMsg.show_name = (string)dgvCol.HeaderText;
-			temp_columnMsg.is_HavingSql = ((string)dgvCol.ToolTipText).StartsWith("fh");
-			temp_columnMsg.format = (string)dgvCol.DefaultCellStyle.Format;
+			temp_columnMsg.other_name = dgvCol.ToolTipText;
+			temp_columnMsg.show_name = dgvCol.HeaderText;
+			temp_columnMsg.is_HavingSql = dgvCol.ToolTipText.StartsWith("fh");
+			temp_columnMsg.format = dgvCol.DefaultCellStyle.Format;
 			return temp_columnMsg;
 		}
 
