@@ -110,7 +110,7 @@ namespace Common
             try
             {
                 //找到子报表
-                grproLib.GridppReport subReport = (this._GridppReport.ControlByName(str_子报表名称) as grproLib.IGRControl).AsSubReport.Report = frm_SubReport._GridppReport;
+                this._GridppReport.ControlByName(str_子报表名称).AsSubReport.Report = frm_SubReport._GridppReport;
             }
             catch (Exception)
             {
@@ -462,9 +462,9 @@ namespace Common
             this.lb_销售单 = new System.Windows.Forms.Label();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Top.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Close.SuspendLayout();
-            ((Frame.FrmBaseFrame)this).panel_Main.SuspendLayout();
+            this.panel_Top.SuspendLayout();
+            this.panel_Close.SuspendLayout();
+            this.panel_Main.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grid_view)).BeginInit();
             this.SuspendLayout();
             // 
@@ -488,43 +488,43 @@ namespace Common
             // 
             // panel_Top
             // 
-            ((Frame.FrmBaseFrame)this).panel_Top.Size = new System.Drawing.Size(780, 40);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Top.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Top.Visible = false;
+            this.panel_Top.Size = new System.Drawing.Size(780, 40);
+            this.panel_Top.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Top.Style.BackColor1.Color = System.Drawing.Color.White;
+            this.panel_Top.Style.BackColor2.Color = System.Drawing.Color.FromArgb(227, 239, 255);
+            this.panel_Top.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Top.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Top.Style.GradientAngle = 90;
+            this.panel_Top.Visible = false;
             // 
             // panel_Close
             // 
-            ((Frame.FrmBaseFrame)this).panel_Close.Location = new System.Drawing.Point(690, 0);
+            this.panel_Close.Location = new System.Drawing.Point(690, 0);
             // 
             // btn_Close
             // 
-            ((Frame.FrmBaseFrame)this).btn_Close.Location = new System.Drawing.Point(0, 9);
+            this.btn_Close.Location = new System.Drawing.Point(0, 9);
             // 
             // lb_Caption
             // 
-            ((Frame.FrmBaseFrame)this).lb_Caption.Size = new System.Drawing.Size(780, 40);
-            ((Frame.FrmBaseFrame)this).lb_Caption.Text = "";
-            ((Frame.FrmBaseFrame)this).lb_Caption.Visible = false;
+            this.lb_Caption.Size = new System.Drawing.Size(780, 40);
+            this.lb_Caption.Text = "";
+            this.lb_Caption.Visible = false;
             // 
             // panel_Main
             // 
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.btn_设计报表);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.Add(this.grid_view);
-            ((Frame.FrmBaseFrame)this).panel_Main.Size = new System.Drawing.Size(780, 398);
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
-            ((Frame.FrmBaseFrame)this).panel_Main.Style.GradientAngle = 90;
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.grid_view, 0);
-            ((Frame.FrmBaseFrame)this).panel_Main.Controls.SetChildIndex(this.btn_设计报表, 0);
+            this.panel_Main.Controls.Add(this.btn_设计报表);
+            this.panel_Main.Controls.Add(this.grid_view);
+            this.panel_Main.Size = new System.Drawing.Size(780, 398);
+            this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
+            this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
+            this.panel_Main.Style.BackColor2.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground2;
+            this.panel_Main.Style.BorderColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBorder;
+            this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
+            this.panel_Main.Style.GradientAngle = 90;
+            this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
+            this.panel_Main.Controls.SetChildIndex(this.grid_view, 0);
+            this.panel_Main.Controls.SetChildIndex(this.btn_设计报表, 0);
             // 
             // grid_view
             // 
@@ -592,9 +592,9 @@ namespace Common
             this.panel_Bottom.ResumeLayout(false);
             this.panel_Bottom.PerformLayout();
             this.panel_BottomBtn.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Top.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Close.ResumeLayout(false);
-            ((Frame.FrmBaseFrame)this).panel_Main.ResumeLayout(false);
+            this.panel_Top.ResumeLayout(false);
+            this.panel_Close.ResumeLayout(false);
+            this.panel_Main.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.grid_view)).EndInit();
             this.ResumeLayout(false);
 
