@@ -828,13 +828,13 @@ namespace Common
             openFileDialog.RestoreDirectory = true;
             if (openFileDialog.ShowDialog()  == DialogResult.OK)
             {
-                currentReportFullPath = (string)openFileDialog.FileName;
+                currentReportFullPath = openFileDialog.FileName;
                 _currentReport.LoadFromFile(currentReportFullPath);
                 // The recordset connection string is overwritten on every open, so whatever string
                 // the file held is replaced and then written back on the next save. Templates
                 // without a detail grid keep their own data settings.
                 if(_currentReport.DetailGrid!=null)
-                    ((grproLib.IGRRecordset)((IGRDetailGrid)_currentReport.DetailGrid).Recordset).ConnectionString="Provider=<provider>;Data Source=<server>;Initial Catalog=<database>;User ID=<user>;Password=<password>";
+                    _currentReport.DetailGrid.Recordset.ConnectionString="Provider=<provider>;Data Source=<server>;Initial Catalog=<database>;User ID=<user>;Password=<password>";
                 // Reload comes after the connection string change so the designer shows the
                 // template as modified here, not as it was read from the file.
                 axGRDesigner.Reload();
@@ -869,7 +869,7 @@ namespace Common
             saveFileDialog.DefaultExt = "grf";
             if (saveFileDialog.ShowDialog()== DialogResult.OK)
             {
-                currentReportFullPath = (string)saveFileDialog.FileName;
+                currentReportFullPath = saveFileDialog.FileName;
                 // An existing file at the chosen path is deleted first, so SaveToFile always
                 // writes a fresh file.
                 if (File.Exists(currentReportFullPath))
@@ -1312,7 +1312,7 @@ namespace Common
 
         private void bringToFrontMenu_Click(object sender, System.EventArgs e)
         {
-            this.axGRDesigner.DoAction(GRDesignerAction.gdaBringToFront);;
+            this.axGRDesigner.DoAction(GRDesignerAction.gdaBringToFront);
         }
 
         private void sendToBackMenuItem_Click(object sender, System.EventArgs e)
@@ -1354,12 +1354,12 @@ namespace Common
                // The chosen printer name is written as the text of the static box named
                // "打印机名称" (which Frm_PrintBase reads when printing), so the printer choice lives
                // inside the template and reaches disk only on the next save.
-               var printer=dialog.PrinterSettings.PrinterName.ToString(); 
+               var printer=dialog.PrinterSettings.PrinterName; 
                // If the template has no control with that name, or it is not a static box, the
                // exception is swallowed and the template is left unchanged, with no message to the
                // user.
                try {
-                   ((grproLib.IGRStaticBox)((grproLib.IGRControl)_currentReport.ControlByName("打印机名称")).AsStaticBox).Text = printer;
+                   _currentReport.ControlByName("打印机名称").AsStaticBox.Text = printer;
                }catch{
                    
                }
