@@ -13,7 +13,7 @@ namespace Common
     {
 
         private IContainer components;
-        private System.Windows.Forms.Label lb_选择统一售价类型1;
+        private System.Windows.Forms.Label lb_设置类型;
 
         /// <summary>
         /// 下拉列表
@@ -40,7 +40,7 @@ namespace Common
         /// </summary>
         private void InitializeComponent()
         {
-            this.lb_选择统一售价类型1 = new System.Windows.Forms.Label();
+            this.lb_设置类型 = new System.Windows.Forms.Label();
             this.mycombox = new Common.MyComboBox();
             this.panel_Bottom.SuspendLayout();
             this.panel_BottomBtn.SuspendLayout();
@@ -80,7 +80,7 @@ namespace Common
             // panel_Main
             //
             this.panel_Main.Controls.Add(this.mycombox);
-            this.panel_Main.Controls.Add(this.lb_选择统一售价类型1);
+            this.panel_Main.Controls.Add(this.lb_设置类型);
             this.panel_Main.Size = new System.Drawing.Size(353, 110);
             this.panel_Main.Style.Alignment = System.Drawing.StringAlignment.Center;
             this.panel_Main.Style.BackColor1.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelBackground;
@@ -89,7 +89,7 @@ namespace Common
             this.panel_Main.Style.ForeColor.ColorSchemePart = DevComponents.DotNetBar.eColorSchemePart.PanelText;
             this.panel_Main.Style.GradientAngle = 90;
             this.panel_Main.Controls.SetChildIndex(this.panel_Bottom, 0);
-            this.panel_Main.Controls.SetChildIndex(this.lb_选择统一售价类型1, 0);
+            this.panel_Main.Controls.SetChildIndex(this.lb_设置类型, 0);
             this.panel_Main.Controls.SetChildIndex(this.mycombox, 0);
             // 
             // lb_Caption
@@ -97,17 +97,17 @@ namespace Common
             this.lb_Caption.Size = new System.Drawing.Size(353, 40);
             this.lb_Caption.Text = "";
             // 
-            // lb_选择统一售价类型1
+            // lb_设置类型
             // 
-            this.lb_选择统一售价类型1.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-            this.lb_选择统一售价类型1.AutoSize = true;
-            this.lb_选择统一售价类型1.BackColor = System.Drawing.Color.Transparent;
-            this.lb_选择统一售价类型1.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-            this.lb_选择统一售价类型1.Location = new System.Drawing.Point(57, 24);
-            this.lb_选择统一售价类型1.Name = "lb_选择统一售价类型1";
-            this.lb_选择统一售价类型1.Size = new System.Drawing.Size(63, 14);
-            this.lb_选择统一售价类型1.TabIndex = 81;
-            this.lb_选择统一售价类型1.Text = "设置类型：";
+            this.lb_设置类型.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+            this.lb_设置类型.AutoSize = true;
+            this.lb_设置类型.BackColor = System.Drawing.Color.Transparent;
+            this.lb_设置类型.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lb_设置类型.Location = new System.Drawing.Point(57, 24);
+            this.lb_设置类型.Name = "lb_设置类型";
+            this.lb_设置类型.Size = new System.Drawing.Size(63, 14);
+            this.lb_设置类型.TabIndex = 81;
+            this.lb_设置类型.Text = "设置类型：";
             // 
             // mycombox
             // 
@@ -137,7 +137,7 @@ namespace Common
             this.ClientSize = new System.Drawing.Size(353, 150);
             this.Name = "FrmD_ChooseMyCombox";
             this.Text = "";
-            this.Load += new System.EventHandler(this.FrmD_SetType_Load);
+            this.Load += new System.EventHandler(this.FrmD_ChooseMyCombox_Load);
             this.panel_Bottom.ResumeLayout(false);
             this.panel_BottomBtn.ResumeLayout(false);
             this.panel_Close.ResumeLayout(false);
@@ -175,7 +175,7 @@ namespace Common
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmD_SetType_Load(object sender, EventArgs e)
+        private void FrmD_ChooseMyCombox_Load(object sender, EventArgs e)
         {
 
             // Load runs once, when the dialog is first shown, so myTitle must be set before
@@ -183,7 +183,7 @@ namespace Common
             lb_Caption.Text = myTitle;
             // This replaces the designer text "设置类型：". The label auto-sizes rightward from x=57,
             // so a title wider than 68 px (57 to 125) reaches into the drop-down list.
-            this.lb_选择统一售价类型1.Text = myTitle;
+            this.lb_设置类型.Text = myTitle;
             this.Text = myTitle;
 
         }
