@@ -75,7 +75,7 @@ namespace Common
             System.Data.DataSet ds ;
             
             {
-                ds =(DataSet) db1.SelectPiaoInfoByCond(getSelectCond());
+                ds = db1.SelectPiaoInfoByCond(getSelectCond());
 
                 // With no result set the grid is emptied rather than keeping the previous rows.
                 if (ds != null)
@@ -154,15 +154,15 @@ namespace Common
 
             _strPiaoID = dgv_票.SelectedRows[0].Cells["销售票ID"].Value.ToString();
 
-            Parameters.o_Piao_Out l_o = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_strPiaoID);
-            if (l_o == null)
+            Parameters.o_Piao_Out l_oPiao = (Parameters.o_Piao_Out)Parameters.biz_Piao_Out.Query_oByID(_strPiaoID);
+            if (l_oPiao == null)
             {
                 MessageBox.Show("[not found] " + _strPiaoID);
                 return;
             }
 
             // A ticket that is not a draft is accepted only when the constructor flag allows it.
-            if (l_o.票状态 != "草稿")
+            if (l_oPiao.票状态 != "草稿")
             {
                 if (!_is_允许选中已审核的票)
                 {
@@ -275,8 +275,7 @@ namespace Common
             if (MessageBox.Show("您真的要删除这张票据吗?", "提示", MessageBoxButtons.OKCancel) != DialogResult.OK)
                 return;
 
-            string l_bianhaoS = Frame.DataType.string_from_obj(dgv_票.CurrentRow.Cells["销售票ID"].Value);
-            string l_strid = l_bianhaoS;
+            string l_strid = Frame.DataType.string_from_obj(dgv_票.CurrentRow.Cells["销售票ID"].Value);
             string l_str = Parameters.XiaoShou.销售出库.Delete_PiaoZhang_销售出库(l_strid);
             if (l_str != "")
             {
