@@ -79,7 +79,7 @@ namespace Common
                 case Small_Class.摘要_调库:
                     showCalssName = "调库摘要";
                     break;
-                // Unit is the only category whose name differs from its enum member.
+                // Of the categories without 摘要, unit is the only one whose name differs from its enum member.
                 case Small_Class.单位:
                     showCalssName = "单位资料";
                     break;
